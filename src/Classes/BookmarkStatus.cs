@@ -1,0 +1,14 @@
+namespace AdUrlCatalog.Classes
+{
+    public enum BookmarkStatus : byte
+    {
+        Unchecked = 0,
+        Online,
+        Unavailable,
+        Duplicate,
+        Deleted,
+        Unauthorized,
+        TimeOut,
+        Disabled
+    }
+}

@@ -1,0 +1,7 @@
+namespace AdUrlCatalog.Classes
+{
+    enum ClipAction
+    {
+        Copy, Cut
+    }
+}

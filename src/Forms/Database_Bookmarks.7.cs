@@ -1,0 +1,34 @@
+using AdUrlCatalog.Classes;
+using AdUrlCatalog.Datasets;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Nodes.Operations;
+using log4net;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using static AdUrlCatalog.Classes.UrlPreview;
+
+namespace AdUrlCatalog.Forms
+{
+    public partial class Database_Bookmarks : DevExpress.XtraEditors.XtraForm, IDataBookmarks
+    {
+        /// <summary>
+        /// Static, so every instance shares one logger, named after this form's type as resolved
+        /// when the class initialises.
+        /// </summary>
+        static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        /// <summary>
+        /// Takes no arguments and returns nothing, so handlers cannot report success or failure
+        /// through it.
+        /// </summary>
+        public delegate void SaveDelegate();
+
+    }
+}
