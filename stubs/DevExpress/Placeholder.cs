@@ -1,0 +1,4 @@
+// Stand-in for the DevExpress WinForms suite (see DevExpress.csproj).
+namespace DevExpress
+{
+}
