@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Runtime.Serialization;
+
+namespace AdUrlCatalog.Datasets
+{
+    /// <summary>
+    /// The star ratings shown by the bookmark grid's rating editor.
+    /// </summary>
+    [Serializable]
+    [System.ComponentModel.DesignerCategory("code")]
+    public partial class DS_STARS : DataSet
+    {
+        private STARSDataTable tableSTARS;
+
+        public DS_STARS()
+        {
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        protected DS_STARS(SerializationInfo info, StreamingContext context) : base(info, context, false)
+        {
+            if (IsBinarySerialized(info, context))
+            {
+                InitVars();
+                return;
+            }
+            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
+            if (DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
+            {
+                DataSet ds = new DataSet();
+                ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
+                InitClass();
+                Merge(ds, false, MissingSchemaAction.Add);
+            }
+            else
+                ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
+            GetSerializationData(info, context);
+            InitVars();
+        }
+
+        public STARSDataTable STARS { get { return tableSTARS; } }
+
+        public override DataSet Clone()
+        {
+            DS_STARS cln = (DS_STARS)base.Clone();
+            cln.InitVars();
+            return cln;
+        }
+
+        internal void InitVars()
+        {
+            tableSTARS = (STARSDataTable)Tables["STARS"];
+            if (tableSTARS != null) tableSTARS.InitVars();
+        }
+
+        private void InitClass()
+        {
+            DataSetName = "DS_STARS";
+            tableSTARS = new STARSDataTable();
+            Tables.Add(tableSTARS);
+        }
+
+        [Serializable]
+        public partial class STARSDataTable : TypedTableBase<STARSRow>
+        {
+            private DataColumn columnID;
+            private DataColumn columnNAME;
+
+            public STARSDataTable() { TableName = "STARS"; BeginInit(); InitClass(); EndInit(); }
+            internal STARSDataTable(DataTable table) : this() { }
+            protected STARSDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { InitVars(); }
+
+            public DataColumn IDColumn { get { return columnID; } }
+            public DataColumn NAMEColumn { get { return columnNAME; } }
+            public STARSRow this[int index] { get { return (STARSRow)Rows[index]; } }
+
+            public void AddSTARSRow(STARSRow row) { Rows.Add(row); }
+
+            public STARSRow AddSTARSRow(byte ID, string NAME)
+            {
+                STARSRow row = (STARSRow)NewRow();
+                row.ItemArray = new object[] { ID, NAME };
+                Rows.Add(row);
+                return row;
+            }
+
+            public STARSRow FindByID(byte ID) { return (STARSRow)Rows.Find(new object[] { ID }); }
+            public override DataTable Clone() { STARSDataTable cln = (STARSDataTable)base.Clone(); cln.InitVars(); return cln; }
+            protected override DataTable CreateInstance() { return new STARSDataTable(); }
+
+            internal void InitVars()
+            {
+                columnID = Columns["ID"];
+                columnNAME = Columns["NAME"];
+            }
+
+            private void InitClass()
+            {
+                columnID = new DataColumn("ID", typeof(byte), null, MappingType.Element);
+                Columns.Add(columnID);
+                columnNAME = new DataColumn("NAME", typeof(string), null, MappingType.Element);
+                Columns.Add(columnNAME);
+                Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { columnID }, true));
+                columnID.AllowDBNull = false;
+                columnID.Unique = true;
+            }
+
+            public STARSRow NewSTARSRow() { return (STARSRow)NewRow(); }
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new STARSRow(builder); }
+            protected override Type GetRowType() { return typeof(STARSRow); }
+        }
+
+        public partial class STARSRow : DataRow
+        {
+            private STARSDataTable tableSTARS;
+
+            internal STARSRow(DataRowBuilder rb) : base(rb) { tableSTARS = (STARSDataTable)Table; }
+
+            public byte ID { get { return (byte)this[tableSTARS.IDColumn]; } set { this[tableSTARS.IDColumn] = value; } }
+            public string NAME { get { return (string)this[tableSTARS.NAMEColumn]; } set { this[tableSTARS.NAMEColumn] = value; } }
+
+            public bool IsNAMENull() { return IsNull(tableSTARS.NAMEColumn); }
+            public void SetNAMENull() { this[tableSTARS.NAMEColumn] = Convert.DBNull; }
+        }
+    }
+}
