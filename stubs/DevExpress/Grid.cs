@@ -1,0 +1,557 @@
+// Stand-in for the DevExpress XtraGrid control and its grid view (GridControl, BaseView, GridView),
+// written from the catalog's callers. GridControl is a virtual-mode DataGridView showing a
+// DataView through the GridView's columns; row handles are positions in that DataView.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl : DataGridView
+    {
+        public const int InvalidRowHandle = int.MinValue;
+
+        object dataSource;
+        string dataMember;
+        DataView attached;
+        BaseView mainView;
+        int updateCount;
+        bool colsDirty = true, rowsDirty, resetRows, syncing, syncPosted, suppressFocus;
+        int lastHandle = InvalidRowHandle;
+        DataRow lastRow;
+        HashSet<int> keepSelection;
+        int pressRow = -1;
+
+        public GridControl()
+        {
+            VirtualMode = true;
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            BackgroundColor = SystemColors.Window;
+            BorderStyle = BorderStyle.None;
+            ViewCollection = new List<BaseView>();
+            RepositoryItems = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+        }
+
+        public List<BaseView> ViewCollection { get; }
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; }
+        public BaseView DefaultView => mainView;
+        internal GridView View => mainView as GridView;
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set { mainView = value; if (value != null) { value.gridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); if (value is GridView gv) MultiSelect = gv.OptionsSelection.MultiSelect; } colsDirty = true; RequestSync(); }
+        }
+
+        public new object DataSource
+        {
+            get => dataSource;
+            set { dataSource = value; Bind(); }
+        }
+
+        public new string DataMember
+        {
+            get => dataMember;
+            set { dataMember = value; Bind(); }
+        }
+
+        /// <summary>The DataView the grid shows (null when unbound).</summary>
+        public DataView DataView { get; private set; }
+
+        void Bind()
+        {
+            DataView v = null;
+            if (dataSource is DataView dv) v = dv;
+            else if (dataSource is DataTable dt) v = dt.DefaultView;
+            else if (dataSource is DataSet ds)
+            {
+                DataTable t = !string.IsNullOrEmpty(dataMember) ? ds.Tables[dataMember] : (ds.Tables.Count > 0 ? ds.Tables[0] : null);
+                v = t?.DefaultView;
+            }
+            if (v == attached) return;
+            if (attached != null) attached.ListChanged -= OnListChanged;
+            attached = v;
+            DataView = v;
+            if (v != null) v.ListChanged += OnListChanged;
+            resetRows = rowsDirty = true;
+            RequestSync();
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) { if (IsHandleCreated) Invalidate(); return; }
+            rowsDirty = true;
+            if (e.ListChangedType != ListChangedType.ItemAdded || e.NewIndex < RowCount) resetRows = true;
+            RequestSync();
+        }
+
+        internal void RequestSync()
+        {
+            if (updateCount > 0) return;
+            if (!IsHandleCreated) { Sync(); return; }
+            if (InvokeRequired) { if (!syncPosted) { syncPosted = true; BeginInvoke(new MethodInvoker(() => { syncPosted = false; Sync(); })); } return; }
+            Sync();
+        }
+
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0) updateCount--; if (updateCount == 0) Sync(); }
+
+        /// <summary>Brings the Windows Forms columns and rows in line with the view and the data.</summary>
+        internal void Sync()
+        {
+            if (syncing || View == null) return;
+            syncing = true;
+            try
+            {
+                if (colsDirty) BuildColumns();
+                int want = DataView?.Count ?? 0;
+                if (resetRows || RowCount != want)
+                {
+                    DataRow focusRow = FocusedRowObject();
+                    var selRows = new HashSet<DataRow>(SelectedRows.Cast<DataGridViewRow>().Select(r => RowOf(r.Index)).Where(r => r != null));
+                    suppressFocus = true;
+                    try
+                    {
+                        if (IsCurrentCellInEditMode) CancelEdit();
+                        if (resetRows || want < RowCount) RowCount = 0;
+                        if (ColumnCount > 0) RowCount = want;
+                        if (RowTemplate.Height != RowHeightWanted) { RowTemplate.Height = RowHeightWanted; int c = RowCount; RowCount = 0; RowCount = c; }
+                        ClearSelection();
+                        if (want > 0 && (focusRow != null || selRows.Count > 0))
+                        {
+                            for (int i = 0; i < want; i++)
+                            {
+                                DataRow r = DataView[i].Row;
+                                if (selRows.Contains(r)) Rows[i].Selected = true;
+                                if (r == focusRow) SetCurrent(i);
+                            }
+                        }
+                    }
+                    finally { suppressFocus = false; }
+                    resetRows = false;
+                    CheckFocusChanged(true);
+                }
+                rowsDirty = false;
+                Invalidate();
+            }
+            finally { syncing = false; }
+        }
+
+        int RowHeightWanted => View != null && View.OptionsView.ShowPreview ? 2 * (Font.Height + 7) : Font.Height + 7;
+
+        void BuildColumns()
+        {
+            colsDirty = false;
+            suppressFocus = true;
+            try
+            {
+                RowCount = 0;
+                Columns.Clear();
+                foreach (var gc in View.VisibleColumns)
+                {
+                    var col = new DataGridViewTextBoxColumn
+                    {
+                        HeaderText = gc.OptionsColumn.ShowCaption ? gc.GetCaption() : "",
+                        Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name,
+                        Width = Math.Max(gc.Width, 5),
+                        MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width)),
+                        Tag = gc,
+                        SortMode = DataGridViewColumnSortMode.NotSortable,
+                    };
+                    Columns.Add(col);
+                }
+                ApplyAutoWidth();
+                rowsDirty = resetRows = true;
+            }
+            finally { suppressFocus = false; }
+        }
+
+        internal void ApplyAutoWidth()
+        {
+            if (View == null) return;
+            foreach (DataGridViewColumn c in Columns)
+                c.AutoSizeMode = View.OptionsView.ColumnAutoWidth && !((GridColumn)c.Tag).OptionsColumn.FixedWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+        }
+
+        internal void ColumnsChanged() { colsDirty = true; RequestSync(); }
+        internal void RequestSyncRows() { resetRows = rowsDirty = true; RequestSync(); }
+
+        internal void SetCurrent(int row)
+        {
+            int col = CurrentCell?.ColumnIndex ?? -1;
+            if (col < 0) col = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? -1;
+            if (col < 0 || row < 0 || row >= RowCount) return;
+            CurrentCell = this[col, row];
+        }
+
+        internal DataRow RowOf(int handle) => DataView != null && handle >= 0 && handle < DataView.Count ? DataView[handle].Row : null;
+        DataRow FocusedRowObject() => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex);
+
+        void CheckFocusChanged(bool objectCheck)
+        {
+            if (suppressFocus || View == null) return;
+            int h = CurrentCell?.RowIndex ?? InvalidRowHandle;
+            DataRow r = RowOf(h);
+            int prev = lastHandle;
+            bool handleChanged = h != lastHandle, rowChanged = r != lastRow;
+            lastHandle = h; lastRow = r;
+            if (handleChanged) View.RaiseFocusedRowChanged(prev, h);
+            if (handleChanged || rowChanged || objectCheck) View.RaiseFocusedRowObjectChanged(h, h >= 0 ? (object)DataView[h] : null);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); CheckFocusChanged(false); }
+
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Sync(); }
+
+        protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValueNeeded(e);
+            e.Value = View?.GetRowCellValue(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn);
+        }
+
+        protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValuePushed(e);
+            View?.SetRowCellValue(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (View == null || e.RowIndex < 0 || e.Value is Image) return;
+            e.Value = View.GetDisplayText(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
+            if (View.OptionsView.ShowPreview) e.CellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+            e.FormattingApplied = true;
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            var gc = Columns[e.ColumnIndex].Tag as GridColumn;
+            if (View == null || gc == null || !View.CanEdit(gc)) e.Cancel = true;
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            base.OnDataError(false, e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || View == null) return;
+            var gc = Columns[e.ColumnIndex].Tag as GridColumn;
+            var parts = DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground;
+            if (e.Value is Image img)
+            {
+                e.Paint(e.ClipBounds, parts);
+                int s = Math.Min(16, Math.Min(e.CellBounds.Width, e.CellBounds.Height) - 2);
+                e.Graphics.DrawImage(img, e.CellBounds.X + (e.CellBounds.Width - s) / 2, e.CellBounds.Y + 1, s, s);
+                e.Handled = true;
+                return;
+            }
+            if (!View.HasCustomDraw) return;
+            e.Paint(e.ClipBounds, parts);
+            var cd = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, gc, View.GetRowCellValue(e.RowIndex, gc), Convert.ToString(e.FormattedValue));
+            View.RaiseCustomDrawCell(cd);
+            if (!cd.Handled) e.Paint(e.ClipBounds, DataGridViewPaintParts.ContentForeground);
+            e.Handled = true;
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (View == null || !View.OptionsView.ShowPreview) return;
+            string text = View.GetPreviewText(e.RowIndex);
+            if (string.IsNullOrEmpty(text)) return;
+            var b = e.RowBounds;
+            var r = new Rectangle(b.X + 4, b.Y + b.Height / 2, b.Width - 8, b.Height / 2);
+            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            TextRenderer.DrawText(e.Graphics, text, Font, r, sel ? SystemColors.HighlightText : SystemColors.GrayText, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            if (!colsDirty && e.Column.Tag is GridColumn gc && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill && gc.Width != e.Column.Width)
+            { gc.View = null; gc.Width = e.Column.Width; gc.View = View; View?.RaiseLayout(); }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var hit = HitTest(e.X, e.Y);
+            keepSelection = null;
+            pressRow = -1;
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0
+                && Rows[hit.RowIndex].Selected && SelectedRows.Count > 1)
+            {
+                keepSelection = new HashSet<int>(SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                pressRow = hit.RowIndex;
+            }
+            base.OnMouseDown(e);
+            if (keepSelection != null) foreach (int i in keepSelection) if (i < RowCount) Rows[i].Selected = true;
+            View?.RaiseMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (keepSelection != null && pressRow >= 0 && pressRow < RowCount)
+            {
+                ClearSelection();
+                Rows[pressRow].Selected = true;
+            }
+            keepSelection = null;
+        }
+
+        protected override void OnDragLeave(EventArgs e) { keepSelection = null; base.OnDragLeave(e); }
+
+        protected override void OnQueryContinueDrag(QueryContinueDragEventArgs e) { keepSelection = null; base.OnQueryContinueDrag(e); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && attached != null) { attached.ListChanged -= OnListChanged; attached = null; }
+            base.Dispose(disposing);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public abstract partial class BaseView : Component
+    {
+        internal GridControl gridControl;
+        public GridControl GridControl { get => gridControl; set { gridControl = value; if (value != null && value.MainView == null) value.MainView = this; } }
+        public string Name { get; set; } = "";
+        public event MouseEventHandler MouseDown;
+        public event EventHandler Layout;
+        public void Focus() => gridControl?.Focus();
+        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        internal void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
+    }
+
+    public abstract partial class ColumnView : BaseView
+    {
+        protected ColumnView() { Columns = new GridColumnCollection(this); }
+        public GridColumnCollection Columns { get; }
+
+        /// <summary>The visible columns in display order.</summary>
+        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+
+        internal void ColumnsChanged() => gridControl?.ColumnsChanged();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridOptionsBehavior { public bool AutoExpandAllGroups { get; set; } public bool Editable { get; set; } = true; }
+    public partial class OptionsColumnLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } }
+    public partial class GridOptionsLayout { public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
+
+    public partial class GridOptionsSelection
+    {
+        internal GridView view;
+        bool multi;
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool MultiSelect { get => multi; set { multi = value; if (view?.GridControl != null) view.GridControl.MultiSelect = value; } }
+    }
+
+    public partial class GridOptionsView
+    {
+        internal GridView view;
+        bool preview, autoWidth = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowPreview { get => preview; set { if (preview == value) return; preview = value; view?.GridControl?.RequestSyncRows(); } }
+        public bool ColumnAutoWidth { get => autoWidth; set { autoWidth = value; view?.GridControl?.ApplyAutoWidth(); } }
+    }
+
+    public partial class GridView : ColumnView
+    {
+        public GridView()
+        {
+            OptionsSelection.view = this;
+            OptionsView.view = this;
+        }
+
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public int FixedLineWidth { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public string ChildGridLevelName { get; set; }
+
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event CalcPreviewTextEventHandler CalcPreviewText;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        GridControl Grid { get { gridControl?.Sync(); return gridControl; } }
+        DataView Data => gridControl?.DataView;
+
+        public int RowCount => Data?.Count ?? 0;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+        public int GetRowHandle(int dataSourceIndex) => IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : GridControl.InvalidRowHandle;
+        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
+        public DataRow GetDataRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Data[rowHandle].Row : null;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Data[rowHandle] : null;
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+
+        public int FocusedRowHandle
+        {
+            get { var g = Grid; return g?.CurrentCell == null ? GridControl.InvalidRowHandle : g.CurrentCell.RowIndex; }
+            set { var g = Grid; if (g != null && IsValidRowHandle(value)) g.SetCurrent(value); }
+        }
+
+        public int SelectedRowsCount => Grid?.SelectedRows.Count ?? 0;
+
+        public int[] GetSelectedRows()
+        {
+            var g = Grid;
+            if (g == null) return new int[0];
+            return g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle) { var g = Grid; if (g != null && IsValidRowHandle(rowHandle)) g.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { var g = Grid; if (g != null && IsValidRowHandle(rowHandle)) g.Rows[rowHandle].Selected = false; }
+        public void SelectAll() => Grid?.SelectAll();
+        public void ClearSelection() => Grid?.ClearSelection();
+        public void BeginUpdate() => gridControl?.BeginUpdate();
+        public void EndUpdate() => gridControl?.EndUpdate();
+        public void BeginDataUpdate() => gridControl?.BeginUpdate();
+        public void EndDataUpdate() => gridControl?.EndUpdate();
+        public void RefreshData() => gridControl?.RequestSyncRows();
+
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var hi = new GridHitInfo { HitPoint = pt };
+            var g = Grid;
+            if (g == null) return hi;
+            var h = g.HitTest(pt.X, pt.Y);
+            if (h.Type == DataGridViewHitTestType.Cell && IsValidRowHandle(h.RowIndex))
+            {
+                hi.InRow = hi.InRowCell = true;
+                hi.RowHandle = h.RowIndex;
+                hi.Column = g.Columns[h.ColumnIndex].Tag as GridColumn;
+            }
+            else if (h.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                hi.InColumn = hi.InColumnPanel = true;
+                if (h.ColumnIndex >= 0) hi.Column = g.Columns[h.ColumnIndex].Tag as GridColumn;
+            }
+            else if (h.Type == DataGridViewHitTestType.RowHeader && IsValidRowHandle(h.RowIndex)) { hi.InRow = true; hi.RowHandle = h.RowIndex; }
+            return hi;
+        }
+
+        /// <summary>The cell's value: the data column, or for an unbound column what CustomUnboundColumnData gives.</summary>
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            if (column == null || !IsValidRowHandle(rowHandle)) return null;
+            DataRowView drv = Data[rowHandle];
+            if (drv.DataView.Table.Columns.Contains(column.FieldName))
+                return drv.Row.RowState == DataRowState.Deleted || drv.Row.RowState == DataRowState.Detached ? null : drv[column.FieldName];
+            var e = new CustomColumnDataEventArgs(column, rowHandle, drv, null, true);
+            CustomUnboundColumnData?.Invoke(this, e);
+            return e.Value;
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column == null || !IsValidRowHandle(rowHandle)) return;
+            DataRowView drv = Data[rowHandle];
+            var table = drv.DataView.Table;
+            if (!table.Columns.Contains(column.FieldName))
+            {
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, drv, value, false));
+                return;
+            }
+            var dc = table.Columns[column.FieldName];
+            try
+            {
+                object v = value == null || (value is string s && s.Length == 0) ? DBNull.Value : Convert.ChangeType(value, dc.DataType);
+                drv.Row[dc] = v;
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>The text the cell shows, after CustomColumnDisplayText.</summary>
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => GetDisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
+
+        internal string GetDisplayText(int rowHandle, GridColumn column, object value)
+        {
+            string text = value == null || value == DBNull.Value ? "" : value is Image ? "" : value.ToString();
+            if (CustomColumnDisplayText == null || column == null) return text;
+            var e = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
+            CustomColumnDisplayText(this, e);
+            return e.DisplayText;
+        }
+
+        internal string GetPreviewText(int rowHandle)
+        {
+            var e = new CalcPreviewTextEventArgs(rowHandle, GetRow(rowHandle), "");
+            CalcPreviewText?.Invoke(this, e);
+            return e.PreviewText;
+        }
+
+        internal bool CanEdit(GridColumn c) => OptionsBehavior.Editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+        internal bool HasCustomDraw => CustomDrawCell != null;
+        internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
+        internal void RaiseFocusedRowChanged(int prev, int handle) => FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+        internal void RaiseFocusedRowObjectChanged(int handle, object row) => FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(handle, row));
+
+        /// <summary>Writes each column's field name, visibility, position and width, one line each.</summary>
+        public void SaveLayoutToStream(Stream stream)
+        {
+            var w = new StreamWriter(stream);
+            foreach (var c in Columns) w.WriteLine(string.Join("\t", c.FieldName, c.Visible ? "1" : "0", c.VisibleIndex.ToString(), c.Width.ToString()));
+            w.Flush();
+        }
+
+        public void RestoreLayoutFromStream(Stream stream)
+        {
+            var r = new StreamReader(stream);
+            string line;
+            var old = gridControl;
+            gridControl = null;
+            try
+            {
+                while ((line = r.ReadLine()) != null)
+                {
+                    var f = line.Split('\t');
+                    var c = f.Length == 4 ? Columns.ColumnByFieldName(f[0]) : null;
+                    if (c == null) continue;
+                    c.VisibleIndex = f[1] == "1" ? int.Parse(f[2]) : -1;
+                    c.Width = int.Parse(f[3]);
+                }
+            }
+            finally { gridControl = old; }
+            ColumnsChanged();
+            RaiseLayout();
+        }
+    }
+}
