@@ -541,7 +541,8 @@ namespace AdUrlCatalog.Classes
                 }
                 if (iconUrl == null) iconUrl = FindFavIconUrl(null, browser.Url);
                 if (iconUrl == null) return null;
-                return ImageFromBytes(DownloadImage(iconUrl, DefaultTimeout));
+                // Runs on the UI thread (the tab's DocumentCompleted), so the wait is kept short.
+                return ImageFromBytes(DownloadImage(iconUrl, 5));
             }
             catch (Exception ex)
             {
