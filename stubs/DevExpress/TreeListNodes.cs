@@ -174,6 +174,7 @@ namespace DevExpress.XtraTreeList.Columns
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
         public TreeList TreeList { get; internal set; }
         public int AbsoluteIndex => TreeList == null ? -1 : TreeList.Columns.IndexOf(this);
     }
