@@ -848,7 +848,7 @@ namespace AdUrlCatalog
             this.CheckEnglish.GroupIndex = 1;
             this.CheckEnglish.Id = 109;
             this.CheckEnglish.Name = "CheckEnglish";
-            this.CheckEnglish.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckEnglish.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
             // 
             // CheckGerman
             // 

@@ -333,8 +333,9 @@ namespace AdUrlCatalog.Classes
 			// method to deserialize arraylist from string array
 			public void InitRecentFilesList() {
 			    if ((m_RecentFiles != null) && (RecentFilesList != null)) {
-			        foreach (string Element in m_RecentFiles)
-			            RecentFilesList.InsertElement(Element);
+			        // m_RecentFiles is newest-first; each insert goes to the top, so insert oldest first.
+			        for (int i = m_RecentFiles.Length - 1; i >= 0; i--)
+			            RecentFilesList.InsertElement(m_RecentFiles[i]);
 			    }
 			}
 			#endregion //MRU Files
