@@ -143,7 +143,7 @@ namespace AdUrlCatalog.Classes
             item.SuperTip = CreateSupertip(tip);
         }
 
-        public static void AddSupertip(CheckEdit control, string tip)
+        public static void AddSupertip(BaseControl control, string tip)
         {
             control.SuperTip = CreateSupertip(tip);
         }
