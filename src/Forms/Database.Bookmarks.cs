@@ -19,13 +19,12 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using DataSetCompressor = AdUrlCatalog.Classes.DataSetCompressor;
 
 namespace AdUrlCatalog.Forms
 {
     public partial class Database_Bookmarks : DevExpress.XtraEditors.XtraForm, IDataBookmarks
     {
-        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
         // Methods
         private void deleteCategory()
         {
@@ -264,12 +263,12 @@ namespace AdUrlCatalog.Forms
             if (id == -1) return null;
 
             DS_LEG_BOOKMARKS.ScreenShotsRow row = dS_LEG_BOOKMARKS1.ScreenShots.FindByID(id);
-            // The stream is disposed when this block ends, while Image.FromStream keeps using its
-            // source stream; treat the returned image with that in mind.
+            // The stream is not disposed here, because Image.FromStream needs its source stream
+            // kept open for as long as the image is in use.
             if (row != null && !row.IsIMAGENull() && row.IMAGE.Length != 0)
             {
                 // copy to streammemory first
-                using MemoryStream chStream = new(row.IMAGE);
+                MemoryStream chStream = new(row.IMAGE);
                 try
                 {
                     return Image.FromStream(chStream);
@@ -460,6 +459,8 @@ namespace AdUrlCatalog.Forms
             foreach (int i in BookmarksView.GetSelectedRows())
                 if (BookmarksView.GetDataRow(i) is DS_LEG_BOOKMARKS.BookmarksRow row)
                     row.HOT_SITE = true;
+
+            _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
         }
 
         /// <summary>
@@ -708,16 +709,6 @@ namespace AdUrlCatalog.Forms
         private void pb_Modify_ItemClick(object sender, ItemClickEventArgs e)
         {
             ModBookmark();
-        }
-
-        private void PopCategoryRecycle_BeforePopup(object sender, EventArgs e)
-        {
-            // "Empty bin" is enabled only when the bin holds at least one category (ID_PARENT=2)
-            // or one bookmark (ID_CATEGORY=2).
-            if (dS_LEG_BOOKMARKS1.Categories.Select("ID_PARENT=2").Length == 0 && dS_LEG_BOOKMARKS1.Bookmarks.Select("ID_CATEGORY=2").Length == 0)
-                pcr_empty.Enabled = false;
-            else
-                pcr_empty.Enabled = true;
         }
 
         /// <summary>

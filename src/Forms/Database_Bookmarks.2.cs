@@ -20,8 +20,6 @@ namespace AdUrlCatalog.Forms
 {
     public partial class Database_Bookmarks : DevExpress.XtraEditors.XtraForm, IDataBookmarks
     {
-        private static readonly log4net.ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
         private void UpdateAsDatabase()
         {
             // The lock stream has to be released before writing: the catalog file stays locked

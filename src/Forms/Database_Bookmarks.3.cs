@@ -24,8 +24,6 @@ namespace AdUrlCatalog.Forms
     /// </summary>
     public partial class Database_Bookmarks : XtraForm, IDataBookmarks
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
         #region Delete Functions
         private void pcr_empty_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -463,69 +461,6 @@ namespace AdUrlCatalog.Forms
                         PopCategoryRecycle.ShowPopup(Cursor.Position);
                     else
                         PopCategoryTree.ShowPopup(Cursor.Position);
-                }
-            }
-        }
-
-        private void PopCategoryTree_BeforePopup(object sender, EventArgs e)
-        {
-            CategoryTree.Focus();
-
-            TreeListNode node = CategoryTree.FocusedNode;
-
-            if (node != null)
-            {
-                if (node.Level == 0)
-                {
-                    // The first root node can take new categories and pastes, while other root
-                    // nodes can only be collected or shown; no root node can be copied, moved,
-                    // deleted or renamed.
-                    if (CategoryTree.Nodes.FirstNode.Equals(node))
-                    {
-                        pc_Add_Category.Enabled = true;
-                        pc_Collect.Enabled = true;
-                        pc_CollectThumbnails.Enabled = true;
-                        pc_CopyTo.Enabled = false;
-                        pc_MoveTo.Enabled = false;
-                        pgen_Delete.Enabled = false;
-
-                        if (ClipboardCategories != null && ClipboardCategories.Count > 0)
-                            pgen_Paste.Enabled = true;
-                        else
-                            pgen_Paste.Enabled = false;
-
-                        pc_Properties.Enabled = true;
-                        pc_Rename.Enabled = false;
-                    }
-                    else
-                    {
-                        pc_Add_Category.Enabled = false;
-                        pc_Collect.Enabled = true;
-                        pc_CollectThumbnails.Enabled = true;
-                        pc_CopyTo.Enabled = false;
-                        pc_MoveTo.Enabled = false;
-                        pgen_Delete.Enabled = false;
-                        pgen_Paste.Enabled = false;
-                        pc_Properties.Enabled = true;
-                        pc_Rename.Enabled = false;
-                    }
-                }
-                else
-                {
-                    pc_Add_Category.Enabled = true;
-                    pc_Collect.Enabled = true;
-                    pc_CollectThumbnails.Enabled = true;
-                    pc_CopyTo.Enabled = true;
-                    pc_MoveTo.Enabled = true;
-                    pgen_Delete.Enabled = true;
-
-                    if (ClipboardCategories != null && ClipboardCategories.Count > 0)
-                        pgen_Paste.Enabled = true;
-                    else
-                        pgen_Paste.Enabled = false;
-
-                    pc_Properties.Enabled = true;
-                    pc_Rename.Enabled = true;
                 }
             }
         }

@@ -130,6 +130,8 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         private void PopCategoryTree_BeforePopup(object sender, CancelEventArgs e)
         {
+            CategoryTree.Focus();
+
             bool catselected = IsCategorySelected;
             pc_Rename.Enabled = catselected;
             // Properties stays enabled even when no category is selected.
@@ -180,9 +182,23 @@ namespace AdUrlCatalog.Forms
                     pc_CollectThumbnails.Enabled = true;
                 }
             }
-            
-            
 
+            // The first root node can take new categories, while other root nodes can only be
+            // collected or shown; no root node can be copied, moved, deleted or renamed.
+            TreeListNode node = CategoryTree.FocusedNode;
+            if (node != null)
+            {
+                if (node.Level == 0)
+                {
+                    pc_Add_Category.Enabled = CategoryTree.Nodes.FirstNode.Equals(node);
+                    pc_CopyTo.Enabled = false;
+                    pc_MoveTo.Enabled = false;
+                    pgen_Delete.Enabled = false;
+                    pc_Rename.Enabled = false;
+                }
+                else
+                    pc_Add_Category.Enabled = true;
+            }
         }
 
         /// <summary>

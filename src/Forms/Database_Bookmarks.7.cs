@@ -19,12 +19,6 @@ namespace AdUrlCatalog.Forms
     public partial class Database_Bookmarks : DevExpress.XtraEditors.XtraForm, IDataBookmarks
     {
         /// <summary>
-        /// Static, so every instance shares one logger, named after this form's type as resolved
-        /// when the class initialises.
-        /// </summary>
-        static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
-        /// <summary>
         /// Takes no arguments and returns nothing, so handlers cannot report success or failure
         /// through it.
         /// </summary>

@@ -15,6 +15,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
 using Microsoft.Win32;
 using DevExpress.XtraBars;
+using DataSetCompressor = AdUrlCatalog.Classes.DataSetCompressor;
 
 
 namespace AdUrlCatalog.Forms

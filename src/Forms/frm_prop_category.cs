@@ -147,10 +147,10 @@ namespace AdUrlCatalog.Forms
 
         private void frm_ren_category_Shown(object sender, EventArgs e)
         {
-            if (!_isProperties)
-                this.Text = MySettings.Current.BaseLanguage.frm_prop_category_Rename;
             // aplicando el lenguaje
             SetLanguage();
+            if (!_isProperties)
+                this.Text = MySettings.Current.BaseLanguage.frm_prop_category_Rename;
             txt_name.Focus();
         }
 
