@@ -140,7 +140,9 @@ namespace AdUrlCatalog.Controls
 
         private void CategoryTree_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
-            if (!_settingFocus)
+            // Only a change made while the popup is shown is the user's pick; the tree also moves
+            // its focus when its rows change.
+            if (!_settingFocus && Visible)
                 PickNode(e.Node);
         }
 
