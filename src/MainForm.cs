@@ -786,7 +786,7 @@ namespace AdUrlCatalog
 
         private void rbdRegister_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SecureManager.Validate(this, false);
+            _license = SecureManager.Validate(this, false);
             if (!_license.IsTrial)
             {
                 // Everything from the first "(" onward is cut off. For example, "Advanced URL
