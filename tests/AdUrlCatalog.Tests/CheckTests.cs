@@ -129,6 +129,7 @@ namespace AdUrlCatalog.Tests
         {
             MainForm main = new MainForm();
             main.Show();
+            Pump(() => false, 300);
             Field<BarItem>(main, "rbf_New").PerformClick();
             Pump(() => main.CurrentDataBase != null, 5000);
             return main;
@@ -204,6 +205,11 @@ namespace AdUrlCatalog.Tests
             Assert.Equal(2, shown.Count);
             Assert.Contains(missing, shown);
             Assert.Contains(refused, shown);
+
+            // verifying from the Invalid root queues the same two rows
+            Field<BarItem>(db, "pc_CollectThumbnails").PerformClick();
+            Assert.Equal(new[] { missing, refused }.OrderBy(r => r.ID), db.CheckUrlClass.CheckUrlsData.OrderBy(r => r.ID));
+            Assert.True(Pump(() => !db.IsChecking, 30000));
         }
 
         [Fact]
