@@ -127,7 +127,10 @@ namespace AdUrlCatalog.Tests
         /// <summary>The main window with a new catalog (ribbon New).</summary>
         internal static MainForm NewCatalog()
         {
+            // the main window's Load turns this on for the whole process; the tests put it back
+            bool crossThreadChecks = Control.CheckForIllegalCrossThreadCalls;
             MainForm main = new MainForm();
+            main.Disposed += (s, e) => Control.CheckForIllegalCrossThreadCalls = crossThreadChecks;
             main.Show();
             Pump(() => false, 300);
             Field<BarItem>(main, "rbf_New").PerformClick();
