@@ -9,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -30,6 +31,7 @@ namespace DevExpress.XtraGrid
         DataRow lastRow;
         HashSet<int> keepSelection;
         int pressRow = -1;
+        bool clickEdit;
 
         public GridControl()
         {
@@ -43,6 +45,7 @@ namespace DevExpress.XtraGrid
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
+            DefaultCellStyle.WrapMode = DataGridViewTriState.False;
             ViewCollection = new List<BaseView>();
             RepositoryItems = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
         }
@@ -164,15 +167,13 @@ namespace DevExpress.XtraGrid
                 Columns.Clear();
                 foreach (var gc in View.VisibleColumns)
                 {
-                    var col = new DataGridViewTextBoxColumn
-                    {
-                        HeaderText = gc.OptionsColumn.ShowCaption ? gc.GetCaption() : "",
-                        Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name,
-                        Width = Math.Max(gc.Width, 5),
-                        MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width)),
-                        Tag = gc,
-                        SortMode = DataGridViewColumnSortMode.NotSortable,
-                    };
+                    var col = new DataGridViewTextBoxColumn();
+                    col.HeaderText = gc.OptionsColumn.ShowCaption ? gc.GetCaption() : "";
+                    col.Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name;
+                    col.Width = Math.Max(gc.Width, 5);
+                    col.MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width));
+                    col.Tag = gc;
+                    col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     Columns.Add(col);
                 }
                 ApplyAutoWidth();
@@ -230,11 +231,64 @@ namespace DevExpress.XtraGrid
             View?.SetRowCellValue(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
         }
 
+        /// <summary>The lookup's (value, display text) pairs from its DataSource.</summary>
+        static List<KeyValuePair<object, string>> LookupItems(RepositoryItemLookUpEditBase look)
+        {
+            var items = new List<KeyValuePair<object, string>>();
+            var list = look.DataSource is IListSource ls ? ls.GetList() : look.DataSource as System.Collections.IList;
+            if (list == null || string.IsNullOrEmpty(look.ValueMember)) return items;
+            foreach (object row in list)
+            {
+                object v = TypeDescriptor.GetProperties(row)[look.ValueMember]?.GetValue(row);
+                if (v != null) items.Add(new KeyValuePair<object, string>(v, look.GetDisplayText(v)));
+            }
+            return items;
+        }
+
+        ComboBox lookupEditor;
+
+        /// <summary>A lookup column is edited with a drop-down list of the lookup's texts over the cell.</summary>
+        void ShowLookupEditor(int col, int row, GridColumn gc, RepositoryItemLookUpEditBase look)
+        {
+            var items = LookupItems(look);
+            if (lookupEditor == null)
+            {
+                lookupEditor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false };
+                lookupEditor.SelectionChangeCommitted += (s, e) => CommitLookup();
+                lookupEditor.Leave += (s, e) => lookupEditor.Visible = false;
+                lookupEditor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { lookupEditor.Visible = false; Focus(); } };
+                Controls.Add(lookupEditor);
+            }
+            lookupEditor.Tag = new object[] { row, gc, items };
+            lookupEditor.Items.Clear();
+            lookupEditor.Items.AddRange(items.Select(i => (object)i.Value).ToArray());
+            object current = View.GetRowCellValue(row, gc);
+            lookupEditor.SelectedIndex = items.FindIndex(i => Equals(i.Key, current) || (current != null && i.Key.ToString() == current.ToString()));
+            lookupEditor.Bounds = GetCellDisplayRectangle(col, row, false);
+            lookupEditor.Visible = true;
+            lookupEditor.Focus();
+            lookupEditor.DroppedDown = true;
+        }
+
+        void CommitLookup()
+        {
+            var t = (object[])lookupEditor.Tag;
+            var items = (List<KeyValuePair<object, string>>)t[2];
+            int i = lookupEditor.SelectedIndex;
+            lookupEditor.Visible = false;
+            if (i >= 0 && i < items.Count) View?.SetRowCellValue((int)t[0], (GridColumn)t[1], items[i].Key);
+            Focus();
+            InvalidateRow((int)t[0]);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            if (View == null || e.RowIndex < 0 || e.Value is Image) return;
-            e.Value = View.GetDisplayText(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
+            if (View == null || e.RowIndex < 0) return;
+            var gc = Columns[e.ColumnIndex].Tag as GridColumn;
+            object raw = View.GetRowCellValue(e.RowIndex, gc);
+            if (raw is Image) return;
+            e.Value = View.GetDisplayText(e.RowIndex, gc, raw);
             if (View.OptionsView.ShowPreview) e.CellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
             e.FormattingApplied = true;
         }
@@ -243,7 +297,13 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellBeginEdit(e);
             var gc = Columns[e.ColumnIndex].Tag as GridColumn;
-            if (View == null || gc == null || !View.CanEdit(gc)) e.Cancel = true;
+            if (View == null || gc == null || !View.CanEdit(gc)) { e.Cancel = true; return; }
+            if (gc.ColumnEdit is RepositoryItemLookUpEditBase look)
+            {
+                e.Cancel = true;
+                int col = e.ColumnIndex, row = e.RowIndex;
+                BeginInvoke(new MethodInvoker(() => ShowLookupEditor(col, row, gc, look)));
+            }
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
@@ -296,6 +356,8 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var hit = HitTest(e.X, e.Y);
+            clickEdit = e.Button == MouseButtons.Left && e.Clicks == 1 && hit.Type == DataGridViewHitTestType.Cell && CurrentCell != null
+                && CurrentCell.RowIndex == hit.RowIndex && CurrentCell.ColumnIndex == hit.ColumnIndex && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0;
             keepSelection = null;
             pressRow = -1;
             if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0
@@ -305,13 +367,35 @@ namespace DevExpress.XtraGrid
                 pressRow = hit.RowIndex;
             }
             base.OnMouseDown(e);
-            if (keepSelection != null) foreach (int i in keepSelection) if (i < RowCount) Rows[i].Selected = true;
+            RestoreKeptSelection();
             View?.RaiseMouseDown(e);
+        }
+
+        /// <summary>While a press on a row of a multi-row selection may become a drag, the rows stay selected.</summary>
+        internal HashSet<int> KeptSelection => keepSelection;
+
+        void RestoreKeptSelection()
+        {
+            if (keepSelection == null) return;
+            foreach (int i in keepSelection) if (i < RowCount && !Rows[i].Selected) Rows[i].Selected = true;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            RestoreKeptSelection();
+            if (MouseButtons == MouseButtons.None) keepSelection = null;
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            var hit = HitTest(e.X, e.Y);
+            // A click on the focused cell of an editable column opens its editor.
+            if (clickEdit && hit.Type == DataGridViewHitTestType.Cell && CurrentCell != null && CurrentCell.RowIndex == hit.RowIndex
+                && CurrentCell.ColumnIndex == hit.ColumnIndex && Columns[hit.ColumnIndex].Tag is GridColumn gc && View != null && View.CanEdit(gc))
+                BeginEdit(true);
+            clickEdit = false;
             if (keepSelection != null && pressRow >= 0 && pressRow < RowCount)
             {
                 ClearSelection();
@@ -320,9 +404,6 @@ namespace DevExpress.XtraGrid
             keepSelection = null;
         }
 
-        protected override void OnDragLeave(EventArgs e) { keepSelection = null; base.OnDragLeave(e); }
-
-        protected override void OnQueryContinueDrag(QueryContinueDragEventArgs e) { keepSelection = null; base.OnQueryContinueDrag(e); }
 
         protected override void Dispose(bool disposing)
         {
@@ -428,12 +509,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { var g = Grid; if (g != null && IsValidRowHandle(value)) g.SetCurrent(value); }
         }
 
-        public int SelectedRowsCount => Grid?.SelectedRows.Count ?? 0;
+        public int SelectedRowsCount => GetSelectedRows().Length;
 
         public int[] GetSelectedRows()
         {
             var g = Grid;
             if (g == null) return new int[0];
+            if (g.KeptSelection != null) return g.KeptSelection.Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
         }
 
@@ -504,7 +586,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal string GetDisplayText(int rowHandle, GridColumn column, object value)
         {
-            string text = value == null || value == DBNull.Value ? "" : value is Image ? "" : value.ToString();
+            string text = value == null || value == DBNull.Value || value is Image ? ""
+                : column?.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value)
+                : value is DateTime d ? d.ToString("d") : value.ToString();
             if (CustomColumnDisplayText == null || column == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
             CustomColumnDisplayText(this, e);

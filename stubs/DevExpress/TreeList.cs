@@ -166,7 +166,7 @@ namespace DevExpress.XtraTreeList
         DataView view, attachedView;
         Dictionary<DataRow, TreeListNode> rowNodes = new Dictionary<DataRow, TreeListNode>();
         Dictionary<string, TreeListNode> keyNodes = new Dictionary<string, TreeListNode>();
-        bool dirty, sortDirty, initializing, boundNodes, refreshPosted, building;
+        bool dirty, sortDirty, initializing, boundNodes, building;
         int updateCount, lockReload, unboundLoad;
         TreeListNode focused;
         List<TreeListNode> visible = new List<TreeListNode>();
@@ -241,12 +241,9 @@ namespace DevExpress.XtraTreeList
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             dirty = true;
-            if (updateCount > 0 || lockReload > 0) return;
-            if (IsHandleCreated && !refreshPosted)
-            {
-                refreshPosted = true;
-                BeginInvoke(new MethodInvoker(() => { refreshPosted = false; EnsureNodes(); Invalidate(); }));
-            }
+            if (updateCount > 0 || lockReload > 0 || initializing) return;
+            if (InvokeRequired) BeginInvoke(new MethodInvoker(() => { EnsureNodes(); Invalidate(); }));
+            else EnsureNodes();
         }
 
         internal void EnsureNodes()
@@ -664,7 +661,7 @@ namespace DevExpress.XtraTreeList
         protected override void OnMouseUp(MouseEventArgs e)
         {
             if (dragNode != null && e.Button == MouseButtons.Left && Selection.Count > 1 && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0)
-                if (!SetFocus(dragNode, true) || true) Selection.Set(dragNode);
+                if (SetFocus(dragNode, true)) Selection.Set(dragNode);
             dragNode = null;
             base.OnMouseUp(e);
         }
