@@ -125,25 +125,27 @@ namespace DevExpress.XtraGrid
                 int want = DataView?.Count ?? 0;
                 if (resetRows || RowCount != want)
                 {
-                    DataRow focusRow = FocusedRowObject();
-                    var selRows = new HashSet<DataRow>(SelectedRows.Cast<DataGridViewRow>().Select(r => RowOf(r.Index)).Where(r => r != null));
+                    // Rows keep their selection and focus only while the view's order holds; after a
+                    // reset the focused data row is looked up again, or the first row is focused.
+                    bool reset = resetRows || want < RowCount;
+                    DataRow focusRow = lastRow;
+                    var selRows = reset ? null : new HashSet<int>(SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
                     suppressFocus = true;
                     try
                     {
                         if (IsCurrentCellInEditMode) CancelEdit();
-                        if (resetRows || want < RowCount) RowCount = 0;
+                        if (reset) Rows.Clear();
                         if (ColumnCount > 0) RowCount = want;
-                        if (RowTemplate.Height != RowHeightWanted) { RowTemplate.Height = RowHeightWanted; int c = RowCount; RowCount = 0; RowCount = c; }
-                        ClearSelection();
-                        if (want > 0 && (focusRow != null || selRows.Count > 0))
+                        if (RowTemplate.Height != RowHeightWanted) { RowTemplate.Height = RowHeightWanted; int c = RowCount; Rows.Clear(); RowCount = c; reset = true; }
+                        if (reset)
                         {
-                            for (int i = 0; i < want; i++)
-                            {
-                                DataRow r = DataView[i].Row;
-                                if (selRows.Contains(r)) Rows[i].Selected = true;
-                                if (r == focusRow) SetCurrent(i);
-                            }
+                            ClearSelection();
+                            int f = -1;
+                            for (int i = 0; focusRow != null && i < want; i++) if (DataView[i].Row == focusRow) { f = i; break; }
+                            if (f < 0 && want > 0) f = 0;
+                            if (f >= 0) { SetCurrent(f); ClearSelection(); Rows[f].Selected = true; }
                         }
+                        else foreach (int i in selRows) if (i < RowCount) Rows[i].Selected = true;
                     }
                     finally { suppressFocus = false; }
                     resetRows = false;
@@ -163,7 +165,7 @@ namespace DevExpress.XtraGrid
             suppressFocus = true;
             try
             {
-                RowCount = 0;
+                Rows.Clear();
                 Columns.Clear();
                 foreach (var gc in View.VisibleColumns)
                 {
@@ -201,7 +203,6 @@ namespace DevExpress.XtraGrid
         }
 
         internal DataRow RowOf(int handle) => DataView != null && handle >= 0 && handle < DataView.Count ? DataView[handle].Row : null;
-        DataRow FocusedRowObject() => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex);
 
         void CheckFocusChanged(bool objectCheck)
         {
@@ -368,7 +369,23 @@ namespace DevExpress.XtraGrid
             }
             base.OnMouseDown(e);
             RestoreKeptSelection();
+            if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.ColumnHeader && View != null) ShowColumnMenu(e.Location);
             View?.RaiseMouseDown(e);
+        }
+
+        /// <summary>The header menu shows or hides the columns the user may customize.</summary>
+        void ShowColumnMenu(Point pt)
+        {
+            var menu = new ContextMenuStrip();
+            foreach (var gc in View.Columns.Where(c => c.OptionsColumn.ShowInCustomizationForm))
+            {
+                var c = gc;
+                var item = new ToolStripMenuItem(c.GetCaption()) { Checked = c.Visible };
+                item.Click += (s, e) => { c.Visible = !c.Visible; View.RaiseLayout(); };
+                menu.Items.Add(item);
+            }
+            menu.Closed += (s, e) => BeginInvoke(new MethodInvoker(menu.Dispose));
+            menu.Show(this, pt);
         }
 
         /// <summary>While a press on a row of a multi-row selection may become a drag, the rows stay selected.</summary>
