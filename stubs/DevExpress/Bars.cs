@@ -113,6 +113,8 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem v = CreateView(link, inMenu);
             v.Tag = link;
+            // The super tip may have been changed in place: its text is read again when the pointer comes.
+            v.MouseEnter += (s, e) => v.ToolTipText = ToolTipText;
             if (!Views.Contains(v)) Views.Add(v);
             UpdateView(v);
             return v;
@@ -208,6 +210,12 @@ namespace DevExpress.XtraBars
         {
             ItemLinks = new BarItemLinkCollection();
             LinksPersistInfo = new LinksInfo(ItemLinks);
+            // Links added later (e.g. at load) show in the drop-downs already made.
+            ItemLinks.Changed += (s, e) =>
+            {
+                foreach (ToolStripItem v in Views.ToArray())
+                    if (v is ToolStripDropDownItem d && !d.IsDisposed) BarUI.Fill(d.DropDownItems, ItemLinks, true);
+            };
         }
 
         public BarItemLinkCollection ItemLinks { get; }
@@ -300,8 +308,9 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             if (Editor == null) return base.CreateView(link, inMenu);
-            if (_host == null) _host = new ToolStripControlHost(Editor) { AutoSize = false, Width = EditWidth };
-            return _host;
+            // A fresh host each time takes the one editor over; the old host must not dispose it.
+            if (_host != null) GC.SuppressFinalize(_host);
+            return _host = new ToolStripControlHost(Editor) { AutoSize = false, Width = EditWidth };
         }
 
         internal override void UpdateView(ToolStripItem v)
@@ -532,9 +541,15 @@ namespace DevExpress.XtraBars
     {
         internal static void Fill(ToolStripItemCollection target, BarItemLinkCollection links, bool inMenu)
         {
-            foreach (ToolStripItem old in target)
-                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
+            var olds = new List<ToolStripItem>();
+            foreach (ToolStripItem old in target) olds.Add(old);
             target.Clear();
+            foreach (ToolStripItem old in olds)
+            {
+                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
+                // Items are disposed here, not by the finalizer; an edit item's host keeps its editor.
+                if (old is ToolStripControlHost) GC.SuppressFinalize(old); else old.Dispose();
+            }
             foreach (BarItemLink l in links)
             {
                 if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
@@ -590,12 +605,51 @@ namespace DevExpress.XtraBars
         }
 
         // ---- editors of bar edit items ----
-        internal static Control CreateEditor(RepositoryItem item) => item.CreateEditor();
+        [ThreadStatic] private static RepositoryItem _shared;
+
+        internal static RepositoryItem TakeShared()
+        {
+            RepositoryItem s = _shared;
+            _shared = null;
+            return s;
+        }
+
+        /// <summary>
+        /// The editor for a bar edit item. Combo boxes and progress bars use the repository item itself
+        /// as their settings, so its events reach the program with the editor as sender and changes
+        /// to it (items, maximum) show at once; other kinds get a copy of the settings.
+        /// </summary>
+        internal static Control CreateEditor(RepositoryItem item)
+        {
+            _shared = item;
+            try
+            {
+                if (item is RepositoryItemComboBox) return new InPlaceComboBoxEdit();
+                if (item is RepositoryItemProgressBar) return new InPlaceProgressBarControl();
+                _shared = null;
+                XtraEditors.BaseEdit e = item.CreateEditor();
+                e.Properties.Assign(item);
+                return e;
+            }
+            finally { _shared = null; }
+        }
+
         internal static void SetEditorValue(Control editor, object value) => ((XtraEditors.BaseEdit)editor).EditValue = value;
+
         internal static void HookEditorValue(Control editor, Action<object> changed)
         {
             var e = (XtraEditors.BaseEdit)editor;
             e.EditValueChanged += (s, a) => changed(e.EditValue);
         }
+    }
+
+    internal sealed class InPlaceComboBoxEdit : XtraEditors.ComboBoxEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => BarUI.TakeShared() ?? base.CreateRepositoryItem();
+    }
+
+    internal sealed class InPlaceProgressBarControl : XtraEditors.ProgressBarControl
+    {
+        protected override RepositoryItem CreateRepositoryItem() => BarUI.TakeShared() ?? base.CreateRepositoryItem();
     }
 }

@@ -443,7 +443,7 @@ namespace DevExpress.XtraLayout
         private Control TabHost(TabbedGroup t)
         {
             var host = new Panel { Dock = DockStyle.Fill };
-            var close = new Button { Text = "×", Width = 22, Height = 20, FlatStyle = FlatStyle.Flat, Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            var close = new Button { Text = "x", Width = 24, Height = 22, FlatStyle = FlatStyle.Flat, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             close.Click += (s, e) => { if (t.SelectedTabPage != null) RaiseCloseButtonClick(t.SelectedTabPage); };
             host.Controls.Add(t.EnsureView());
             host.Controls.Add(close);

@@ -215,19 +215,20 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 var tp = new TabPage(p.Text);
                 p.View = tp;
-                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (RibbonPageGroup g in p.Groups)
                 {
-                    var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(2) };
+                    var box = new GroupBox { Text = g.Text, Height = 88, Padding = new Padding(3) };
                     var strip = new ToolStrip
                     {
-                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = true,
+                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill,
                         RenderMode = ToolStripRenderMode.System, LayoutStyle = ToolStripLayoutStyle.Flow
                     };
                     g.View = box;
                     g.Strip = strip;
                     BarUI.Fill(strip.Items, g.ItemLinks, false);
                     box.Controls.Add(strip);
+                    box.Width = Math.Max(60, Math.Min(320, strip.PreferredSize.Width + 10));
                     flow.Controls.Add(box);
                 }
                 tp.Controls.Add(flow);
@@ -237,18 +238,16 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void BuildHeader()
         {
-            foreach (ToolStripItem old in _header.Items)
-                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
-            _header.Items.Clear();
+            if (!_built) return;
+            _header.Items.Remove(_appButton);
+            var links = new BarItemLinkCollection();
+            foreach (BarItemLink l in QuickToolbarItemLinks) links.Add(l);
+            foreach (BarItemLink l in PageHeaderItemLinks) links.Add(l);
+            BarUI.Fill(_header.Items, links, false);
+            foreach (ToolStripItem v in _header.Items)
+                if (PageHeaderItemLinks.Contains(v.Tag as BarItemLink)) v.Alignment = ToolStripItemAlignment.Right;
             _appButton.Text = string.IsNullOrEmpty(ApplicationButtonText) ? "File" : ApplicationButtonText;
-            _header.Items.Add(_appButton);
-            foreach (BarItemLink l in QuickToolbarItemLinks) _header.Items.Add(l.Item.AddView(l, false));
-            foreach (BarItemLink l in PageHeaderItemLinks)
-            {
-                ToolStripItem v = l.Item.AddView(l, false);
-                v.Alignment = ToolStripItemAlignment.Right;
-                _header.Items.Add(v);
-            }
+            _header.Items.Insert(0, _appButton);
         }
 
         /// <summary>Shows the application menu under the application button.</summary>
@@ -299,7 +298,16 @@ namespace DevExpress.XtraBars.Ribbon
             if (!RaiseBeforePopup()) return;
             if (_drop == null)
             {
-                _drop = new ToolStripDropDown { AutoClose = true };
+                _drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+                _panel = new Panel { Size = new Size(200, 200) };
+                _left = new ToolStrip
+                {
+                    Dock = DockStyle.Left, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false,
+                    Width = 190, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System
+                };
+                _panel.Controls.Add(_left);
+                _host = new ToolStripControlHost(_panel) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                _drop.Items.Add(_host);
                 _drop.Closed += (s, e) =>
                 {
                     RaiseCloseUp();
@@ -311,37 +319,32 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                 };
             }
-            _drop.Items.Clear();
-
-            var panel = new Panel { Size = new Size(200, 200) };
-            var left = new ToolStrip
-            {
-                Dock = DockStyle.Left, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false,
-                Width = 190, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System
-            };
-            BarUI.Fill(left.Items, ItemLinks, false);
-            foreach (ToolStripItem i in left.Items)
+            BarUI.Fill(_left.Items, ItemLinks, false);
+            foreach (ToolStripItem i in _left.Items)
             {
                 i.TextImageRelation = TextImageRelation.ImageBeforeText;
                 i.ImageAlign = ContentAlignment.MiddleLeft;
                 i.TextAlign = ContentAlignment.MiddleLeft;
                 i.Click += (s, e) => HidePopup();
             }
+            _panel.Size = new Size(_left.Width + 10, 200);
             _pane = ShowRightPane ? RightPaneControlContainer : null;
             if (_pane != null)
             {
                 _paneHome = _pane.Parent;
                 _pane.Dock = DockStyle.Fill;
                 _pane.Visible = true;
-                panel.Controls.Add(_pane);
-                panel.Width = left.Width + Math.Max(RightPaneWidth, _pane.Width);
-                panel.Height = Math.Max(panel.Height, _pane.Height);
+                _panel.Controls.Add(_pane);
+                _pane.BringToFront();
+                _panel.Size = new Size(_left.Width + Math.Max(RightPaneWidth, _pane.Width), Math.Max(200, _pane.Height));
             }
-            panel.Controls.Add(left);
-            _drop.Items.Add(new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size, Margin = Padding.Empty });
+            _host.Size = _panel.Size;
             _drop.Show(point);
         }
 
+        private Panel _panel;
+        private ToolStrip _left;
+        private ToolStripControlHost _host;
         private Control _pane, _paneHome;
 
         public override void HidePopup() => _drop?.Close();
