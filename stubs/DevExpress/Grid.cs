@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    public partial class GridControl : DataGridView
+    public partial class GridControl : DataGridView, DevExpress.XtraPrinting.IPrintableRows
     {
         public const int InvalidRowHandle = int.MinValue;
 
@@ -371,6 +371,15 @@ namespace DevExpress.XtraGrid
             RestoreKeptSelection();
             if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.ColumnHeader && View != null) ShowColumnMenu(e.Location);
             View?.RaiseMouseDown(e);
+        }
+
+        // What PrintableComponentLink prints: the view's visible text columns and their display texts.
+        List<GridColumn> PrintColumns => View?.VisibleColumns.Where(c => !(c.ColumnEdit is RepositoryItemPictureEdit)).ToList() ?? new List<GridColumn>();
+        public string[] GetPrintColumns() => PrintColumns.Select(c => c.OptionsColumn.ShowCaption ? c.GetCaption() : "").ToArray();
+        public IEnumerable<string[]> GetPrintRows()
+        {
+            var cols = PrintColumns;
+            for (int r = 0; r < (View?.RowCount ?? 0); r++) yield return cols.Select(c => View.GetRowCellDisplayText(r, c)).ToArray();
         }
 
         /// <summary>The header menu shows or hides the columns the user may customize.</summary>

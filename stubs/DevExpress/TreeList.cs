@@ -314,7 +314,7 @@ namespace DevExpress.XtraTreeList
                     var old2 = focused;
                     focused = nodes.Items.Count > 0 ? nodes.Items[0] : null;
                     if (focused != null && Selection.Items.Count == 0) Selection.Items.Add(focused);
-                    if (old2 != focused) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old2, focused));
+                    if (old2 != focused && focused != null) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old2, focused));
                 }
             }
             finally { building = false; Invalidate(); }
