@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
             DefaultCellStyle.WrapMode = DataGridViewTriState.False;
+            ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable;
             ViewCollection = new List<BaseView>();
             RepositoryItems = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
         }
