@@ -45,7 +45,7 @@ namespace DevExpress.XtraTabbedMdi
         public TabButtons HeaderButtons { get; set; }
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
 
-        public IList<XtraMdiTabPage> Pages => _pages.AsReadOnly();
+        public IList<XtraMdiTabPage> Pages { get { SyncPages(); return _pages.AsReadOnly(); } }
 
         public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
@@ -66,6 +66,7 @@ namespace DevExpress.XtraTabbedMdi
         {
             get
             {
+                SyncPages();
                 Form a = _parent?.ActiveMdiChild;
                 return a == null ? null : _pages.Find(p => p.MdiChild == a);
             }
@@ -82,6 +83,15 @@ namespace DevExpress.XtraTabbedMdi
 
         private void OnChildActivate(object sender, EventArgs e)
         {
+            SyncPages();
+            SyncStrip();
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Adds a page for each MDI child that has none yet (also for children shown while the parent is hidden).</summary>
+        private void SyncPages()
+        {
+            if (_parent == null) return;
             foreach (Form child in _parent.MdiChildren)
             {
                 if (_pages.Exists(p => p.MdiChild == child) || child.IsDisposed) continue;
@@ -91,8 +101,6 @@ namespace DevExpress.XtraTabbedMdi
                 child.FormClosed += (s, a) => RemovePage(page);
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
-            SyncStrip();
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void RemovePage(XtraMdiTabPage page)
