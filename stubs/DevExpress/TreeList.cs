@@ -534,7 +534,7 @@ namespace DevExpress.XtraTreeList
             else if (i >= scroll.Value + page) scroll.Value = Math.Min(scroll.Maximum, i - page + 1);
         }
 
-        bool ShowButton(TreeListNode n) => n.HasChildren && (ShowButtonMode != ShowButtonModeEnum.ShowForFocusedRow || true);
+        bool ShowButton(TreeListNode n) => n.HasChildren;
 
         int StateIndex(TreeListNode n)
         {
@@ -557,16 +557,10 @@ namespace DevExpress.XtraTreeList
 
         internal static Image ImageOf(object list, int index)
         {
-            if (list == null || index < 0) return null;
-            try
-            {
-                if (list is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
-                object images = list.GetType().GetProperty("Images")?.GetValue(list, null) ?? list;
-                if (images is IList l) return index < l.Count ? l[index] as Image : null;
-                var item = images.GetType().GetProperty("Item", new[] { typeof(int) });
-                return item?.GetValue(images, new object[] { index }) as Image;
-            }
-            catch (Exception) { return null; }
+            if (index < 0) return null;
+            if (list is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
+            if (list is DevExpress.Utils.ImageCollection ic) return ic.Images[index];
+            return null;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -639,7 +633,6 @@ namespace DevExpress.XtraTreeList
                 {
                     var v = VisibleNodes();
                     int a = v.IndexOf(focused), b = v.IndexOf(hi.Node);
-                    var anchor = focused;
                     if (SetFocus(hi.Node, true)) for (int i = Math.Min(a, b); i <= Math.Max(a, b); i++) if (i >= 0) Selection.Add(v[i]);
                 }
                 else if (!(hi.Node.Selected && Selection.Count > 1)) SetFocus(hi.Node, true);
