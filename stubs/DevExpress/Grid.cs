@@ -175,6 +175,7 @@ namespace DevExpress.XtraGrid
                     col.Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name;
                     col.Width = Math.Max(gc.Width, 5);
                     col.MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width));
+                    col.FillWeight = Math.Max(1, Math.Min(gc.Width, 1000));
                     col.Tag = gc;
                     col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     Columns.Add(col);
