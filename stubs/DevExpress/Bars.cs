@@ -252,12 +252,12 @@ namespace DevExpress.XtraBars
         private RepositoryItem _edit;
         private Control _editor;
         private ToolStripControlHost _host;
-        private bool _syncing;
 
         public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _host = null; } }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; } = -1;
 
+        /// <summary>The item's value, kept equal to its editor's value both ways.</summary>
         public object EditValue
         {
             get => _editValue;
@@ -265,12 +265,7 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(_editValue, value)) return;
                 _editValue = value;
-                if (_editor != null && !_syncing)
-                {
-                    _syncing = true;
-                    try { BarUI.SetEditorValue(_editor, value); }
-                    finally { _syncing = false; }
-                }
+                if (_editor != null) BarUI.SetEditorValue(_editor, value);
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -287,13 +282,7 @@ namespace DevExpress.XtraBars
                     _editor = BarUI.CreateEditor(_edit);
                     _editor.Width = EditWidth;
                     BarUI.SetEditorValue(_editor, _editValue);
-                    BarUI.HookEditorValue(_editor, v =>
-                    {
-                        if (_syncing) return;
-                        _syncing = true;
-                        try { EditValue = v; }
-                        finally { _syncing = false; }
-                    });
+                    BarUI.HookEditorValue(_editor, v => EditValue = v);
                 }
                 return _editor;
             }
