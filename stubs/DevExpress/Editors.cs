@@ -190,7 +190,7 @@ namespace DevExpress.XtraEditors
     }
 
     // ---- plain containers ----
-    public partial class PanelControl : Panel
+    public partial class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles _border;
         public PanelControl() { LookAndFeel = new UserLookAndFeel(this); }
@@ -203,6 +203,8 @@ namespace DevExpress.XtraEditors
             set { _border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public object StyleController { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -211,7 +213,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public partial class GroupControl : GroupBox
+    public partial class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl() { LookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get; }
@@ -221,6 +223,8 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; } = true;
         public string Caption { get => Text; set => Text = value; }
         public new AutoSizeMode AutoSizeMode { get => GetAutoSizeMode(); set => SetAutoSizeMode(value); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class SplitGroupPanel : PanelControl

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public partial class RepositoryItem : Component
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         private bool _readOnly;
         private int _updates;
@@ -47,6 +47,8 @@ namespace DevExpress.XtraEditors.Repository
         public void BeginUpdate() { _updates++; }
         public void EndUpdate() { if (_updates > 0 && --_updates == 0) OnPropertiesChanged(); }
         public bool IsUpdating => _updates > 0;
+        void ISupportInitialize.BeginInit() => BeginUpdate();
+        void ISupportInitialize.EndInit() => EndUpdate();
 
         /// <summary>Tells the owning editor that a setting changed, so it shows it.</summary>
         protected internal void OnPropertiesChanged()

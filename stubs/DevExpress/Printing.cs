@@ -81,13 +81,15 @@ namespace DevExpress.XtraPrinting
         public int PageCount => Pages.Count;
     }
 
-    public partial class PrintingSystemBase : Component
+    public partial class PrintingSystemBase : Component, ISupportInitialize
     {
         public PrintingSystemBase() { Links = new LinkCollection(this); }
         public PrintingSystemBase(IContainer container) : this() { container?.Add(this); }
         public LinkCollection Links { get; }
         public PrintedDocument Document { get; internal set; } = new PrintedDocument();
         public PageSettings PageSettings { get; } = new PageSettings();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class PrintingSystem : PrintingSystemBase
@@ -240,6 +242,31 @@ namespace DevExpress.XtraPrinting
             }
         }
 
+        /// <summary>Draws each page of the created document into a bitmap (1 pixel per 1/100 inch).</summary>
+        public List<Bitmap> RenderPages()
+        {
+            if (PrintingSystemBase == null || PrintingSystemBase.Document.PageCount == 0) CreateDocument();
+            var pages = new List<Bitmap>();
+            Rectangle margin;
+            using (var pd = NewPrintDocument()) margin = PageBounds(pd.DefaultPageSettings);
+            var page = new Rectangle(0, 0, margin.Right + Margins.Right, margin.Bottom + Margins.Bottom);
+            _pageIndex = 0;
+            bool more = true;
+            while (more)
+            {
+                var bmp = new Bitmap(page.Width, page.Height);
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    var e = new PrintPageEventArgs(g, margin, page, null);
+                    PrintPage(this, e);
+                    more = e.HasMorePages;
+                }
+                pages.Add(bmp);
+            }
+            return pages;
+        }
+
         /// <summary>Shows the created document in a modal print preview.</summary>
         public void ShowPreview() => ShowPreviewDialog(null);
         public void ShowPreviewDialog() => ShowPreviewDialog(null);
@@ -248,13 +275,45 @@ namespace DevExpress.XtraPrinting
 
         public void ShowPreviewDialog(IWin32Window owner)
         {
-            if (PrintingSystemBase == null || PrintingSystemBase.Document.PageCount == 0) CreateDocument();
-            using (var pd = NewPrintDocument())
-            using (var dlg = new PrintPreviewDialog { Document = pd, Text = PaperName, WindowState = FormWindowState.Maximized, ShowIcon = false })
+            var pages = RenderPages();
+            int current = 0;
+            using (var form = new Form { Text = PaperName, WindowState = FormWindowState.Maximized, ShowIcon = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, Size = new Size(900, 700) })
             {
-                PreviewForm = dlg;
-                try { if (owner != null) dlg.ShowDialog(owner); else dlg.ShowDialog(); }
-                finally { PreviewForm = null; }
+                var view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
+                var picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) };
+                view.Controls.Add(picture);
+                var bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+                var label = new ToolStripLabel();
+                var prev = new ToolStripButton("\u25C4");
+                var next = new ToolStripButton("\u25BA");
+                Action show = () =>
+                {
+                    picture.Image = pages[current];
+                    label.Text = (current + 1) + " / " + pages.Count;
+                    prev.Enabled = current > 0;
+                    next.Enabled = current < pages.Count - 1;
+                };
+                prev.Click += (s, e) => { current--; show(); };
+                next.Click += (s, e) => { current++; show(); };
+                var print = new ToolStripButton("Print");
+                print.Click += (s, e) =>
+                {
+                    try { using (var dlg = new PrintDialog { UseEXDialog = true }) using (var pd = NewPrintDocument()) { dlg.Document = pd; if (dlg.ShowDialog(form) == DialogResult.OK) pd.Print(); } }
+                    catch (Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(form, ex.Message, form.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                };
+                var close = new ToolStripButton("Close");
+                close.Click += (s, e) => form.Close();
+                bar.Items.AddRange(new ToolStripItem[] { print, new ToolStripSeparator(), prev, label, next, new ToolStripSeparator(), close });
+                form.Controls.Add(view);
+                form.Controls.Add(bar);
+                show();
+                PreviewForm = form;
+                try { if (owner != null) form.ShowDialog(owner); else form.ShowDialog(); }
+                finally
+                {
+                    PreviewForm = null;
+                    foreach (var b in pages) b.Dispose();
+                }
             }
         }
 

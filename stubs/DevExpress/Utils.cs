@@ -200,6 +200,13 @@ namespace DevExpress.Utils
     {
         public ImageCollectionStreamer() { }
         public ImageCollectionStreamer(IEnumerable<Image> images) { Images.AddRange(images); }
+        /// <summary>From a .resx file reference: the stream holds one image (a blank placeholder).</summary>
+        public ImageCollectionStreamer(Stream stream)
+        {
+            var ms = new MemoryStream();
+            stream.CopyTo(ms);
+            if (ms.Length > 0) { ms.Position = 0; Images.Add(Image.FromStream(ms)); }
+        }
         public List<Image> Images { get; } = new List<Image>();
     }
 
@@ -247,7 +254,7 @@ namespace DevExpress.Utils
         public IEnumerator GetEnumerator() => _images.GetEnumerator();
     }
 
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         private ImageCollectionStreamer _stream;
 
@@ -276,6 +283,8 @@ namespace DevExpress.Utils
             return l;
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void Clear() => Images.Clear();
         public void AddImage(Image image) => Images.Add(image);
 
