@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid
         DataView attached;
         BaseView mainView;
         int updateCount;
-        bool colsDirty = true, rowsDirty, resetRows, syncing, syncPosted, suppressFocus;
+        bool colsDirty = true, resetRows, syncing, syncPosted, suppressFocus;
         int lastHandle = InvalidRowHandle;
         DataRow lastRow;
         HashSet<int> keepSelection;
@@ -92,14 +92,13 @@ namespace DevExpress.XtraGrid
             attached = v;
             DataView = v;
             if (v != null) v.ListChanged += OnListChanged;
-            resetRows = rowsDirty = true;
+            resetRows = true;
             RequestSync();
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { if (IsHandleCreated) Invalidate(); return; }
-            rowsDirty = true;
             if (e.ListChangedType != ListChangedType.ItemAdded || e.NewIndex < RowCount) resetRows = true;
             RequestSync();
         }
@@ -152,7 +151,6 @@ namespace DevExpress.XtraGrid
                     resetRows = false;
                     CheckFocusChanged(true);
                 }
-                rowsDirty = false;
                 Invalidate();
             }
             finally { syncing = false; }
@@ -181,7 +179,7 @@ namespace DevExpress.XtraGrid
                     Columns.Add(col);
                 }
                 ApplyAutoWidth();
-                rowsDirty = resetRows = true;
+                resetRows = true;
             }
             finally { suppressFocus = false; }
         }
@@ -194,7 +192,7 @@ namespace DevExpress.XtraGrid
         }
 
         internal void ColumnsChanged() { colsDirty = true; RequestSync(); }
-        internal void RequestSyncRows() { resetRows = rowsDirty = true; RequestSync(); }
+        internal void RequestSyncRows() { resetRows = true; RequestSync(); }
 
         internal void SetCurrent(int row)
         {
