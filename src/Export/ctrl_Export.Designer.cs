@@ -214,8 +214,8 @@ namespace AdUrlCatalog.Export
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(
                             string.Format(Classes.MySettings.Current.BaseLanguage.importExportForm_ExpDlgDelicious,
-                            10 - DateTime.Now.Subtract(LastExportDateToDelicious.Value).TotalMinutes, "Advanced URL Catalog",
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning));
+                            10 - DateTime.Now.Subtract(LastExportDateToDelicious.Value).TotalMinutes), "Advanced URL Catalog",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
@@ -605,7 +605,7 @@ namespace AdUrlCatalog.Export
                                     sw.WriteLine("BASEURL=" + drv.URL);
                                     sw.WriteLine("[InternetShortcut]");
                                     sw.WriteLine("URL=" + drv.URL);
-                                    sw.Write("IDList=");
+                                    sw.WriteLine("IDList=");
                                     if (!drv.IsID_FAVICONNull())
                                     {
                                         AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS.FavIconsRow drvfav = dS_LEG_BOOKMARKS1.FavIcons.FindByID(drv.ID_FAVICON);
