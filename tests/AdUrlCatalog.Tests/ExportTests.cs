@@ -159,7 +159,7 @@ namespace AdUrlCatalog.Tests
 
             ToFile(db.ExportToTxt, file);
 
-            Assert.Equal(new[] { "Advanced URL Catalog Exported Bookmarks", "Work", "Sub", "Title=Site B", "URL=http://b.example/", "Title=Site A", "URL=http://a.example/" },
+            Assert.Equal(new[] { "Advanced URL Catalog Exported Bookmarks", "URL Bookmarks", "Work", "Sub", "Title=Site B", "URL=http://b.example/", "Title=Site A", "URL=http://a.example/" },
                 Lines(file).Where(l => l != "").ToArray());
         }
     }
