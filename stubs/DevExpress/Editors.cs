@@ -178,15 +178,28 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
         public string ToolTipTitle { get; set; } = "";
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
-        public ToolTipController ToolTipController { get => _controller; set { _controller = value; UpdateTip(); } }
+        public ToolTipController ToolTipController
+        {
+            get => _controller;
+            set { (_controller ?? ToolTipController.DefaultController).SetToolTip(this, null); _controller = value; UpdateTip(); }
+        }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateTip(); } }
         public string ToolTip { get => _toolTip; set { _toolTip = value ?? ""; UpdateTip(); } }
 
+        /// <summary>Gives this control and its inner controls the tip's current text (items may be edited after assignment).</summary>
         private void UpdateTip()
         {
             string text = _superTip != null ? _superTip.ToString() : _toolTip;
             (_controller ?? ToolTipController.DefaultController).SetToolTip(this, text);
         }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.MouseEnter += (s, a) => UpdateTip();
+        }
+
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); UpdateTip(); }
     }
 
     // ---- plain containers ----
@@ -404,6 +417,7 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
 
         private void UpdateTip() => (_controller ?? ToolTipController.DefaultController).SetToolTip(this, _superTip?.ToString() ?? "");
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); if (_superTip != null) UpdateTip(); }
     }
 }
 

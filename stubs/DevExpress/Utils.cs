@@ -160,8 +160,10 @@ namespace DevExpress.Utils
         /// <summary>Sets the plain Windows Forms tooltip for a control (title and text of its super tip).</summary>
         internal void SetToolTip(Control c, string text)
         {
+            if (_tip == null && string.IsNullOrEmpty(text)) return;
             Tip.AutoPopDelay = AutoPopDelay;
             Tip.SetToolTip(c, text);
+            foreach (Control child in c.Controls) Tip.SetToolTip(child, text);
         }
 
         protected override void Dispose(bool disposing)
