@@ -27,10 +27,8 @@ namespace DevExpress.XtraBars
 
     public partial class BarShortcut
     {
-        public BarShortcut() { }
         public BarShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
     }
 
     public partial class BarItemImageOptions
@@ -39,7 +37,6 @@ namespace DevExpress.XtraBars
         private int _imageIndex = -1;
         public int ImageIndex { get => _imageIndex; set { _imageIndex = value; Owner?.UpdateViews(); } }
         public int LargeImageIndex { get; set; } = -1;
-        public Image Image { get; set; }
     }
 
     public partial class BarItemAppearances
@@ -69,16 +66,12 @@ namespace DevExpress.XtraBars
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
-        public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
 
         public string Caption { get => _caption; set { _caption = value ?? ""; UpdateViews(); } }
         public string Hint { get => _hint; set { _hint = value ?? ""; UpdateViews(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; UpdateViews(); } }
         public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; UpdateViews(); } }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateViews(); } }
-
-        /// <summary>The manager (or ribbon) that holds the item in its Items collection.</summary>
-        public object Manager => OwnerItems?.Owner;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -134,9 +127,8 @@ namespace DevExpress.XtraBars
             v.Enabled = _enabled;
             v.Visible = _visibility != BarItemVisibility.Never && (link == null || link.Visible);
             v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
-            if (ImageOptions.Image != null) v.Image = ImageOptions.Image;
-            else if (ImageOptions.ImageIndex >= 0 && Images != null) v.Image = Images.Images[ImageOptions.ImageIndex];
-            if (v is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.IsExist)
+            if (ImageOptions.ImageIndex >= 0 && Images != null) v.Image = Images.Images[ImageOptions.ImageIndex];
+            if (v is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.Key != Keys.None)
                 mi.ShortcutKeyDisplayString = new KeysConverter().ConvertToString(ItemShortcut.Key);
         }
 
@@ -149,11 +141,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarButtonItem : BarItem
-    {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-    }
+    public partial class BarButtonItem : BarItem { }
 
     public partial class BarStaticItem : BarItem
     {
@@ -163,9 +151,6 @@ namespace DevExpress.XtraBars
     public partial class BarCheckItem : BarItem
     {
         private bool _checked;
-
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) { _checked = check; manager?.Items.Add(this); }
 
         public int GroupIndex { get; set; }
         public bool BindableChecked { get => _checked; set => Checked = value; }
@@ -239,11 +224,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarSubItem : BarLinkContainerItem
-    {
-        public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-    }
+    public partial class BarSubItem : BarLinkContainerItem { }
 
     /// <summary>An item that shows an editor made from its repository item; it keeps the edit value.</summary>
     public partial class BarEditItem : BarItem
@@ -255,7 +236,6 @@ namespace DevExpress.XtraBars
 
         public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _host = null; } }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; } = -1;
 
         /// <summary>The item's value, kept equal to its editor's value both ways.</summary>
         public object EditValue
@@ -266,14 +246,11 @@ namespace DevExpress.XtraBars
                 if (Equals(_editValue, value)) return;
                 _editValue = value;
                 if (_editor != null) BarUI.SetEditorValue(_editor, value);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
-        public event EventHandler EditValueChanged;
-
         /// <summary>The editor the item shows (made from Edit on first use).</summary>
-        public Control Editor
+        internal Control Editor
         {
             get
             {
@@ -322,7 +299,6 @@ namespace DevExpress.XtraBars
 
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
-        public string Caption => Item.Caption;
 
         public bool Visible
         {
@@ -334,8 +310,6 @@ namespace DevExpress.XtraBars
                     if (v.Tag == this) Item.UpdateView(v);
             }
         }
-
-        public void Focus() { }
     }
 
     public partial class BarItemLinkCollection : Collection<BarItemLink>
@@ -363,10 +337,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; Visible = true; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, bool visible, BarItem item, bool beginGroup)
         {
-            UserDefine = userDefine; Visible = visible; Item = item; BeginGroup = beginGroup;
+            Visible = visible; Item = item; BeginGroup = beginGroup;
         }
 
-        public BarLinkUserDefines UserDefine { get; }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
         public bool Visible { get; }
@@ -426,7 +399,6 @@ namespace DevExpress.XtraBars
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public object DockManager { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
@@ -461,33 +433,22 @@ namespace DevExpress.XtraBars
         public Ribbon.RibbonControl Ribbon { get; set; }
         public string MenuCaption { get; set; } = "";
         public bool ShowCaption { get; set; }
-        public virtual bool Visible => _menu != null && _menu.Visible;
 
         public event CancelEventHandler BeforePopup;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
-        /// <summary>Raises BeforePopup (which may cancel) and Popup; false when cancelled.</summary>
+        /// <summary>Raises BeforePopup; false when a handler cancelled the popup.</summary>
         protected bool RaiseBeforePopup()
         {
             var ce = new CancelEventArgs();
             BeforePopup?.Invoke(this, ce);
-            if (ce.Cancel) return false;
-            Popup?.Invoke(this, EventArgs.Empty);
-            return true;
+            return !ce.Cancel;
         }
 
-        protected void RaiseCloseUp() => CloseUp?.Invoke(this, EventArgs.Empty);
-
-        /// <summary>Raises BeforePopup and Popup, then shows the menu at a screen point.</summary>
+        /// <summary>Raises BeforePopup, then shows the menu at a screen point.</summary>
         public virtual void ShowPopup(Point point)
         {
             if (!RaiseBeforePopup()) return;
-            if (_menu == null)
-            {
-                _menu = new ContextMenuStrip();
-                _menu.Closed += (s, e) => RaiseCloseUp();
-            }
+            if (_menu == null) _menu = new ContextMenuStrip();
             BarUI.Fill(_menu.Items, ItemLinks, true);
             if (ShowCaption && !string.IsNullOrEmpty(MenuCaption))
             {
@@ -496,8 +457,6 @@ namespace DevExpress.XtraBars
             }
             _menu.Show(point);
         }
-
-        public void ShowPopup(BarManager manager, Point point) => ShowPopup(point);
 
         public virtual void HidePopup() => _menu?.Close();
 
@@ -519,7 +478,6 @@ namespace DevExpress.XtraBars
 
         public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
-        public BarManager Manager { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

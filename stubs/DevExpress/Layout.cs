@@ -35,7 +35,6 @@ namespace DevExpress.XtraLayout.Utils
         public IEnumerator GetEnumerator() => List.GetEnumerator();
 
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Insert(List.Count, i); }
-        public void Add(BaseLayoutItem item) => Insert(List.Count, item);
 
         internal void Insert(int index, BaseLayoutItem item)
         {
@@ -86,13 +85,11 @@ namespace DevExpress.XtraLayout
     public partial class LayoutItemImageOptions
     {
         public int ImageToTextDistance { get; set; }
-        public Image Image { get; set; }
     }
 
     public partial class BaseLayoutItemOptionsToolTip
     {
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public ToolTipIconType IconToolTipIconType { get; set; }
     }
@@ -150,6 +147,9 @@ namespace DevExpress.XtraLayout
     public partial class LayoutControlItem : BaseLayoutItem
     {
         private Control _control;
+        internal Label TextLabel;
+
+        internal override void OnTextChanged() { if (TextLabel != null) TextLabel.Text = Text; }
 
         public ContentAlignment ControlAlignment { get; set; }
 
@@ -202,15 +202,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem()
         {
             var i = new LayoutControlItem();
-            Items.Add(i);
-            return i;
-        }
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            LayoutControlItem i = AddItem();
-            i.Text = text;
-            i.Control = control;
+            Items.Insert(Items.Count, i);
             return i;
         }
 
@@ -284,8 +276,6 @@ namespace DevExpress.XtraLayout
             Select(page, false);
             return page;
         }
-
-        public LayoutGroup AddTabPage(LayoutGroup page) => InsertTabPage(TabPages.Count, page);
 
         internal override void RemoveChild(BaseLayoutItem item)
         {
@@ -465,7 +455,8 @@ namespace DevExpress.XtraLayout
                 if (i.TextVisible && i.Text.Length > 0)
                 {
                     row.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                    row.Controls.Add(new Label { Text = i.Text, AutoSize = true, Anchor = AnchorStyles.Left }, row.ColumnStyles.Count - 1, 0);
+                    i.TextLabel = new Label { Text = i.Text, AutoSize = true, Anchor = AnchorStyles.Left };
+                    row.Controls.Add(i.TextLabel, row.ColumnStyles.Count - 1, 0);
                 }
                 bool stretch = i == widest;
                 row.ColumnStyles.Add(stretch ? new ColumnStyle(SizeType.Percent, 100) : new ColumnStyle(SizeType.AutoSize));

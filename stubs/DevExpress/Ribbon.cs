@@ -56,13 +56,6 @@ namespace DevExpress.XtraBars.Ribbon
             i.Checked = check;
             return i;
         }
-
-        public BarButtonItem CreateButton(string caption)
-        {
-            var i = new BarButtonItem { Caption = caption };
-            Add(i);
-            return i;
-        }
     }
 
     public partial class RibbonPageCollection : Collection<RibbonPage>
@@ -83,7 +76,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -102,7 +94,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public DefaultBoolean CaptionButtonVisible { get; set; }
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -114,7 +105,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ToolStrip _header;
         private readonly TabControl _tabs;
-        private readonly ToolStripDropDownButton _appButton;
+        private readonly ToolStripButton _appButton;
         private string _appCaption = "";
         private bool _minimized, _built;
         private int _expandedHeight = 144;
@@ -125,7 +116,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             _tabs = new TabControl { Dock = DockStyle.Fill };
             _header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-            _appButton = new ToolStripDropDownButton("File") { ShowDropDownArrow = false };
+            _appButton = new ToolStripButton("File");
             _appButton.Click += (s, e) => ShowApplicationMenu();
             Controls.Add(_tabs);
             Controls.Add(_header);
@@ -172,14 +163,6 @@ namespace DevExpress.XtraBars.Ribbon
                 if (value) Height = _header.Height + _tabs.ItemSize.Height + 6;
             }
         }
-
-        public RibbonPage SelectedPage
-        {
-            get { foreach (RibbonPage p in Pages) if (p.View != null && p.View == _tabs.SelectedTab) return p; return null; }
-            set { if (value?.View != null) _tabs.SelectedTab = value.View; }
-        }
-
-        internal TabControl PagesControl => _tabs;
 
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -251,7 +234,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         /// <summary>Shows the application menu under the application button.</summary>
-        public void ShowApplicationMenu()
+        private void ShowApplicationMenu()
         {
             if (ApplicationButtonDropDownControl is ApplicationMenu am)
                 am.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
@@ -291,7 +274,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public PopupControlContainer RightPaneControlContainer { get; set; }
         public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; } = 300;
 
         public override void ShowPopup(Point point)
         {
@@ -310,7 +292,6 @@ namespace DevExpress.XtraBars.Ribbon
                 _drop.Items.Add(_host);
                 _drop.Closed += (s, e) =>
                 {
-                    RaiseCloseUp();
                     // The right pane goes back to the form, hidden, so the program can keep filling it.
                     if (_pane != null && _paneHome != null && !_paneHome.IsDisposed)
                     {
@@ -336,7 +317,7 @@ namespace DevExpress.XtraBars.Ribbon
                 _pane.Visible = true;
                 _panel.Controls.Add(_pane);
                 _pane.BringToFront();
-                _panel.Size = new Size(_left.Width + Math.Max(RightPaneWidth, _pane.Width), Math.Max(200, _pane.Height));
+                _panel.Size = new Size(_left.Width + Math.Max(300, _pane.Width), Math.Max(200, _pane.Height));
             }
             _host.Size = _panel.Size;
             _drop.Show(point);
@@ -348,8 +329,6 @@ namespace DevExpress.XtraBars.Ribbon
         private Control _pane, _paneHome;
 
         public override void HidePopup() => _drop?.Close();
-
-        public override bool Visible => _drop != null && _drop.Visible;
     }
 }
 

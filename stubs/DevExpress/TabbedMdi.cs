@@ -15,7 +15,6 @@ namespace DevExpress.XtraTabbedMdi
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
         public Form MdiChild { get; }
-        public string Text => MdiChild.Text;
     }
 
     public partial class MdiTabPageEventArgs : EventArgs
@@ -47,9 +46,7 @@ namespace DevExpress.XtraTabbedMdi
 
         public IList<XtraMdiTabPage> Pages { get { SyncPages(); return _pages.AsReadOnly(); } }
 
-        public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
-        public event EventHandler SelectedPageChanged;
 
         public Form MdiParent
         {
@@ -85,7 +82,6 @@ namespace DevExpress.XtraTabbedMdi
         {
             SyncPages();
             SyncStrip();
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Adds a page for each MDI child that has none yet (also for children shown while the parent is hidden).</summary>
@@ -99,7 +95,6 @@ namespace DevExpress.XtraTabbedMdi
                 _pages.Add(page);
                 child.TextChanged += (s, a) => SyncStrip();
                 child.FormClosed += (s, a) => RemovePage(page);
-                PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
         }
 
