@@ -353,7 +353,7 @@ namespace DevExpress.XtraEditors
             if (_autoSize == LabelAutoSizeMode.Vertical)
                 Height = TextRenderer.MeasureText(Text ?? "", TextFont, new Size(Math.Max(1, Width), 0), TextFormatFlags.WordBreak).Height;
             else
-                Size = TextRenderer.MeasureText(Text ?? "", TextFont) + new Size(Padding.Horizontal, Padding.Vertical);
+                Size = TextRenderer.MeasureText(Text ?? "", TextFont) + new Size(Padding.Horizontal + TextFont.Height / 2, Padding.Vertical);
         }
 
         protected override void OnPaint(PaintEventArgs e)
