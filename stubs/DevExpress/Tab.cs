@@ -96,6 +96,7 @@ namespace DevExpress.XtraTab
         private XtraTabPage _selected;
         private DefaultBoolean _showHeader = DefaultBoolean.Default;
         private TabHeaderLocation _location;
+        private XtraTabPage _pending;
 
         public XtraTabControl()
         {
@@ -138,7 +139,9 @@ namespace DevExpress.XtraTab
             get => _selected;
             set
             {
-                if (value == _selected || (value != null && (!TabPages.Contains(value) || !value.PageVisible))) return;
+                // The designer may name the selected page before adding the pages: it is selected once added.
+                if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
+                if (value == _selected || (value != null && !value.PageVisible)) return;
                 var ch = new TabPageChangingEventArgs(_selected, value);
                 SelectedPageChanging?.Invoke(this, ch);
                 if (ch.Cancel) return;
@@ -161,7 +164,8 @@ namespace DevExpress.XtraTab
             page.TabControl = this;
             page.Visible = false;
             _body.Controls.Add(page);
-            if (_selected == null && page.PageVisible) SelectedTabPage = page;
+            if (page == _pending) { _pending = null; SelectedTabPage = page; }
+            else if (_selected == null && page.PageVisible) SelectedTabPage = page;
             RefreshHeaders();
         }
 
