@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -88,7 +89,23 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonPageGroup()
         {
-            ItemLinks.Changed += (s, e) => { if (Strip != null) BarUI.Fill(Strip.Items, ItemLinks, false); };
+            ItemLinks.Changed += (s, e) => { if (Strip != null) Fill(); };
+        }
+
+        /// <summary>Shows the links as small items in columns of three, as on a ribbon.</summary>
+        internal void Fill()
+        {
+            BarUI.Fill(Strip.Items, ItemLinks, false);
+            int width = 0, column = 0, n = 0;
+            foreach (ToolStripItem i in new List<ToolStripItem>(Strip.Items.Cast<ToolStripItem>()))
+            {
+                if (i is ToolStripSeparator) { Strip.Items.Remove(i); i.Dispose(); continue; }
+                i.Margin = Padding.Empty;
+                if (!i.Available) continue;
+                column = Math.Max(column, i.GetPreferredSize(Size.Empty).Width + 6);
+                if (++n % 3 == 0) { width += column; column = 0; }
+            }
+            View.Width = Math.Max(60, width + column + 12);
         }
 
         public string Name { get; set; }
@@ -201,17 +218,17 @@ namespace DevExpress.XtraBars.Ribbon
                 var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (RibbonPageGroup g in p.Groups)
                 {
-                    var box = new GroupBox { Text = g.Text, Height = 88, Padding = new Padding(3) };
+                    var box = new GroupBox { Text = g.Text, Height = 92, Padding = new Padding(3) };
                     var strip = new ToolStrip
                     {
-                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill,
+                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, Padding = Padding.Empty,
                         RenderMode = ToolStripRenderMode.System, LayoutStyle = ToolStripLayoutStyle.Flow
                     };
+                    ((FlowLayoutSettings)strip.LayoutSettings).FlowDirection = FlowDirection.TopDown;
                     g.View = box;
                     g.Strip = strip;
-                    BarUI.Fill(strip.Items, g.ItemLinks, false);
+                    g.Fill();
                     box.Controls.Add(strip);
-                    box.Width = Math.Max(60, Math.Min(320, strip.PreferredSize.Width + 10));
                     flow.Controls.Add(box);
                 }
                 tp.Controls.Add(flow);
