@@ -346,6 +346,17 @@ namespace DevExpress.XtraBars.Ribbon
         private Control _pane, _paneHome;
 
         public override void HidePopup() => _drop?.Close();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _drop != null)
+            {
+                HidePopup();
+                _drop.Dispose();
+                _panel.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
 
