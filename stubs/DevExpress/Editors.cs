@@ -17,10 +17,6 @@ namespace DevExpress.XtraEditors
     public enum LineLocation { Default, Left, Top, Right, Bottom, Center }
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum PopupSizeable { Default, True, False }
-    public enum ProgressViewStyle { Solid, Broken }
-    public enum ProgressKind { Horizontal, Vertical }
 
     // ---- forms ----
     public partial class FormIconOptions
@@ -29,8 +25,6 @@ namespace DevExpress.XtraEditors
         internal FormIconOptions(Form form) { _form = form; }
         public Icon Icon { get => _form.Icon; set { if (value != null) _form.Icon = value; } }
         public bool ShowIcon { get => _form.ShowIcon; set => _form.ShowIcon = value; }
-        public Image Image { get; set; }
-        public Image LargeImage { get; set; }
     }
 
     public partial class XtraForm : Form
@@ -43,31 +37,13 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; }
         public FormIconOptions IconOptions { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowFormGlass { get; set; }
-        public DefaultBoolean AllowMdiBar { get; set; }
-    }
-
-    public partial class XtraUserControl : UserControl
-    {
-        public UserLookAndFeel LookAndFeel { get; }
-        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(this); }
     }
 
     /// <summary>A modal message box with the icon, text and buttons asked for; button texts come from Localizer.Active.</summary>
     public static partial class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
-
-        public static DialogResult Show(string text) => Show(null, text, "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(string text, string caption) => Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(null, text, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Show(null, text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => Show(owner, text, "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => Show(owner, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Show(owner, text, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(owner, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
@@ -169,28 +145,20 @@ namespace DevExpress.XtraEditors
     {
         private SuperToolTip _superTip;
         private ToolTipController _controller;
-        private string _toolTip = "";
 
-        public BaseControl() { LookAndFeel = new UserLookAndFeel(this); }
-
-        public UserLookAndFeel LookAndFeel { get; }
         public object StyleController { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public string ToolTipTitle { get; set; } = "";
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public ToolTipController ToolTipController
         {
             get => _controller;
-            set { (_controller ?? ToolTipController.DefaultController).SetToolTip(this, null); _controller = value; UpdateTip(); }
+            set { (_controller ?? ToolTipController.Shared).SetToolTip(this, null); _controller = value; UpdateTip(); }
         }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateTip(); } }
-        public string ToolTip { get => _toolTip; set { _toolTip = value ?? ""; UpdateTip(); } }
 
         /// <summary>Gives this control and its inner controls the tip's current text (items may be edited after assignment).</summary>
         private void UpdateTip()
         {
-            string text = _superTip != null ? _superTip.ToString() : _toolTip;
-            (_controller ?? ToolTipController.DefaultController).SetToolTip(this, text);
+            if (_superTip != null || _controller != null) (_controller ?? ToolTipController.Shared).SetToolTip(this, _superTip?.ToString() ?? "");
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -206,16 +174,12 @@ namespace DevExpress.XtraEditors
     public partial class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles _border;
-        public PanelControl() { LookAndFeel = new UserLookAndFeel(this); }
-
-        public UserLookAndFeel LookAndFeel { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle
         {
             get => _border;
             set { _border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public object StyleController { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -228,13 +192,6 @@ namespace DevExpress.XtraEditors
 
     public partial class GroupControl : GroupBox, ISupportInitialize
     {
-        public GroupControl() { LookAndFeel = new UserLookAndFeel(this); }
-        public UserLookAndFeel LookAndFeel { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public BorderStyles BorderStyle { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public string Caption { get => Text; set => Text = value; }
         public new AutoSizeMode AutoSizeMode { get => GetAutoSizeMode(); set => SetAutoSizeMode(value); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -251,7 +208,6 @@ namespace DevExpress.XtraEditors
             get => _first ? _owner.Inner.Panel1MinSize : _owner.Inner.Panel2MinSize;
             set { if (_first) _owner.Inner.Panel1MinSize = value; else _owner.Inner.Panel2MinSize = value; }
         }
-        public bool ShowCaption { get; set; }
     }
 
     public partial class SplitContainerControl : ContainerControl, ISupportInitialize
@@ -267,22 +223,13 @@ namespace DevExpress.XtraEditors
             Inner.Panel1.Controls.Add(Panel1);
             Inner.Panel2.Controls.Add(Panel2);
             Controls.Add(Inner);
-            LookAndFeel = new UserLookAndFeel(this);
         }
 
         internal SplitContainer Inner { get; }
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
-        public UserLookAndFeel LookAndFeel { get; }
         public BorderStyles BorderStyle { get; set; }
         public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public SplitFixedPanel FixedPanel { get => (SplitFixedPanel)Inner.FixedPanel; set => Inner.FixedPanel = (FixedPanel)value; }
-
-        public bool Horizontal
-        {
-            get => Inner.Orientation == Orientation.Vertical;
-            set => Inner.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
-        }
 
         public SplitPanelVisibility PanelVisibility
         {
@@ -299,12 +246,6 @@ namespace DevExpress.XtraEditors
         {
             get => _position >= 0 && !IsHandleCreated ? _position : Inner.SplitterDistance;
             set { _position = value; ApplyPosition(); }
-        }
-
-        public event EventHandler SplitterPositionChanged
-        {
-            add => Inner.SplitterMoved += (s, e) => value(this, e);
-            remove { }
         }
 
         private void ApplyPosition()
@@ -335,11 +276,8 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LineLocation LineLocation { get; set; }
-        public LineOrientation LineOrientation { get; set; }
         public bool LineVisible { get => _lineVisible; set { _lineVisible = value; Invalidate(); } }
-        public bool AllowHtmlString { get; set; }
         public LabelAutoSizeMode AutoSizeMode { get => _autoSize; set { _autoSize = value; FitText(); } }
-        public ImageLocation ImageAlignToText { get; set; }
 
         private Font TextFont => Appearance.Options.UseFont && Appearance.Font != null ? Appearance.Font : Font;
         private Color TextColor => Appearance.Options.UseForeColor && Appearance.ForeColor != Color.Empty ? Appearance.ForeColor : ForeColor;
@@ -370,8 +308,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum LineOrientation { Default, Horizontal, Vertical }
-
     // ---- button ----
     public partial class SimpleButtonImageOptions
     {
@@ -391,68 +327,39 @@ namespace DevExpress.XtraEditors
                 else if (value == ImageLocation.MiddleRight) { _owner.ImageAlign = ContentAlignment.MiddleRight; _owner.TextImageRelation = TextImageRelation.TextBeforeImage; }
             }
         }
-        public int ImageIndex { get; set; } = -1;
-        public object ImageList { get; set; }
     }
 
     public partial class SimpleButton : Button
     {
         private SuperToolTip _superTip;
-        private ToolTipController _controller;
 
         public SimpleButton()
         {
             ImageOptions = new SimpleButtonImageOptions(this);
-            LookAndFeel = new UserLookAndFeel(this);
             UseVisualStyleBackColor = true;
         }
 
         public SimpleButtonImageOptions ImageOptions { get; }
-        public UserLookAndFeel LookAndFeel { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
-        public ToolTipController ToolTipController { get => _controller; set { _controller = value; UpdateTip(); } }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateTip(); } }
-        public ToolTipIconType ToolTipIconType { get; set; }
 
-        private void UpdateTip() => (_controller ?? ToolTipController.DefaultController).SetToolTip(this, _superTip?.ToString() ?? "");
+        private void UpdateTip() => ToolTipController.Shared.SetToolTip(this, _superTip?.ToString() ?? "");
         protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); if (_superTip != null) UpdateTip(); }
     }
 }
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
-
     public partial class MaskProperties
     {
         public string EditMask { get; set; } = "";
-        public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
     }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
-    public partial class DXErrorProvider : Component
-    {
-        private readonly ErrorProvider _inner = new ErrorProvider();
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => _inner.ContainerControl; set => _inner.ContainerControl = value; }
-        public void SetError(Control control, string text) => _inner.SetError(control, text ?? "");
-        public void SetError(Control control, string text, ErrorType type) => _inner.SetError(control, text ?? "");
-        public string GetError(Control control) => _inner.GetError(control);
-        public bool HasErrors { get; private set; }
-        public void ClearErrors() => _inner.Clear();
-        protected override void Dispose(bool disposing) { if (disposing) _inner.Dispose(); base.Dispose(disposing); }
-    }
+    // The catalog names this namespace in a using directive only.
+    internal static partial class NamespaceMarker { }
 }

@@ -38,8 +38,6 @@ namespace DevExpress.XtraEditors.Controls
             set => _active = value ?? new Localizer();
         }
 
-        public virtual string Language => "English";
-
         public virtual string GetLocalizedString(StringId id)
         {
             switch (id)
@@ -65,9 +63,6 @@ namespace DevExpress.XtraEditors.Controls
     public partial class EditorButtonImageOptions
     {
         public Image Image { get; set; }
-        public ImageLocation Location { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public object Images { get; set; }
         public bool EnableTransparency { get; set; } = true;
     }
 
@@ -83,23 +78,19 @@ namespace DevExpress.XtraEditors.Controls
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         {
-            Kind = kind; _caption = caption ?? ""; Width = width; _enabled = enabled; _visible = visible; IsLeft = isLeft;
+            Kind = kind; _caption = caption ?? ""; Width = width; _enabled = enabled; _visible = visible;
             ImageOptions = imageOptions ?? new EditorButtonImageOptions();
-            Shortcut = shortcut ?? new KeyShortcut();
-            ToolTip = toolTip; Tag = tag; SuperTip = superTip;
+            Shortcut = shortcut;
+            SuperTip = superTip;
         }
 
-        public ButtonPredefines Kind { get; set; }
-        public int Width { get; set; } = -1;
-        public bool IsLeft { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
-        public KeyShortcut Shortcut { get; set; } = new KeyShortcut();
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public EditorButtonCollection Collection { get; internal set; }
-        public int Index => Collection == null ? -1 : Collection.IndexOf(this);
+        public ButtonPredefines Kind { get; }
+        public int Width { get; } = -1;
+        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        /// <summary>The key that presses the button while its editor has the focus.</summary>
+        public KeyShortcut Shortcut { get; }
+        public SuperToolTip SuperTip { get; }
+        internal EditorButtonCollection Collection { get; set; }
 
         public string Caption { get => _caption; set { _caption = value ?? ""; Collection?.RaiseChanged(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; Collection?.RaiseChanged(); } }
@@ -133,16 +124,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class EditorButtonCollection : CollectionBase
     {
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
         internal void RaiseChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         public EditorButton this[int index] => (EditorButton)List[index];
         public int Add(EditorButton button) => List.Add(button);
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) List.Add(b); }
-        public void Insert(int index, EditorButton button) => List.Insert(index, button);
-        public void Remove(EditorButton button) => List.Remove(button);
-        public int IndexOf(EditorButton button) => List.IndexOf(button);
-        public bool Contains(EditorButton button) => List.Contains(button);
 
         protected override void OnInsertComplete(int index, object value) { ((EditorButton)value).Collection = this; RaiseChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((EditorButton)value).Collection = null; RaiseChanged(); }
@@ -151,17 +138,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ComboBoxItemCollection : CollectionBase
     {
-        public event EventHandler Changed;
-        public object this[int index] { get => List[index]; set => List[index] = value; }
+        internal event EventHandler Changed;
+        public object this[int index] => List[index];
         public int Add(object item) => List.Add(item);
-        public void AddRange(object[] items) { foreach (var i in items) List.Add(i); }
-        public void AddRange(ICollection items) { foreach (var i in items) List.Add(i); }
-        public void Insert(int index, object item) => List.Insert(index, item);
-        public void Remove(object item) => List.Remove(item);
         public bool Contains(object item) => List.Contains(item);
         public int IndexOf(object item) => List.IndexOf(item);
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
 
         protected override void OnInsertComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
         protected override void OnRemoveComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
@@ -172,9 +153,7 @@ namespace DevExpress.XtraEditors.Controls
     public partial class ImageComboBoxItem
     {
         public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) { Value = value; Description = value?.ToString() ?? ""; }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
+        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
 
         public string Description { get; set; } = "";
         public object Value { get; set; }
@@ -189,7 +168,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) List.Add(i); }
 
         /// <summary>The item whose Value equals the value (number values compared by number).</summary>
-        public ImageComboBoxItem GetItem(object value)
+        internal ImageComboBoxItem GetItem(object value)
         {
             foreach (ImageComboBoxItem i in List)
                 if (Equals(i.Value, value) || (i.Value != null && value != null && IsNumber(i.Value) && IsNumber(value)
@@ -203,25 +182,16 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class LookUpColumnInfo
     {
-        public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder, DefaultBoolean allowSort)
-            : this(fieldName, caption)
         {
-            Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment;
-            SortOrder = sortOrder; AllowSort = allowSort;
+            FieldName = fieldName; Caption = caption; Width = width; Visible = visible;
         }
 
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
-        public bool Visible { get; set; } = true;
-        public HorzAlignment Alignment { get; set; }
-        public ColumnSortOrder SortOrder { get; set; }
-        public DefaultBoolean AllowSort { get; set; }
+        public string FieldName { get; }
+        public string Caption { get; }
+        public int Width { get; }
+        public bool Visible { get; }
     }
 
     public partial class LookUpColumnInfoCollection : CollectionBase
@@ -246,15 +216,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
-    public partial class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool accept, PopupCloseMode closeMode) { Value = value; AcceptValue = accept; CloseMode = closeMode; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-        public PopupCloseMode CloseMode { get; }
-    }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
     public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
@@ -269,12 +230,4 @@ namespace DevExpress.XtraEditors.Controls
         public bool IsSpinUp { get; }
     }
     public delegate void SpinEventHandler(object sender, SpinEventArgs e);
-
-    public partial class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 }

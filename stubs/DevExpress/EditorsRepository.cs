@@ -16,7 +16,7 @@ namespace DevExpress.XtraEditors.Repository
         private bool _readOnly;
         private int _updates;
 
-        /// <summary>The standalone editor these settings belong to (null for items in grids, trees and bars).</summary>
+        /// <summary>The standalone editor these settings belong to (null for items in grids and trees).</summary>
         public BaseEdit OwnerEdit { get; internal set; }
 
         public string Name { get; set; } = "";
@@ -26,27 +26,17 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get; set; }
         public AccessibleRole AccessibleRole { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public object Tag { get; set; }
 
         public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnPropertiesChanged(); } }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event EventHandler Leave;
-        public event EventHandler Enter;
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event EventHandler Click;
 
         public void BeginUpdate() { _updates++; }
         public void EndUpdate() { if (_updates > 0 && --_updates == 0) OnPropertiesChanged(); }
-        public bool IsUpdating => _updates > 0;
         void ISupportInitialize.BeginInit() => BeginUpdate();
         void ISupportInitialize.EndInit() => EndUpdate();
 
@@ -58,14 +48,10 @@ namespace DevExpress.XtraEditors.Repository
 
         // Raisers, for the editors of this and the other parts of the stand-in.
         public virtual void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
-        public virtual void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         public virtual void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
-        public virtual void RaiseEnter(object sender, EventArgs e) => Enter?.Invoke(sender, e);
         public virtual void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
-        public virtual void RaiseKeyPress(object sender, KeyPressEventArgs e) => KeyPress?.Invoke(sender, e);
-        public virtual void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
 
-        /// <summary>The text shown for a value: the display format, then CustomDisplayText handlers.</summary>
+        /// <summary>The text shown for a value, after the CustomDisplayText handlers.</summary>
         public virtual string GetDisplayText(object editValue)
         {
             string text = FormatValue(editValue);
@@ -79,25 +65,20 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         protected virtual string FormatValue(object value)
-        {
-            if (value == null || value == DBNull.Value) return NullText ?? "";
-            if (!string.IsNullOrEmpty(DisplayFormat.FormatString) && value is IFormattable f)
-            {
-                string fs = DisplayFormat.FormatString;
-                return fs.Contains("{") ? string.Format(fs, value) : f.ToString(fs, null);
-            }
-            return value.ToString();
-        }
+            => value == null || value == DBNull.Value ? NullText ?? "" : value.ToString();
 
-        /// <summary>Makes a standalone editor for these settings (for in-place editing by grids and trees).</summary>
+        /// <summary>Makes a standalone editor for these settings (for in-place editing).</summary>
         public virtual BaseEdit CreateEditor() => new TextEdit();
 
+        /// <summary>Copies the settings and handlers of another item (an in-place editor's copy).</summary>
         public virtual void Assign(RepositoryItem item)
         {
             if (item == null) return;
             NullText = item.NullText; _readOnly = item.ReadOnly; AutoHeight = item.AutoHeight;
             EditValueChanged += item.EditValueChanged;
             CustomDisplayText += item.CustomDisplayText;
+            Leave += item.Leave;
+            KeyDown += item.KeyDown;
         }
     }
 
@@ -108,15 +89,9 @@ namespace DevExpress.XtraEditors.Repository
         private CharacterCasing _casing;
 
         public MaskProperties Mask { get; } = new MaskProperties();
-        public bool AllowNullInput { get; set; } = true;
-        public HorzAlignment TextAlignment { get; set; }
-
         public int MaxLength { get => _maxLength; set { _maxLength = value; OnPropertiesChanged(); } }
         public char PasswordChar { get => _passwordChar; set { _passwordChar = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get => _casing; set { _casing = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
-
-        public override BaseEdit CreateEditor() => new TextEdit();
     }
 
     public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -132,31 +107,27 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => _style; set { _style = value; OnPropertiesChanged(); } }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-
         public virtual void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
-        public virtual void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
 
         public override BaseEdit CreateEditor() => new ButtonEdit();
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (!(item is RepositoryItemButtonEdit b)) return;
+            foreach (EditorButton eb in b.Buttons) Buttons.Add(new EditorButton(eb.Kind));
+            _style = b.TextEditStyle;
+            ButtonClick += b.ButtonClick;
+        }
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool ImmediatePopup { get; set; }
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupCloseButton { get; set; } = true;
-        public PopupSizeable PopupSizeable { get; set; }
 
         public event ClosedEventHandler Closed;
-        public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryPopUp;
-        public event EventHandler Popup;
-
         public virtual void RaiseClosed(object sender, ClosedEventArgs e) => Closed?.Invoke(sender, e);
-        public virtual void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
-        public virtual void RaiseQueryPopUp(object sender, CancelEventArgs e) => QueryPopUp?.Invoke(sender, e);
-        public virtual void RaisePopup(object sender, EventArgs e) => Popup?.Invoke(sender, e);
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -171,17 +142,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get; }
         public bool AutoComplete { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
-        public bool CaseSensitiveSearch { get; set; }
-        public bool UseCtrlScroll { get; set; }
 
         public event SpinEventHandler Spin;
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-
         public virtual void RaiseSpin(object sender, SpinEventArgs e) => Spin?.Invoke(sender, e);
-        public virtual void RaiseSelectedIndexChanged(object sender, EventArgs e) => SelectedIndexChanged?.Invoke(sender, e);
-        public virtual void RaiseSelectedValueChanged(object sender, EventArgs e) => SelectedValueChanged?.Invoke(sender, e);
 
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
@@ -190,9 +153,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         protected override ComboBoxItemCollection CreateItems() => new ImageComboBoxItemCollection();
         public new ImageComboBoxItemCollection Items => (ImageComboBoxItemCollection)base.Items;
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
 
         protected override string FormatValue(object value)
         {
@@ -212,29 +172,17 @@ namespace DevExpress.XtraEditors.Repository
             get => _popup;
             set { _popup = value; if (value != null && OwnerEdit is PopupContainerEdit pe) value.OwnerEdit = pe; }
         }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupShadow { get; set; } = true;
-
-        public override BaseEdit CreateEditor() => new PopupContainerEdit();
     }
 
     public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         private ScrollBars _scroll = ScrollBars.Vertical;
         public ScrollBars ScrollBars { get => _scroll; set { _scroll = value; OnPropertiesChanged(); } }
-        public bool WordWrap { get; set; } = true;
-        public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
-
-        public override BaseEdit CreateEditor() => new MemoEdit();
     }
 
     public partial class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
         public bool ShowIcon { get; set; } = true;
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
     }
 
     public partial class RepositoryItemCheckEdit : RepositoryItem
@@ -245,33 +193,12 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Caption { get => _caption; set { _caption = value ?? ""; OnPropertiesChanged(); } }
         public CheckStyles CheckStyle { get => _style; set { _style = value; OnPropertiesChanged(); } }
+        /// <summary>Check editors with one index (0 and up) in one parent form a radio group.</summary>
         public int RadioGroupIndex { get => _group; set { _group = value; OnPropertiesChanged(); } }
-        public bool AllowGrayed { get; set; }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public HorzAlignment GlyphAlignment { get; set; }
-
-        public event EventHandler CheckedChanged;
-        public virtual void RaiseCheckedChanged(object sender, EventArgs e) => CheckedChanged?.Invoke(sender, e);
-
-        public override BaseEdit CreateEditor() => new CheckEdit();
     }
 
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        public decimal Increment { get; set; } = 1;
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public bool IsFloatValue { get; set; } = true;
-
-        /// <summary>The value kept within MinValue..MaxValue when a range is set.</summary>
-        internal decimal Clamp(decimal v)
-        {
-            if (MinValue == 0 && MaxValue == 0) return v;
-            return Math.Max(MinValue, Math.Min(MaxValue, v));
-        }
-
-        public override BaseEdit CreateEditor() => new SpinEdit();
     }
 
     public partial class RepositoryItemPictureEdit : RepositoryItem
@@ -283,37 +210,22 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => _size; set { _size = value; OnPropertiesChanged(); } }
         public ContentAlignment PictureAlignment { get => _align; set { _align = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
-        public bool ShowZoomSubMenu { get; set; }
-        public object ZoomAccelerationFactor { get; set; }
-
-        public override BaseEdit CreateEditor() => new PictureEdit();
     }
 
-    public partial class RepositoryItemBaseProgressBar : RepositoryItem
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
+        private int _max = 100;
         private bool _showTitle;
-        public bool ShowTitle { get => _showTitle; set { _showTitle = value; OnPropertiesChanged(); } }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
-        public ProgressViewStyle ProgressViewStyle { get; set; }
-    }
-
-    public partial class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
-    {
-        private int _max = 100, _min;
 
         public int Maximum { get => _max; set { _max = value; OnPropertiesChanged(); } }
-        public int Minimum { get => _min; set { _min = value; OnPropertiesChanged(); } }
         public int Step { get; set; } = 10;
-        public ProgressKind ProgressKind { get; set; }
+        public bool ShowTitle { get => _showTitle; set { _showTitle = value; OnPropertiesChanged(); } }
 
-        /// <summary>The percent of value within Minimum..Maximum.</summary>
-        public int GetPercent(object value)
+        /// <summary>The percent of the value within 0..Maximum.</summary>
+        internal int GetPercent(object value)
         {
-            int v = ToInt(value);
-            if (_max <= _min) return 0;
-            return (int)Math.Round(100.0 * (Math.Max(_min, Math.Min(_max, v)) - _min) / (_max - _min));
+            if (_max <= 0) return 0;
+            return (int)Math.Round(100.0 * Math.Max(0, Math.Min(_max, ToInt(value))) / _max);
         }
 
         internal static int ToInt(object value)
@@ -322,17 +234,13 @@ namespace DevExpress.XtraEditors.Repository
             catch (Exception) { return 0; }
         }
 
-        protected override string FormatValue(object value) => PercentView ? GetPercent(value) + "%" : ToInt(value).ToString();
+        protected override string FormatValue(object value) => GetPercent(value) + "%";
 
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
 
-    public partial class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
+    public partial class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool Stopped { get; set; }
-        protected override string FormatValue(object value) => value?.ToString() ?? "";
-        public override BaseEdit CreateEditor() => new MarqueeProgressBarControl();
     }
 
     public partial class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -366,30 +274,5 @@ namespace DevExpress.XtraEditors.Repository
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
-    }
-
-    public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public bool SingleClick { get; set; }
-        public event EventHandler OpenLink;
-        public virtual void RaiseOpenLink(object sender, EventArgs e) => OpenLink?.Invoke(sender, e);
-    }
-
-    public partial class RepositoryItemCollection : System.Collections.CollectionBase
-    {
-        public RepositoryItem this[int index] => (RepositoryItem)List[index];
-        public int Add(RepositoryItem item) => List.Add(item);
-        public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
-        public bool Contains(RepositoryItem item) => List.Contains(item);
-        public void Remove(RepositoryItem item) => List.Remove(item);
-    }
-
-    public partial class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }

@@ -21,49 +21,28 @@ namespace DevExpress.XtraPrinting
         IEnumerable<string[]> GetPrintRows();
     }
 
-    public partial class PageArea
+    public partial class PageHeaderArea
     {
-        public PageArea() { }
-        public PageArea(string[] content, Font font, BrickAlignment lineAlignment)
+        public PageHeaderArea(string[] content, Font font, BrickAlignment lineAlignment)
         {
-            if (content != null) Content.AddRange(content);
-            Font = font; LineAlignment = lineAlignment;
+            Content = content ?? new string[0];
+            Font = font;
         }
-        public List<string> Content { get; } = new List<string>();
-        public Font Font { get; set; }
-        public BrickAlignment LineAlignment { get; set; }
-    }
-
-    public partial class PageHeaderArea : PageArea
-    {
-        public PageHeaderArea() { }
-        public PageHeaderArea(string[] content, Font font, BrickAlignment lineAlignment) : base(content, font, lineAlignment) { }
-    }
-
-    public partial class PageFooterArea : PageArea
-    {
-        public PageFooterArea() { }
-        public PageFooterArea(string[] content, Font font, BrickAlignment lineAlignment) : base(content, font, lineAlignment) { }
+        /// <summary>Left, centre and right texts.</summary>
+        public string[] Content { get; }
+        public Font Font { get; }
     }
 
     public partial class PageHeaderFooter
     {
-        public PageHeaderFooter() { }
-        public PageHeaderFooter(PageHeaderArea header, PageFooterArea footer)
-        {
-            Header = header ?? new PageHeaderArea();
-            Footer = footer ?? new PageFooterArea();
-        }
-        public PageHeaderArea Header { get; } = new PageHeaderArea();
-        public PageFooterArea Footer { get; } = new PageFooterArea();
+        public PageHeaderFooter(PageHeaderArea header, object footer) { Header = header; }
+        public PageHeaderArea Header { get; }
     }
 
     public partial class LinkCollection : CollectionBase
     {
         private readonly PrintingSystemBase _owner;
         internal LinkCollection(PrintingSystemBase owner) { _owner = owner; }
-        public object this[int index] => List[index];
-        public int Add(object link) => List.Add(link);
         public void AddRange(object[] links) { foreach (var l in links) List.Add(l); }
         protected override void OnInsertComplete(int index, object value)
         {
@@ -86,8 +65,8 @@ namespace DevExpress.XtraPrinting
         public PrintingSystemBase() { Links = new LinkCollection(this); }
         public PrintingSystemBase(IContainer container) : this() { container?.Add(this); }
         public LinkCollection Links { get; }
+        /// <summary>The document the last CreateDocument of a link laid out.</summary>
         public PrintedDocument Document { get; internal set; } = new PrintedDocument();
-        public PageSettings PageSettings { get; } = new PageSettings();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -103,17 +82,13 @@ namespace DevExpress.XtraPrinting
         private const int CellPad = 4;
         private int _pageIndex;
 
-        public PrintableComponentLink() { }
         public PrintableComponentLink(IContainer container) { container?.Add(this); }
-        public PrintableComponentLink(PrintingSystemBase ps) { PrintingSystemBase = ps; }
 
         public IComponent Component { get; set; }
         public PrintingSystemBase PrintingSystemBase { get; set; }
-        public PrintingSystemBase PrintingSystem => PrintingSystemBase;
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
         public string PaperName { get; set; } = "";
-        public bool Landscape { get; set; }
         public object PageHeaderFooter { get; set; }
 
         /// <summary>The preview window while it is open (so a caller can close it).</summary>
@@ -127,7 +102,7 @@ namespace DevExpress.XtraPrinting
             if (PrintingSystemBase == null) PrintingSystemBase = new PrintingSystem();
             var doc = new PrintedDocument();
             var h = HeaderArea;
-            doc.Header = h == null ? new string[0] : h.Content.ToArray();
+            doc.Header = h == null ? new string[0] : h.Content;
             ReadRows(doc);
 
             using (var pd = NewPrintDocument())
@@ -174,7 +149,6 @@ namespace DevExpress.XtraPrinting
             try
             {
                 pd.DefaultPageSettings.Margins = Margins;
-                pd.DefaultPageSettings.Landscape = Landscape;
                 foreach (PaperSize ps in pd.PrinterSettings.PaperSizes)
                     if (ps.Kind == PaperKind) { pd.DefaultPageSettings.PaperSize = ps; break; }
             }
@@ -189,14 +163,13 @@ namespace DevExpress.XtraPrinting
             Size paper = PaperKind == PaperKind.A4 ? new Size(827, 1169) : new Size(850, 1100);
             try { if (ps.PaperSize != null && ps.PaperSize.Width > 0) paper = new Size(ps.PaperSize.Width, ps.PaperSize.Height); }
             catch (InvalidPrinterException) { }
-            if (Landscape) paper = new Size(paper.Height, paper.Width);
             return new Rectangle(Margins.Left, Margins.Top, paper.Width - Margins.Left - Margins.Right, paper.Height - Margins.Top - Margins.Bottom);
         }
 
         private int HeaderHeight(Graphics g)
         {
             var h = HeaderArea;
-            if (h == null || h.Content.TrueForAll(string.IsNullOrEmpty)) return 0;
+            if (h == null || Array.TrueForAll(h.Content, string.IsNullOrEmpty)) return 0;
             return (int)Math.Ceiling((h.Font ?? Control.DefaultFont).GetHeight(g)) + 2 * CellPad;
         }
 
@@ -213,7 +186,7 @@ namespace DevExpress.XtraPrinting
                 // Three header cells: left, centre, right.
                 var font = h.Font ?? Control.DefaultFont;
                 var flags = new[] { TextFormatFlags.Left, TextFormatFlags.HorizontalCenter, TextFormatFlags.Right };
-                for (int i = 0; i < h.Content.Count && i < 3; i++)
+                for (int i = 0; i < h.Content.Length && i < 3; i++)
                     TextRenderer.DrawText(g, h.Content[i] ?? "", font, new Rectangle(b.Left, y, b.Width, hh), Color.Black, flags[i] | TextFormatFlags.VerticalCenter);
                 y += hh;
             }
@@ -243,7 +216,7 @@ namespace DevExpress.XtraPrinting
         }
 
         /// <summary>Draws each page of the created document into a bitmap (1 pixel per 1/100 inch).</summary>
-        public List<Bitmap> RenderPages()
+        internal List<Bitmap> RenderPages()
         {
             if (PrintingSystemBase == null || PrintingSystemBase.Document.PageCount == 0) CreateDocument();
             var pages = new List<Bitmap>();
@@ -267,13 +240,8 @@ namespace DevExpress.XtraPrinting
             return pages;
         }
 
-        /// <summary>Shows the created document in a modal print preview.</summary>
-        public void ShowPreview() => ShowPreviewDialog(null);
-        public void ShowPreviewDialog() => ShowPreviewDialog(null);
-        public void ShowRibbonPreview(UserLookAndFeel lookAndFeel) => ShowPreviewDialog(null);
-        public void ShowRibbonPreviewDialog(UserLookAndFeel lookAndFeel) => ShowPreviewDialog(null);
-
-        public void ShowPreviewDialog(IWin32Window owner)
+        /// <summary>Shows the created document in a modal print preview (pages, Print, Close).</summary>
+        public void ShowRibbonPreview(UserLookAndFeel lookAndFeel)
         {
             var pages = RenderPages();
             int current = 0;
@@ -299,7 +267,7 @@ namespace DevExpress.XtraPrinting
                 print.Click += (s, e) =>
                 {
                     try { using (var dlg = new PrintDialog { UseEXDialog = true }) using (var pd = NewPrintDocument()) { dlg.Document = pd; if (dlg.ShowDialog(form) == DialogResult.OK) pd.Print(); } }
-                    catch (Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(form, ex.Message, form.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                    catch (Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, form.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 };
                 var close = new ToolStripButton("Close");
                 close.Click += (s, e) => form.Close();
@@ -308,19 +276,13 @@ namespace DevExpress.XtraPrinting
                 form.Controls.Add(bar);
                 show();
                 PreviewForm = form;
-                try { if (owner != null) form.ShowDialog(owner); else form.ShowDialog(); }
+                try { form.ShowDialog(); }
                 finally
                 {
                     PreviewForm = null;
                     foreach (var b in pages) b.Dispose();
                 }
             }
-        }
-
-        public void Print()
-        {
-            if (PrintingSystemBase == null || PrintingSystemBase.Document.PageCount == 0) CreateDocument();
-            using (var pd = NewPrintDocument()) pd.Print();
         }
     }
 }

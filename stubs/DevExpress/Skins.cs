@@ -44,9 +44,8 @@ namespace DevExpress.Skins
         internal const string DefaultSkinName = "DevExpress Style";
 
         public static SkinManager Default { get; } = new SkinManager();
-        public static bool FormSkinsEnabled { get; private set; }
-        public static void EnableFormSkins() { FormSkinsEnabled = true; }
-        public static void DisableFormSkins() { FormSkinsEnabled = false; }
+        /// <summary>Skinned title bars are looks only: the forms keep the system's.</summary>
+        public static void EnableFormSkins() { }
 
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
 
@@ -64,8 +63,6 @@ namespace DevExpress.Skins
                 foreach (SkinNamesAttribute a in t.GetCustomAttributes(typeof(SkinNamesAttribute), false))
                     foreach (var n in a.Names) Skins.Add(new SkinContainer(n));
         }
-
-        public SkinContainer GetSkin(string name) => Skins[name];
     }
 }
 
@@ -76,14 +73,11 @@ namespace DevExpress.UserSkins
         "Office 2010 Blue", "Office 2010 Black", "Office 2010 Silver")]
     public partial class OfficeSkins
     {
-        public static void Register() { SkinManager.Default.RegisterAssembly(typeof(OfficeSkins).Assembly); }
     }
 }
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     public partial class UserLookAndFeel
     {
         private string _skinName = SkinManager.DefaultSkinName;
@@ -91,23 +85,18 @@ namespace DevExpress.LookAndFeel
 
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel(null) { _useDefault = false };
 
-        public UserLookAndFeel(object owner) { Owner = owner; }
-
-        public object Owner { get; }
-        public event EventHandler StyleChanged;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseWindowsXPTheme { get; set; }
+        public UserLookAndFeel(object owner) { }
 
         public bool UseDefaultLookAndFeel
         {
             get => _useDefault && this != Default;
-            set { if (_useDefault != value) { _useDefault = value; OnStyleChanged(); } }
+            set => _useDefault = value;
         }
 
         public string SkinName
         {
             get => _skinName;
-            set { if (_skinName != value) { _skinName = value; OnStyleChanged(); } }
+            set => _skinName = value;
         }
 
         /// <summary>The skin in use: the default look and feel's when this one follows it, and only a registered skin.</summary>
@@ -122,26 +111,13 @@ namespace DevExpress.LookAndFeel
 
         public void SetSkinStyle(string skinName)
         {
-            Style = LookAndFeelStyle.Skin;
             _useDefault = false;
             _skinName = skinName;
-            OnStyleChanged();
         }
-
-        public void SetDefaultStyle() { _useDefault = true; OnStyleChanged(); }
-
-        protected virtual void OnStyleChanged()
-        {
-            StyleChanged?.Invoke(this, EventArgs.Empty);
-            if (this == Default) DefaultStyleChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal static event EventHandler DefaultStyleChanged;
     }
 
     public partial class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }

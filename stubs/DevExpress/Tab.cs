@@ -24,20 +24,6 @@ namespace DevExpress.XtraTab
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public partial class TabPageChangingEventArgs : TabPageChangedEventArgs
-    {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
-
-    public partial class ClosePageButtonEventArgs : EventArgs
-    {
-        public ClosePageButtonEventArgs(XtraTabPage page) { Page = page; PrevPage = page; }
-        public XtraTabPage Page { get; }
-        public XtraTabPage PrevPage { get; }
-    }
-
     public partial class XtraTabPage : Panel
     {
         private bool _pageVisible = true;
@@ -45,13 +31,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage() { Dock = DockStyle.Fill; Visible = false; }
 
-        public XtraTabControl TabControl { get; internal set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public DefaultBoolean ShowCloseButton { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string Tooltip { get; set; }
+        internal XtraTabControl TabControl { get; set; }
 
         public override string Text
         {
@@ -64,8 +44,6 @@ namespace DevExpress.XtraTab
             get => _pageVisible;
             set { if (_pageVisible == value) return; _pageVisible = value; TabControl?.OnPageVisibleChanged(this); }
         }
-
-        public bool PageEnabled { get; set; } = true;
     }
 
     public partial class XtraTabPageCollection : CollectionBase
@@ -74,14 +52,8 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { _owner = owner; }
 
         public XtraTabPage this[int index] => (XtraTabPage)List[index];
-        public XtraTabPage Add() { var p = new XtraTabPage(); Add(p); return p; }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
-        public int Add(XtraTabPage page) => List.Add(page);
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) List.Add(p); }
-        public void Insert(int index, XtraTabPage page) => List.Insert(index, page);
-        public void Remove(XtraTabPage page) => List.Remove(page);
         public bool Contains(XtraTabPage page) => List.Contains(page);
-        public int IndexOf(XtraTabPage page) => List.IndexOf(page);
 
         protected override void OnInsertComplete(int index, object value) => _owner.OnPageAdded((XtraTabPage)value);
         protected override void OnRemoveComplete(int index, object value) => _owner.OnPageRemoved((XtraTabPage)value);
@@ -112,15 +84,9 @@ namespace DevExpress.XtraTab
         public BorderStyles BorderStyle { get; set; }
         public BorderStyles BorderStylePage { get; set; }
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public TabButtons HeaderButtons { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object Images { get; set; }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
 
         public TabHeaderLocation HeaderLocation
         {
@@ -142,21 +108,12 @@ namespace DevExpress.XtraTab
                 // The designer may name the selected page before adding the pages: it is selected once added.
                 if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
                 if (value == _selected || (value != null && !value.PageVisible)) return;
-                var ch = new TabPageChangingEventArgs(_selected, value);
-                SelectedPageChanging?.Invoke(this, ch);
-                if (ch.Cancel) return;
                 var prev = _selected;
                 _selected = value;
                 foreach (XtraTabPage p in TabPages) p.Visible = p == value;
                 RefreshHeaders();
                 SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
             }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get => _selected == null ? -1 : TabPages.IndexOf(_selected);
-            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
         }
 
         internal void OnPageAdded(XtraTabPage page)
@@ -214,7 +171,7 @@ namespace DevExpress.XtraTab
             foreach (XtraTabPage p in TabPages)
             {
                 if (!p.PageVisible) continue;
-                var b = new ToolStripButton(p.Text) { Checked = p == _selected, Tag = p, Image = p.Image, CheckOnClick = false };
+                var b = new ToolStripButton(p.Text) { Checked = p == _selected, Tag = p };
                 b.Click += (s, e) => SelectedTabPage = (XtraTabPage)((ToolStripItem)s).Tag;
                 _header.Items.Add(b);
             }

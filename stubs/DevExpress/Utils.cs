@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -13,23 +12,16 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum WordWrap { Default, NoWrap, Wrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipAnchor { Default, Object, Cursor }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
     public partial class KeyShortcut
     {
-        public KeyShortcut() : this(Keys.None) { }
         public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; set; }
-        public static KeyShortcut Empty => new KeyShortcut(Keys.None);
-        public bool IsExist => Key != Keys.None;
-        public override string ToString() => Key == Keys.None ? "" : new KeysConverter().ConvertToString(Key);
+        public Keys Key { get; }
     }
 
     public partial class AppearanceOptions
@@ -38,26 +30,19 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public Trimming Trimming { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     public partial class AppearanceObject
     {
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
-        public Color BorderColor { get; set; }
         public Font Font { get; set; } = Control.DefaultFont;
-        public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
     }
@@ -71,32 +56,21 @@ namespace DevExpress.Utils
     }
 
     // ---- super tips ----
-    public abstract partial class BaseToolTipItem { }
-
-    public partial class ToolTipItem : BaseToolTipItem
+    public partial class ToolTipItem
     {
         public string Text { get; set; } = "";
         public int LeftIndent { get; set; }
-        public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public partial class ToolTipTitleItem : ToolTipItem { }
-    public partial class ToolTipSeparatorItem : BaseToolTipItem { }
 
     public partial class ToolTipItemCollection : CollectionBase
     {
-        public BaseToolTipItem this[int index] => (BaseToolTipItem)List[index];
-        public int Add(BaseToolTipItem item) => List.Add(item);
+        public ToolTipItem this[int index] => (ToolTipItem)List[index];
+        public int Add(ToolTipItem item) => List.Add(item);
         public ToolTipTitleItem AddTitle(string text)
         {
             var t = new ToolTipTitleItem { Text = text };
-            Add(t);
-            return t;
-        }
-        public ToolTipItem Add(string text)
-        {
-            var t = new ToolTipItem { Text = text };
             Add(t);
             return t;
         }
@@ -105,15 +79,13 @@ namespace DevExpress.Utils
     public partial class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public bool AllowHtmlText { get; set; }
-        public int MaxWidth { get; set; }
 
-        /// <summary>The tip's items as plain text, title first (used when the tip is shown).</summary>
+        /// <summary>The tip's items as plain text, title first (what the tooltip shows).</summary>
         public override string ToString()
         {
             var parts = new List<string>();
-            foreach (BaseToolTipItem i in Items)
-                if (i is ToolTipItem t && !string.IsNullOrEmpty(t.Text)) parts.Add(t.Text);
+            foreach (ToolTipItem t in Items)
+                if (!string.IsNullOrEmpty(t.Text)) parts.Add(t.Text);
             return string.Join(Environment.NewLine, parts);
         }
     }
@@ -128,17 +100,13 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer container) { container?.Add(this); }
 
         public int AutoPopDelay { get; set; } = 5000;
-        public int InitialDelay { get; set; } = 500;
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
-        public bool AllowHtmlText { get; set; }
         public ToolTipType ToolTipType { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         private ToolTip Tip => _tip ?? (_tip = new ToolTip());
 
-        /// <summary>Shows a hint with the title and text at a screen point, over the form under it.</summary>
+        /// <summary>Shows a hint with the text and title at a screen point, over the active form.</summary>
         public void ShowHint(string text, string title, Point screenPoint)
         {
             HideHint();
@@ -148,8 +116,6 @@ namespace DevExpress.Utils
             _shownOn = f;
             Tip.Show(text ?? "", f, f.PointToClient(screenPoint), AutoPopDelay);
         }
-        public void ShowHint(string text, Point screenPoint) => ShowHint(text, "", screenPoint);
-        public void ShowHint(string text) => ShowHint(text, "", Cursor.Position);
 
         public void HideHint()
         {
@@ -157,7 +123,7 @@ namespace DevExpress.Utils
             _shownOn = null;
         }
 
-        /// <summary>Sets the plain Windows Forms tooltip for a control (title and text of its super tip).</summary>
+        /// <summary>Sets the hover text of a control and of its inner controls.</summary>
         internal void SetToolTip(Control c, string text)
         {
             if (_tip == null && string.IsNullOrEmpty(text)) return;
@@ -172,36 +138,27 @@ namespace DevExpress.Utils
             base.Dispose(disposing);
         }
 
-        private static ToolTipController _default;
-        public static ToolTipController DefaultController => _default ?? (_default = new ToolTipController());
+        private static ToolTipController _shared;
+        /// <summary>The controller of controls that name none.</summary>
+        internal static ToolTipController Shared => _shared ?? (_shared = new ToolTipController());
     }
 
     public partial class DefaultToolTipController : Component
     {
-        private readonly Dictionary<Control, DefaultBoolean> _html = new Dictionary<Control, DefaultBoolean>();
-        private readonly Dictionary<Control, ToolTipIconType> _icons = new Dictionary<Control, ToolTipIconType>();
-
         public DefaultToolTipController() { }
         public DefaultToolTipController(IContainer container) { container?.Add(this); }
 
         public ToolTipController DefaultController { get; } = new ToolTipController();
 
-        public void SetAllowHtmlText(Control control, DefaultBoolean value) { _html[control] = value; }
-        public DefaultBoolean GetAllowHtmlText(Control control) => _html.TryGetValue(control, out var v) ? v : DefaultBoolean.Default;
-        public void SetToolTipIconType(Control control, ToolTipIconType value) { _icons[control] = value; }
-        public ToolTipIconType GetToolTipIconType(Control control) => _icons.TryGetValue(control, out var v) ? v : ToolTipIconType.None;
-        public void SetSuperTip(Control control, SuperToolTip tip) { DefaultController.SetToolTip(control, tip?.ToString() ?? ""); }
-        public void SetToolTip(Control control, string text) { DefaultController.SetToolTip(control, text); }
-        public void SetTitle(Control control, string title) { }
+        // HTML text and icons are looks only: the tips show as plain text.
+        public void SetAllowHtmlText(Control control, DefaultBoolean value) { }
+        public void SetToolTipIconType(Control control, ToolTipIconType value) { }
     }
 
     // ---- image collections ----
     [Serializable]
-    [TypeConverter(typeof(ImageCollectionStreamerConverter))]
     public partial class ImageCollectionStreamer
     {
-        public ImageCollectionStreamer() { }
-        public ImageCollectionStreamer(IEnumerable<Image> images) { Images.AddRange(images); }
         /// <summary>From a .resx file reference: the stream holds one image (a blank placeholder).</summary>
         public ImageCollectionStreamer(Stream stream)
         {
@@ -209,51 +166,29 @@ namespace DevExpress.Utils
             stream.CopyTo(ms);
             if (ms.Length > 0) { ms.Position = 0; Images.Add(Image.FromStream(ms)); }
         }
+
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    /// <summary>Lets a .resx give an image collection as text (empty) or as the bytes of one image.</summary>
-    public partial class ImageCollectionStreamerConverter : TypeConverter
-    {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-            => sourceType == typeof(string) || sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-        {
-            if (value is string) return new ImageCollectionStreamer();
-            if (value is byte[] bytes)
-            {
-                var s = new ImageCollectionStreamer();
-                if (bytes.Length > 0) s.Images.Add(Image.FromStream(new MemoryStream(bytes)));
-                return s;
-            }
-            return base.ConvertFrom(context, culture, value);
-        }
-    }
-
-    public partial class ImageCollectionImages : IEnumerable
+    public partial class ImageCollectionImages
     {
         private readonly List<Image> _images = new List<Image>();
-        private readonly List<string> _keys = new List<string>();
         private readonly ImageCollection _owner;
 
         internal ImageCollectionImages(ImageCollection owner) { _owner = owner; }
 
         public int Count => _images.Count;
         public Image this[int index] => index >= 0 && index < _images.Count ? _images[index] : null;
-        public Image this[string key] { get { int i = _keys.IndexOf(key); return i < 0 ? null : _images[i]; } }
 
-        public void Add(Image image) { Add(image, ""); }
-        public void Add(Image image, string key) { _images.Add(image); _keys.Add(key ?? ""); }
-        public void AddRange(IEnumerable<Image> images) { foreach (var i in images) Add(i); }
+        public void Add(Image image) => _images.Add(image);
+
+        /// <summary>Names a slot; a slot the (placeholder) stream does not hold becomes a blank image.</summary>
         public void SetKeyName(int index, string key)
         {
-            // The designer names slots that a placeholder stream may not hold: keep the slot as a blank image.
-            while (_images.Count <= index) Add(new Bitmap(Math.Max(1, _owner.ImageSize.Width), Math.Max(1, _owner.ImageSize.Height)));
-            _keys[index] = key ?? "";
+            while (_images.Count <= index) _images.Add(new Bitmap(Math.Max(1, _owner.ImageSize.Width), Math.Max(1, _owner.ImageSize.Height)));
         }
-        public void Clear() { _images.Clear(); _keys.Clear(); }
-        public IEnumerator GetEnumerator() => _images.GetEnumerator();
+
+        public void Clear() => _images.Clear();
     }
 
     public partial class ImageCollection : Component, ISupportInitialize
@@ -269,33 +204,17 @@ namespace DevExpress.Utils
 
         public ImageCollectionStreamer ImageStream
         {
-            get => new ImageCollectionStreamer(ToList());
+            get => _stream;
             set
             {
                 _stream = value;
                 Images.Clear();
-                if (value != null) Images.AddRange(value.Images);
+                if (value != null) foreach (var i in value.Images) Images.Add(i);
             }
         }
 
-        private List<Image> ToList()
-        {
-            var l = new List<Image>();
-            foreach (Image i in Images) l.Add(i);
-            return l;
-        }
-
+        public void Clear() => Images.Clear();
         public void BeginInit() { }
         public void EndInit() { }
-        public void Clear() => Images.Clear();
-        public void AddImage(Image image) => Images.Add(image);
-
-        /// <summary>An ImageList with the collection's images, for Windows Forms controls.</summary>
-        public ImageList ToImageList()
-        {
-            var il = new ImageList { ImageSize = ImageSize, ColorDepth = ColorDepth.Depth32Bit };
-            foreach (Image i in Images) il.Images.Add(i);
-            return il;
-        }
     }
 }
