@@ -46,10 +46,10 @@ namespace DevExpress.XtraEditors.Repository
             if (_updates == 0) OwnerEdit?.OnPropertiesChanged();
         }
 
-        // Raisers, for the editors of this and the other parts of the stand-in.
-        public virtual void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
-        public virtual void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
-        public virtual void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
+        // Raisers, for the editors of the stand-in.
+        internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
+        internal void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
+        internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
 
         /// <summary>The text shown for a value, after the CustomDisplayText handlers.</summary>
         public virtual string GetDisplayText(object editValue)
@@ -107,7 +107,7 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => _style; set { _style = value; OnPropertiesChanged(); } }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public virtual void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
 
         public override BaseEdit CreateEditor() => new ButtonEdit();
 
@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
 
         public event ClosedEventHandler Closed;
-        public virtual void RaiseClosed(object sender, ClosedEventArgs e) => Closed?.Invoke(sender, e);
+        internal void RaiseClosed(object sender, ClosedEventArgs e) => Closed?.Invoke(sender, e);
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -144,7 +144,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
 
         public event SpinEventHandler Spin;
-        public virtual void RaiseSpin(object sender, SpinEventArgs e) => Spin?.Invoke(sender, e);
+        internal void RaiseSpin(object sender, SpinEventArgs e) => Spin?.Invoke(sender, e);
 
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
