@@ -206,7 +206,12 @@ namespace DevExpress.XtraEditors
         public int MinSize
         {
             get => _first ? _owner.Inner.Panel1MinSize : _owner.Inner.Panel2MinSize;
-            set { if (_first) _owner.Inner.Panel1MinSize = value; else _owner.Inner.Panel2MinSize = value; }
+            set
+            {
+                // A minimum the current size cannot hold is left out rather than failing the form.
+                try { if (_first) _owner.Inner.Panel1MinSize = value; else _owner.Inner.Panel2MinSize = value; }
+                catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { }
+            }
         }
     }
 
@@ -297,7 +302,7 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             var r = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
-            var flags = TextFormatFlags.Left | TextFormatFlags.Top | (_autoSize == LabelAutoSizeMode.Horizontal || _autoSize == LabelAutoSizeMode.Default ? TextFormatFlags.SingleLine : TextFormatFlags.WordBreak);
+            var flags = TextFormatFlags.Left | TextFormatFlags.Top | (_autoSize == LabelAutoSizeMode.Horizontal || _autoSize == LabelAutoSizeMode.Default ? TextFormatFlags.Default : TextFormatFlags.WordBreak);
             TextRenderer.DrawText(e.Graphics, Text ?? "", TextFont, r, Enabled ? TextColor : SystemColors.GrayText, flags);
             if (_lineVisible)
             {
