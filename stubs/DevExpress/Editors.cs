@@ -302,7 +302,7 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             var r = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
-            var flags = TextFormatFlags.Left | TextFormatFlags.Top | (_autoSize == LabelAutoSizeMode.Horizontal || _autoSize == LabelAutoSizeMode.Default ? TextFormatFlags.Default : TextFormatFlags.WordBreak);
+            var flags = TextFormatFlags.Left | TextFormatFlags.Top | (_autoSize == LabelAutoSizeMode.Horizontal || _autoSize == LabelAutoSizeMode.Default ? ((Text ?? "").IndexOf('\n') < 0 ? TextFormatFlags.SingleLine : TextFormatFlags.Default) : TextFormatFlags.WordBreak);
             TextRenderer.DrawText(e.Graphics, Text ?? "", TextFont, r, Enabled ? TextColor : SystemColors.GrayText, flags);
             if (_lineVisible)
             {
