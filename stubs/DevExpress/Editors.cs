@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -228,6 +227,7 @@ namespace DevExpress.XtraEditors
             Inner.Panel1.Controls.Add(Panel1);
             Inner.Panel2.Controls.Add(Panel2);
             Controls.Add(Inner);
+            Inner.SplitterMoved += (s, e) => _position = Inner.SplitterDistance;
         }
 
         internal SplitContainer Inner { get; }
