@@ -122,7 +122,8 @@ namespace DevExpress.XtraBars
         internal virtual void UpdateView(ToolStripItem v)
         {
             var link = v.Tag as BarItemLink;
-            v.Text = _caption;
+            // With no caption, the title of the super tip names the item (its images are placeholders).
+            v.Text = _caption.Length > 0 || _superTip == null ? _caption : ToolTipText.Split('\n')[0].Trim();
             v.ToolTipText = ToolTipText;
             v.Enabled = _enabled;
             v.Visible = _visibility != BarItemVisibility.Never && (link == null || link.Visible);
@@ -232,9 +233,11 @@ namespace DevExpress.XtraBars
         private object _editValue;
         private RepositoryItem _edit;
         private Control _editor;
+        private FixedSizePanel _box;
+        private Label _label;
         private ToolStripControlHost _host;
 
-        public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _host = null; } }
+        public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _box = null; _host = null; } }
         public int EditWidth { get; set; } = 100;
 
         /// <summary>The item's value, kept equal to its editor's value both ways.</summary>
@@ -274,9 +277,18 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             if (Editor == null) return base.CreateView(link, inMenu);
-            // A fresh host each time takes the one editor over; the old host must not dispose it.
+            if (_box == null)
+            {
+                // The caption stands left of the editor.
+                _box = new FixedSizePanel { Height = Editor.Height };
+                _label = new Label { Dock = DockStyle.Left, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
+                Editor.Dock = DockStyle.Fill;
+                _box.Controls.Add(Editor);
+                _box.Controls.Add(_label);
+            }
+            // A fresh host each time takes the one box over; the old host must not dispose it.
             if (_host != null) GC.SuppressFinalize(_host);
-            return _host = new ToolStripControlHost(Editor) { AutoSize = false, Width = EditWidth };
+            return _host = new ToolStripControlHost(_box) { AutoSize = false };
         }
 
         internal override void UpdateView(ToolStripItem v)
@@ -287,6 +299,13 @@ namespace DevExpress.XtraBars
             v.Visible = Visibility != BarItemVisibility.Never && (link == null || link.Visible);
             v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             if (!(v is ToolStripControlHost)) v.Text = Caption;
+            else if (_label != null)
+            {
+                _label.Text = Caption;
+                _label.Visible = Caption.Length > 0;
+                _box.Width = EditWidth + (_label.Visible ? _label.PreferredWidth : 0);
+                v.Width = _box.Width;
+            }
         }
     }
 
@@ -588,6 +607,12 @@ namespace DevExpress.XtraBars
             var e = (XtraEditors.BaseEdit)editor;
             e.EditValueChanged += (s, a) => changed(e.EditValue);
         }
+    }
+
+    /// <summary>A panel whose preferred size is its size (tool strips size hosted controls by it).</summary>
+    internal sealed class FixedSizePanel : Panel
+    {
+        public override Size GetPreferredSize(Size proposedSize) => Size;
     }
 
     internal sealed class InPlaceComboBoxEdit : XtraEditors.ComboBoxEdit

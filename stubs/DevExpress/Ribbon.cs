@@ -297,7 +297,7 @@ namespace DevExpress.XtraBars.Ribbon
             if (!RaiseBeforePopup()) return;
             if (_drop == null)
             {
-                _drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+                _drop = new ToolStripDropDown { AutoClose = true, AutoSize = false, Padding = Padding.Empty };
                 _panel = new Panel { Size = new Size(200, 200) };
                 _left = new ToolStrip
                 {
@@ -305,7 +305,7 @@ namespace DevExpress.XtraBars.Ribbon
                     Width = 190, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System
                 };
                 _panel.Controls.Add(_left);
-                _host = new ToolStripControlHost(_panel) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                _host = new ToolStripControlHost(_panel) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, ControlAlign = ContentAlignment.TopLeft };
                 _drop.Items.Add(_host);
                 _drop.Closed += (s, e) =>
                 {
@@ -318,14 +318,16 @@ namespace DevExpress.XtraBars.Ribbon
                 };
             }
             BarUI.Fill(_left.Items, ItemLinks, false);
+            int height = 8;
             foreach (ToolStripItem i in _left.Items)
             {
                 i.TextImageRelation = TextImageRelation.ImageBeforeText;
                 i.ImageAlign = ContentAlignment.MiddleLeft;
                 i.TextAlign = ContentAlignment.MiddleLeft;
                 i.Click += (s, e) => HidePopup();
+                if (i.Available) height += i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical;
             }
-            _panel.Size = new Size(_left.Width + 10, 200);
+            _panel.Size = new Size(_left.Width + 10, Math.Max(200, height));
             _pane = ShowRightPane ? RightPaneControlContainer : null;
             if (_pane != null)
             {
@@ -334,9 +336,10 @@ namespace DevExpress.XtraBars.Ribbon
                 _pane.Visible = true;
                 _panel.Controls.Add(_pane);
                 _pane.BringToFront();
-                _panel.Size = new Size(_left.Width + Math.Max(300, _pane.Width), Math.Max(200, _pane.Height));
+                _panel.Size = new Size(_left.Width + Math.Max(300, _pane.Width), Math.Max(_panel.Height, _pane.Height));
             }
             _host.Size = _panel.Size;
+            _drop.Size = new Size(_panel.Width + _drop.Padding.Horizontal + 2, _panel.Height + _drop.Padding.Vertical + 2);
             _drop.Show(point);
         }
 
