@@ -179,7 +179,7 @@ namespace DevExpress.XtraBars.Docking
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Left && OnEdge(e.Location))
             {
-                _dragFrom = Horizontal ? Control.MousePosition.X : Control.MousePosition.Y;
+                _dragFrom = Horizontal ? e.X : e.Y;
                 Capture = true;
             }
         }
@@ -188,7 +188,7 @@ namespace DevExpress.XtraBars.Docking
         {
             base.OnMouseUp(e);
             if (_dragFrom < 0) return;
-            int delta = (Horizontal ? Control.MousePosition.X : Control.MousePosition.Y) - _dragFrom;
+            int delta = (Horizontal ? e.X : e.Y) - _dragFrom;
             _dragFrom = -1;
             Capture = false;
             if (_dock == DockingStyle.Right) Width = Math.Max(Edge * 4, Width - delta);
