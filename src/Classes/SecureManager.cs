@@ -10,8 +10,8 @@ namespace AdUrlCatalog.Classes
 {
     /// <summary>
     /// Loads, checks and stores the licence. A serial number is an RSA signature (SHA-256,
-    /// PKCS#1, written as hex) over the user name and company; only the public key is here, so
-    /// serial numbers cannot be made from this code.
+    /// PKCS#1, written as upper-case hex) over the UTF-8 text user name + "\n" + company; only the
+    /// public key is here, so serial numbers cannot be made from this code.
     /// </summary>
     internal static class SecureManager
     {
@@ -53,7 +53,7 @@ namespace AdUrlCatalog.Classes
         {
             if (string.IsNullOrEmpty(user) || string.IsNullOrEmpty(key))
                 return false;
-            byte[] signature = FromHex(key.Replace("-", "").Replace(" ", ""));
+            byte[] signature = FromHex(key);
             if (signature == null)
                 return false;
             bool valid;
