@@ -167,7 +167,7 @@ namespace DevExpress.XtraBars
                 UpdateViews();
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
                 if (value && GroupIndex != 0 && OwnerItems != null)
-                    foreach (BarItem i in OwnerItems)
+                    foreach (BarItem i in new List<BarItem>(OwnerItems))
                         if (i != this && i is BarCheckItem c && c.GroupIndex == GroupIndex) c.Checked = false;
             }
         }
@@ -270,7 +270,7 @@ namespace DevExpress.XtraBars
 
         internal override void OnClick(BarItemLink link)
         {
-            Editor?.Focus();
+            if (Editor is XtraEditors.TextEdit te) te.Focus(); else Editor?.Focus();
             base.OnClick(link);
         }
 

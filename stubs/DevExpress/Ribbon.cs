@@ -28,12 +28,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonStatusBar StatusBar { get; set; }
-
-        protected override void OnMdiChildActivate(EventArgs e)
-        {
-            base.OnMdiChildActivate(e);
-            _ribbon?.UpdateFormText();
-        }
     }
 
     public partial class RibbonPageCategoriesOptions
@@ -253,10 +247,8 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Shows the application menu under the application button.</summary>
         private void ShowApplicationMenu()
         {
-            if (ApplicationButtonDropDownControl is ApplicationMenu am)
-                am.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
-            else if (ApplicationButtonDropDownControl is PopupMenu pm)
-                pm.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
+            (ApplicationButtonDropDownControl as PopupMenu)?.ShowPopup(
+                _header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
         }
     }
 
