@@ -30,6 +30,7 @@ namespace DevExpress.XtraTabbedMdi
     {
         private Form _parent;
         private readonly List<XtraMdiTabPage> _pages = new List<XtraMdiTabPage>();
+        private readonly HashSet<Form> _closed = new HashSet<Form>();
         private TabControl _strip;
         private Panel _bar;
         private bool _syncing;
@@ -90,11 +91,12 @@ namespace DevExpress.XtraTabbedMdi
             if (_parent == null) return;
             foreach (Form child in _parent.MdiChildren)
             {
-                if (_pages.Exists(p => p.MdiChild == child) || child.IsDisposed) continue;
+                if (_pages.Exists(p => p.MdiChild == child) || _closed.Contains(child) || child.IsDisposed) continue;
                 var page = new XtraMdiTabPage(child);
                 _pages.Add(page);
                 child.TextChanged += (s, a) => SyncStrip();
-                child.FormClosed += (s, a) => RemovePage(page);
+                child.FormClosed += (s, a) => { _closed.Add(child); RemovePage(page); };
+                child.Disposed += (s, a) => _closed.Remove(child);
             }
         }
 
@@ -123,7 +125,7 @@ namespace DevExpress.XtraTabbedMdi
                 _bar.Controls.Add(_strip);
                 _bar.Controls.Add(close);
                 _parent.Controls.Add(_bar);
-                // Docked after the ribbon (which the form added later) and before the MDI area.
+                // At the front of the form's controls it docks below the ribbon, above the MDI area.
                 _parent.Controls.SetChildIndex(_bar, 0);
             }
             _syncing = true;
