@@ -441,8 +441,10 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public abstract partial class BaseView : Component
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         internal GridControl gridControl;
         public GridControl GridControl { get => gridControl; set { gridControl = value; if (value != null && value.MainView == null) value.MainView = this; } }
         public string Name { get; set; } = "";
