@@ -346,7 +346,8 @@ namespace DevExpress.XtraEditors
 
         public SimpleButtonImageOptions ImageOptions { get; }
         public object StyleController { get; set; }
-        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+        /// <summary>False keeps the button out of the tab order (it stays clickable, also by PerformClick).</summary>
+        public bool AllowFocus { get => TabStop; set => TabStop = value; }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateTip(); } }
 
         private void UpdateTip() => ToolTipController.Shared.SetToolTip(this, _superTip?.ToString() ?? "");
