@@ -15,7 +15,6 @@ namespace DevExpress.XtraTabbedMdi
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
         public Form MdiChild { get; }
-        public string Text => MdiChild.Text;
     }
 
     public partial class MdiTabPageEventArgs : EventArgs
@@ -31,6 +30,7 @@ namespace DevExpress.XtraTabbedMdi
     {
         private Form _parent;
         private readonly List<XtraMdiTabPage> _pages = new List<XtraMdiTabPage>();
+        private readonly HashSet<Form> _closed = new HashSet<Form>();
         private TabControl _strip;
         private Panel _bar;
         private bool _syncing;
@@ -47,9 +47,7 @@ namespace DevExpress.XtraTabbedMdi
 
         public IList<XtraMdiTabPage> Pages { get { SyncPages(); return _pages.AsReadOnly(); } }
 
-        public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
-        public event EventHandler SelectedPageChanged;
 
         public Form MdiParent
         {
@@ -85,7 +83,6 @@ namespace DevExpress.XtraTabbedMdi
         {
             SyncPages();
             SyncStrip();
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Adds a page for each MDI child that has none yet (also for children shown while the parent is hidden).</summary>
@@ -94,12 +91,12 @@ namespace DevExpress.XtraTabbedMdi
             if (_parent == null) return;
             foreach (Form child in _parent.MdiChildren)
             {
-                if (_pages.Exists(p => p.MdiChild == child) || child.IsDisposed) continue;
+                if (_pages.Exists(p => p.MdiChild == child) || _closed.Contains(child) || child.IsDisposed) continue;
                 var page = new XtraMdiTabPage(child);
                 _pages.Add(page);
                 child.TextChanged += (s, a) => SyncStrip();
-                child.FormClosed += (s, a) => RemovePage(page);
-                PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
+                child.FormClosed += (s, a) => { _closed.Add(child); RemovePage(page); };
+                child.Disposed += (s, a) => _closed.Remove(child);
             }
         }
 
@@ -128,7 +125,7 @@ namespace DevExpress.XtraTabbedMdi
                 _bar.Controls.Add(_strip);
                 _bar.Controls.Add(close);
                 _parent.Controls.Add(_bar);
-                // Docked after the ribbon (which the form added later) and before the MDI area.
+                // At the front of the form's controls it docks below the ribbon, above the MDI area.
                 _parent.Controls.SetChildIndex(_bar, 0);
             }
             _syncing = true;
