@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Classes.DataSetCompressor;
@@ -81,6 +82,26 @@ namespace AdUrlCatalog.Tests
             clsDataUtils.LoadConfiguration();
             Assert.Equal("English", MySettings.Current.Language);
             Assert.Null(MySettings.Current.LastOpenedFiles);
+        }
+
+        [Fact]
+        public void RecentFilesKeepAShortListWithoutRepeatsAndReportTheClickedPath()
+        {
+            PanelControl panel = new PanelControl();
+            MRUArrayList list = new MRUArrayList(panel, null, null);
+            object clicked = null;
+            list.LabelClicked += (sender, e) => clicked = sender;
+            for (int i = 1; i <= 12; i++)
+                list.InsertElement("/data/c" + i + ".aucx");
+            list.InsertElement("/data/c5.aucx");
+            list.RemoveElement("/data/c12.aucx");
+
+            Assert.Equal(new[] { "/data/c5.aucx", "/data/c11.aucx", "/data/c10.aucx" }, list.Cast<string>().Take(3));
+            Assert.Equal(9, list.Count);
+            Assert.Equal(9, panel.Controls.Count);
+            Label top = panel.Controls.Cast<Label>().OrderBy(l => l.Top).First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(top, new object[] { EventArgs.Empty });
+            Assert.Equal("/data/c5.aucx", clicked);
         }
 
         [Fact]
