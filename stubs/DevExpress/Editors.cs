@@ -178,19 +178,32 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
         public string ToolTipTitle { get; set; } = "";
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
-        public ToolTipController ToolTipController { get => _controller; set { _controller = value; UpdateTip(); } }
+        public ToolTipController ToolTipController
+        {
+            get => _controller;
+            set { (_controller ?? ToolTipController.DefaultController).SetToolTip(this, null); _controller = value; UpdateTip(); }
+        }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateTip(); } }
         public string ToolTip { get => _toolTip; set { _toolTip = value ?? ""; UpdateTip(); } }
 
+        /// <summary>Gives this control and its inner controls the tip's current text (items may be edited after assignment).</summary>
         private void UpdateTip()
         {
             string text = _superTip != null ? _superTip.ToString() : _toolTip;
             (_controller ?? ToolTipController.DefaultController).SetToolTip(this, text);
         }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.MouseEnter += (s, a) => UpdateTip();
+        }
+
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); UpdateTip(); }
     }
 
     // ---- plain containers ----
-    public partial class PanelControl : Panel
+    public partial class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles _border;
         public PanelControl() { LookAndFeel = new UserLookAndFeel(this); }
@@ -203,6 +216,8 @@ namespace DevExpress.XtraEditors
             set { _border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public object StyleController { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -211,7 +226,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public partial class GroupControl : GroupBox
+    public partial class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl() { LookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get; }
@@ -221,6 +236,8 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; } = true;
         public string Caption { get => Text; set => Text = value; }
         public new AutoSizeMode AutoSizeMode { get => GetAutoSizeMode(); set => SetAutoSizeMode(value); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class SplitGroupPanel : PanelControl
@@ -336,7 +353,7 @@ namespace DevExpress.XtraEditors
             if (_autoSize == LabelAutoSizeMode.Vertical)
                 Height = TextRenderer.MeasureText(Text ?? "", TextFont, new Size(Math.Max(1, Width), 0), TextFormatFlags.WordBreak).Height;
             else
-                Size = TextRenderer.MeasureText(Text ?? "", TextFont) + new Size(Padding.Horizontal, Padding.Vertical);
+                Size = TextRenderer.MeasureText(Text ?? "", TextFont) + new Size(Padding.Horizontal + TextFont.Height / 2, Padding.Vertical);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -400,6 +417,7 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
 
         private void UpdateTip() => (_controller ?? ToolTipController.DefaultController).SetToolTip(this, _superTip?.ToString() ?? "");
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); if (_superTip != null) UpdateTip(); }
     }
 }
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -56,13 +57,6 @@ namespace DevExpress.XtraBars.Ribbon
             i.Checked = check;
             return i;
         }
-
-        public BarButtonItem CreateButton(string caption)
-        {
-            var i = new BarButtonItem { Caption = caption };
-            Add(i);
-            return i;
-        }
     }
 
     public partial class RibbonPageCollection : Collection<RibbonPage>
@@ -83,7 +77,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -96,13 +89,28 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonPageGroup()
         {
-            ItemLinks.Changed += (s, e) => { if (Strip != null) BarUI.Fill(Strip.Items, ItemLinks, false); };
+            ItemLinks.Changed += (s, e) => { if (Strip != null) Fill(); };
+        }
+
+        /// <summary>Shows the links as small items in columns of three, as on a ribbon.</summary>
+        internal void Fill()
+        {
+            BarUI.Fill(Strip.Items, ItemLinks, false);
+            int width = 0, column = 0, n = 0;
+            foreach (ToolStripItem i in new List<ToolStripItem>(Strip.Items.Cast<ToolStripItem>()))
+            {
+                if (i is ToolStripSeparator) { Strip.Items.Remove(i); i.Dispose(); continue; }
+                i.Margin = Padding.Empty;
+                if (!i.Available) continue;
+                column = Math.Max(column, i.GetPreferredSize(Size.Empty).Width + 6);
+                if (++n % 3 == 0) { width += column; column = 0; }
+            }
+            View.Width = Math.Max(60, width + column + 12);
         }
 
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public DefaultBoolean CaptionButtonVisible { get; set; }
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -114,7 +122,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ToolStrip _header;
         private readonly TabControl _tabs;
-        private readonly ToolStripDropDownButton _appButton;
+        private readonly ToolStripButton _appButton;
         private string _appCaption = "";
         private bool _minimized, _built;
         private int _expandedHeight = 144;
@@ -125,7 +133,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             _tabs = new TabControl { Dock = DockStyle.Fill };
             _header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-            _appButton = new ToolStripDropDownButton("File") { ShowDropDownArrow = false };
+            _appButton = new ToolStripButton("File");
             _appButton.Click += (s, e) => ShowApplicationMenu();
             Controls.Add(_tabs);
             Controls.Add(_header);
@@ -173,14 +181,6 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public RibbonPage SelectedPage
-        {
-            get { foreach (RibbonPage p in Pages) if (p.View != null && p.View == _tabs.SelectedTab) return p; return null; }
-            set { if (value?.View != null) _tabs.SelectedTab = value.View; }
-        }
-
-        internal TabControl PagesControl => _tabs;
-
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
@@ -218,17 +218,17 @@ namespace DevExpress.XtraBars.Ribbon
                 var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (RibbonPageGroup g in p.Groups)
                 {
-                    var box = new GroupBox { Text = g.Text, Height = 88, Padding = new Padding(3) };
+                    var box = new GroupBox { Text = g.Text, Height = 92, Padding = new Padding(3) };
                     var strip = new ToolStrip
                     {
-                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill,
+                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, Padding = Padding.Empty,
                         RenderMode = ToolStripRenderMode.System, LayoutStyle = ToolStripLayoutStyle.Flow
                     };
+                    ((FlowLayoutSettings)strip.LayoutSettings).FlowDirection = FlowDirection.TopDown;
                     g.View = box;
                     g.Strip = strip;
-                    BarUI.Fill(strip.Items, g.ItemLinks, false);
+                    g.Fill();
                     box.Controls.Add(strip);
-                    box.Width = Math.Max(60, Math.Min(320, strip.PreferredSize.Width + 10));
                     flow.Controls.Add(box);
                 }
                 tp.Controls.Add(flow);
@@ -251,7 +251,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         /// <summary>Shows the application menu under the application button.</summary>
-        public void ShowApplicationMenu()
+        private void ShowApplicationMenu()
         {
             if (ApplicationButtonDropDownControl is ApplicationMenu am)
                 am.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
@@ -291,7 +291,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public PopupControlContainer RightPaneControlContainer { get; set; }
         public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; } = 300;
 
         public override void ShowPopup(Point point)
         {
@@ -310,7 +309,6 @@ namespace DevExpress.XtraBars.Ribbon
                 _drop.Items.Add(_host);
                 _drop.Closed += (s, e) =>
                 {
-                    RaiseCloseUp();
                     // The right pane goes back to the form, hidden, so the program can keep filling it.
                     if (_pane != null && _paneHome != null && !_paneHome.IsDisposed)
                     {
@@ -336,7 +334,7 @@ namespace DevExpress.XtraBars.Ribbon
                 _pane.Visible = true;
                 _panel.Controls.Add(_pane);
                 _pane.BringToFront();
-                _panel.Size = new Size(_left.Width + Math.Max(RightPaneWidth, _pane.Width), Math.Max(200, _pane.Height));
+                _panel.Size = new Size(_left.Width + Math.Max(300, _pane.Width), Math.Max(200, _pane.Height));
             }
             _host.Size = _panel.Size;
             _drop.Show(point);
@@ -349,7 +347,16 @@ namespace DevExpress.XtraBars.Ribbon
 
         public override void HidePopup() => _drop?.Close();
 
-        public override bool Visible => _drop != null && _drop.Visible;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _drop != null)
+            {
+                HidePopup();
+                _drop.Dispose();
+                _panel.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
 
