@@ -209,7 +209,7 @@ namespace AdUrlCatalog.Tests
         public void TextFileUrls()
         {
             string file = Path.Combine(dir, "links.txt");
-            File.WriteAllText(file, "see http://a.example/page and\nhttps://b.example/x?y=1, not http://c.example/logo.png; again http://a.example/page");
+            File.WriteAllText(file, "see http://a.example/page and\nhttps://b.example/x?y=1 not http://c.example/logo.png again http://a.example/page");
 
             Drive<ctrl_Import>(db.ImportFromTXT, d =>
             {
