@@ -68,6 +68,12 @@ namespace DevExpress.Utils
     {
         public ToolTipItem this[int index] => (ToolTipItem)List[index];
         public int Add(ToolTipItem item) => List.Add(item);
+        public ToolTipItem Add(string text)
+        {
+            var t = new ToolTipItem { Text = text };
+            Add(t);
+            return t;
+        }
         public ToolTipTitleItem AddTitle(string text)
         {
             var t = new ToolTipTitleItem { Text = text };
