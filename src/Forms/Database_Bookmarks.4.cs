@@ -283,7 +283,7 @@ namespace AdUrlCatalog.Forms
                     // is reused; any other case opens a new tab.
                     if (BrowserControlGroup.SelectedTabPage != null && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Text != "..." && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
                     {
-                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url.AbsoluteUri.ToString() == "about:blank")
+                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
                             SetUrlInSelectedTabPage(row.URL);
                         else
                             CreateBrowserTab(row, row.URL);
@@ -318,7 +318,7 @@ namespace AdUrlCatalog.Forms
                     urlEdit.Text = row.URL;
                     if (BrowserControlGroup.SelectedTabPage != null && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Text != "..." && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
                     {
-                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url.AbsoluteUri.ToString() == "about:blank")
+                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
                             SetUrlInSelectedTabPage(row.URL);
                         else
                             CreateBrowserTab(row, row.URL);
