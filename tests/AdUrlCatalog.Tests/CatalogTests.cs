@@ -602,6 +602,10 @@ namespace AdUrlCatalog.Tests
             b.COUNT_VISIT = 11;
             c.STATUS = (byte)BookmarkStatus.Unavailable;
             c.RATING = 3;
+            var shot = db.CurrentDataBase.ScreenShots.NewScreenShotsRow();
+            using (var png = new MemoryStream()) { new Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png); shot.IMAGE = png.ToArray(); }
+            db.CurrentDataBase.ScreenShots.AddScreenShotsRow(shot);
+            c.ID_THUMBNAIL = shot.ID;
             CatalogUi.Focus(db, 3);
             Assert.Equal(new[] { a }, CatalogUi.Shown(db));
             CatalogUi.Focus(db, 4);
@@ -613,6 +617,8 @@ namespace AdUrlCatalog.Tests
             Assert.Equal("< Unavailable >", view.GetRowCellDisplayText(0, CatalogUi.Get<DevExpress.XtraGrid.Columns.GridColumn>(db, "colSTATUS")));
             Assert.Equal("3 Stars", view.GetRowCellDisplayText(0, CatalogUi.Get<DevExpress.XtraGrid.Columns.GridColumn>(db, "colRATING")));
             Assert.IsAssignableFrom<Image>(view.GetRowCellValue(0, CatalogUi.Get<DevExpress.XtraGrid.Columns.GridColumn>(db, "colImage")));
+            Image thumb = CatalogUi.Get<PictureEdit>(db, "ThumbnailPicture").Image;
+            using (var g = Graphics.FromImage(new Bitmap(8, 8))) g.DrawImage(thumb, 0, 0);
 
             db.SearchBookmarks("needle");
             Assert.Equal(5, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
