@@ -351,6 +351,7 @@ namespace AdUrlCatalog.Tests
             Assert.Equal("all of them", root.DESCRIPTION);
             Assert.True(root.HAS_PASSWORD);
             Assert.Equal("pw", root.PASSWORD);
+            Assert.Equal(0, root.ID_PARENT);
         }
 
         [Fact]
@@ -424,13 +425,50 @@ namespace AdUrlCatalog.Tests
             Assert.True(db.DataBaseChanged);
         }
 
+        /// <summary>A point of the category tree that hits the node of the given category.</summary>
+        static Point At(Database_Bookmarks db, int id)
+        {
+            var tree = db.CategoryTree;
+            TreeListNode node = tree.FindNodeByKeyID(id);
+            for (TreeListNode up = node.ParentNode; up != null; up = up.ParentNode) up.Expanded = true;
+            return Enumerable.Range(0, tree.Height).Select(y => new Point(20, y)).First(pt => tree.CalcHitInfo(pt).Node == node);
+        }
+
+        static void RightClick(Database_Bookmarks db, int id)
+        {
+            Point p = At(db, id);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(db.CategoryTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+            CatalogUi.Get<PopupMenu>(db, "PopCategoryTree").HidePopup();
+            CatalogUi.Get<PopupMenu>(db, "PopCategoryRecycle").HidePopup();
+        }
+
+        static bool On(Database_Bookmarks db, string item) => CatalogUi.Get<BarItem>(db, item).Enabled;
+
+        [Fact]
+        public void TheCategoryMenuOffersOnlyWhatTheClickedNodeAllows()
+        {
+            var db = OpenSample();
+            RightClick(db, 1);
+            Assert.True(On(db, "pc_Add_Category"));
+            Assert.False(On(db, "pc_Rename") || On(db, "pc_MoveTo") || On(db, "pc_CopyTo") || On(db, "pgen_Delete"));
+            RightClick(db, 3);
+            Assert.False(On(db, "pc_Add_Category"));
+            Assert.True(On(db, "pc_Properties"));
+            RightClick(db, 7);
+            Assert.True(On(db, "pc_Add_Category") && On(db, "pc_Rename") && On(db, "pc_MoveTo") && On(db, "pgen_Delete"));
+
+            RightClick(db, 2);
+            Assert.False(On(db, "pcr_empty"));
+            c.ID_CATEGORY = 2;
+            RightClick(db, 2);
+            Assert.True(On(db, "pcr_empty"));
+        }
+
         static DragEventArgs Drop(Database_Bookmarks db, Type format, object data, int target)
         {
             var tree = db.CategoryTree;
-            TreeListNode node = tree.FindNodeByKeyID(target);
-            for (TreeListNode up = node.ParentNode; up != null; up = up.ParentNode) up.Expanded = true;
-            Point p = Enumerable.Range(0, tree.Height).Select(y => new Point(20, y)).First(pt => tree.CalcHitInfo(pt).Node == node);
-            Point s = tree.PointToScreen(p);
+            Point s = tree.PointToScreen(At(db, target));
             var e = new DragEventArgs(new DataObject(format.FullName, data), 0, s.X, s.Y, DragDropEffects.Move, DragDropEffects.None);
             MethodInfo over = typeof(Control).GetMethod("OnDragOver", BindingFlags.Instance | BindingFlags.NonPublic);
             MethodInfo drop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -497,17 +535,26 @@ namespace AdUrlCatalog.Tests
             {
                 Assert.Equal("Alpha", CatalogUi.Get<TextEdit>(f, "txt_title").Text);
                 CatalogUi.Get<TextEdit>(f, "txt_title").Text = "Alpha 2";
+                // The folder is picked in the category tree of the folder editor's popup.
+                var folder = CatalogUi.Get<PopupContainerEdit>(f, "txt_category");
+                folder.ShowPopup();
+                var tree = CatalogUi.Get<DevExpress.XtraTreeList.TreeList>(CatalogUi.Get<TreePopupContainer>(f, "TreeContainer"), "CategoryTree");
+                tree.FocusedNode = tree.FindNodeByKeyID(8);
+                Assert.False(folder.IsPopupOpen);
+                Assert.Equal("News", folder.Text);
                 CatalogUi.Ok(f);
             });
             CatalogUi.Click(db, "pb_Modify");
             Assert.Equal("Alpha 2", a.TITLE);
+            Assert.Equal(8, a.ID_CATEGORY);
+            Assert.Equal(8, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
 
-            CatalogUi.Select(db, a, b);
+            CatalogUi.Select(db, a, c);
             CatalogUi.On<frm_add_mod_bookmarks>(f => { CatalogUi.Get<SpinEdit>(f, "txt_attempts").Value = 7; CatalogUi.Ok(f); });
             db.ModBookmark();
             Assert.Equal(7, a.ATTEMPTS);
-            Assert.Equal(7, b.ATTEMPTS);
-            Assert.Equal("Beta needle", b.TITLE);
+            Assert.Equal(7, c.ATTEMPTS);
+            Assert.Equal("Gamma", c.TITLE);
         }
 
         [Fact]
