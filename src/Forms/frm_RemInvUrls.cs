@@ -107,10 +107,10 @@ namespace AdUrlCatalog.Forms {
 					if(Stop) {
 						_position = progressBarControl1.Properties.Maximum;
 						tmpUrls.Clear();
-						// Setting DialogResult from this worker thread closes the modal dialog.
-						// The finally block leaves Cancel in place and turns anything else into
-						// OK.
-						this.DialogResult = DialogResult.Cancel;
+						// Setting DialogResult closes the modal dialog; it is set on the dialog's
+						// own thread, because closing re-enables the owner window. The finally
+						// block leaves Cancel in place and turns anything else into OK.
+						Invoke(new MethodInvoker(() => this.DialogResult = DialogResult.Cancel));
 						return;
 					}//if
 					// Skips deleted rows, rows with no category, and rows already in category 2.
@@ -156,8 +156,10 @@ namespace AdUrlCatalog.Forms {
 				// FormClosing only lets the form close once Stop is true, so this must run before
 				// the dialog can close.
 				Stop = true;	//stop everything
+				Invoke(new MethodInvoker(() => {
 				if(this.DialogResult != DialogResult.Cancel)
 					this.DialogResult = DialogResult.OK;
+				}));
 			}
 		}//Start
 

@@ -98,6 +98,8 @@ namespace AdUrlCatalog.Tests
             if (MySettings.Current.RecentFilesList == null)
                 MySettings.Current.RecentFilesList = new MRUArrayList(new PanelControl(), null, null);
             db._mainForm = main;
+            // As after the main window's Load: controls may only be touched from their own thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
             var host = new Form { Size = new Size(1000, 700), StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) };
             db.TopLevel = false;
             db.Dock = DockStyle.Fill;
@@ -172,6 +174,7 @@ namespace AdUrlCatalog.Tests
                 CatalogUi.Close(w);
             }
             try { Directory.Delete(dir, true); } catch { }
+            Control.CheckForIllegalCrossThreadCalls = false;
             CatalogUi.AllAnswered();
         }
 
