@@ -74,7 +74,9 @@ namespace AdUrlCatalog.Tests
         public void OpenedCatalogEnablesRibbon_NewAddsAPage_CloseSavesOpenCatalogs()
         {
             string file = Path.Combine(_dir, "work.aucx");
-            DataSetUtil.CompressDataSetToFile(file, DataSetUtil.CreateLegBookmarks());
+            var ds = DataSetUtil.CreateLegBookmarks();
+            int work = ds.Categories.AddCategoriesRow("Work", 1, 0, DateTime.Now, null, null, false).ID;
+            DataSetUtil.CompressDataSetToFile(file, ds);
             clsDataUtils.LoadConfiguration();
             using (Timer answer = AnswerDialogs())
             {
@@ -88,7 +90,7 @@ namespace AdUrlCatalog.Tests
                 Pump(300);
                 Database_Bookmarks child = main.CurrentDataBase;
                 Assert.Equal(file, child.DataBaseFilename);
-                child.CategoryTree.FocusedNode = child.CategoryTree.Nodes[0];
+                child.CategoryTree.FocusedNode = child.CategoryTree.FindNodeByKeyID(work);
                 Pump(500);
 
                 foreach (string item in new[] { "rbf_Close", "rbf_Print", "rbc_Add", "rbc_Rename", "rbc_MoveTo", "rbf_SaveAs", "rbb_Add", "rbd_import", "rbd_export", "rbdVerifyUrls" })
