@@ -1,4 +1,0 @@
-// Stand-in for the DevExpress WinForms suite (see DevExpress.csproj).
-namespace DevExpress
-{
-}
