@@ -7,8 +7,11 @@ using System.Windows.Forms;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Classes.DataSetCompressor;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.Forms;
 using AdUrlCatalog.Languages;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
 using Xunit;
 
@@ -66,6 +69,47 @@ namespace AdUrlCatalog.Tests
             back.InitRecentFilesList();
             Assert.Equal(new[] { "one.aucx", "three.aucx", "two.aucx" }, back.RecentFilesList.Cast<string>());
             Assert.Equal(3, panel.Controls.Count);
+        }
+
+        [Fact]
+        public void LanguageChosenInSettingsChangesCaptionsAndIsKeptAfterRestart()
+        {
+            Localizer before = Localizer.Active;
+            string licencePath = SecureManager.RegistryPath;
+            SecureManager.RegistryPath = @"Software\Advanced URL Catalog Settings Tests";
+            MainForm main = new MainForm();
+            try
+            {
+                main._license = TryTrial();
+                Assert.False(main._license.UserCanceled);
+                main.Show();
+                Application.DoEvents();
+                Field<BarItem>(main, "CheckGerman").PerformClick();
+                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+                Assert.IsType<GermanLocalizer>(Localizer.Active);
+                clsDataUtils.SaveConfiguration();
+                main.Dispose();
+
+                // restart: the Settings menu opened with German read back keeps German
+                MySettings.Current = new MySettings.Settings();
+                clsDataUtils.LoadConfiguration();
+                main = new MainForm();
+                main.Show();
+                Application.DoEvents();
+                typeof(MainForm).GetMethod("btnSettings_Popup", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(main, new object[] { Field<BarItem>(main, "btnSettings"), EventArgs.Empty });
+                Assert.True(Field<BarCheckItem>(main, "CheckGerman").Checked);
+                Assert.False(Field<BarCheckItem>(main, "CheckEnglish").Checked);
+                Assert.Equal("German", MySettings.Current.Language);
+                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+            }
+            finally
+            {
+                main.Dispose();
+                Localizer.Active = before;
+                Registry.CurrentUser.DeleteSubKeyTree(SecureManager.RegistryPath, false);
+                SecureManager.RegistryPath = licencePath;
+            }
         }
 
         [Fact]
@@ -212,6 +256,28 @@ namespace AdUrlCatalog.Tests
             Assert.False(folder.EndsWith(".") || folder.EndsWith(" "));
             Assert.Equal(-1, name.IndexOfAny(windowsInvalid));
             Assert.Equal("Q_A ___ site.url", name);
+        }
+
+        /// <summary>The start-up licence check, answered with Try in the trial dialog.</summary>
+        static LicenseKey TryTrial()
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    ctrl_Rec rec = Application.OpenForms.OfType<ctrl_Rec>().FirstOrDefault(f => f.Visible);
+                    SimpleButton btn = rec == null ? null : (SimpleButton)rec.Controls.Find("btnTry", true)[0];
+                    if (btn != null && btn.Enabled)
+                        btn.PerformClick();
+                };
+                timer.Start();
+                return SecureManager.Validate(null, true);
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         static DS_LEG_BOOKMARKS.BookmarksRow AddBookmark(DS_LEG_BOOKMARKS ds, int category, string url)
