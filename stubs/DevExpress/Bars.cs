@@ -27,10 +27,8 @@ namespace DevExpress.XtraBars
 
     public partial class BarShortcut
     {
-        public BarShortcut() { }
         public BarShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
     }
 
     public partial class BarItemImageOptions
@@ -39,7 +37,6 @@ namespace DevExpress.XtraBars
         private int _imageIndex = -1;
         public int ImageIndex { get => _imageIndex; set { _imageIndex = value; Owner?.UpdateViews(); } }
         public int LargeImageIndex { get; set; } = -1;
-        public Image Image { get; set; }
     }
 
     public partial class BarItemAppearances
@@ -69,16 +66,12 @@ namespace DevExpress.XtraBars
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
-        public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
 
         public string Caption { get => _caption; set { _caption = value ?? ""; UpdateViews(); } }
         public string Hint { get => _hint; set { _hint = value ?? ""; UpdateViews(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; UpdateViews(); } }
         public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; UpdateViews(); } }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; UpdateViews(); } }
-
-        /// <summary>The manager (or ribbon) that holds the item in its Items collection.</summary>
-        public object Manager => OwnerItems?.Owner;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -113,6 +106,8 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem v = CreateView(link, inMenu);
             v.Tag = link;
+            // The super tip may have been changed in place: its text is read again when the pointer comes.
+            v.MouseEnter += (s, e) => v.ToolTipText = ToolTipText;
             if (!Views.Contains(v)) Views.Add(v);
             UpdateView(v);
             return v;
@@ -127,14 +122,14 @@ namespace DevExpress.XtraBars
         internal virtual void UpdateView(ToolStripItem v)
         {
             var link = v.Tag as BarItemLink;
-            v.Text = _caption;
+            // With no caption, the title of the super tip names the item (its images are placeholders).
+            v.Text = _caption.Length > 0 || _superTip == null ? _caption : ToolTipText.Split('\n')[0].Trim();
             v.ToolTipText = ToolTipText;
             v.Enabled = _enabled;
             v.Visible = _visibility != BarItemVisibility.Never && (link == null || link.Visible);
             v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
-            if (ImageOptions.Image != null) v.Image = ImageOptions.Image;
-            else if (ImageOptions.ImageIndex >= 0 && Images != null) v.Image = Images.Images[ImageOptions.ImageIndex];
-            if (v is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.IsExist)
+            if (ImageOptions.ImageIndex >= 0 && Images != null) v.Image = Images.Images[ImageOptions.ImageIndex];
+            if (v is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.Key != Keys.None)
                 mi.ShortcutKeyDisplayString = new KeysConverter().ConvertToString(ItemShortcut.Key);
         }
 
@@ -147,11 +142,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarButtonItem : BarItem
-    {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-    }
+    public partial class BarButtonItem : BarItem { }
 
     public partial class BarStaticItem : BarItem
     {
@@ -161,9 +152,6 @@ namespace DevExpress.XtraBars
     public partial class BarCheckItem : BarItem
     {
         private bool _checked;
-
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) { _checked = check; manager?.Items.Add(this); }
 
         public int GroupIndex { get; set; }
         public bool BindableChecked { get => _checked; set => Checked = value; }
@@ -179,7 +167,7 @@ namespace DevExpress.XtraBars
                 UpdateViews();
                 CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
                 if (value && GroupIndex != 0 && OwnerItems != null)
-                    foreach (BarItem i in OwnerItems)
+                    foreach (BarItem i in new List<BarItem>(OwnerItems))
                         if (i != this && i is BarCheckItem c && c.GroupIndex == GroupIndex) c.Checked = false;
             }
         }
@@ -208,6 +196,12 @@ namespace DevExpress.XtraBars
         {
             ItemLinks = new BarItemLinkCollection();
             LinksPersistInfo = new LinksInfo(ItemLinks);
+            // Links added later (e.g. at load) show in the drop-downs already made.
+            ItemLinks.Changed += (s, e) =>
+            {
+                foreach (ToolStripItem v in Views.ToArray())
+                    if (v is ToolStripDropDownItem d && !d.IsDisposed) BarUI.Fill(d.DropDownItems, ItemLinks, true);
+            };
         }
 
         public BarItemLinkCollection ItemLinks { get; }
@@ -231,11 +225,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarSubItem : BarLinkContainerItem
-    {
-        public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-    }
+    public partial class BarSubItem : BarLinkContainerItem { }
 
     /// <summary>An item that shows an editor made from its repository item; it keeps the edit value.</summary>
     public partial class BarEditItem : BarItem
@@ -243,13 +233,14 @@ namespace DevExpress.XtraBars
         private object _editValue;
         private RepositoryItem _edit;
         private Control _editor;
+        private FixedSizePanel _box;
+        private Label _label;
         private ToolStripControlHost _host;
-        private bool _syncing;
 
-        public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _host = null; } }
+        public RepositoryItem Edit { get => _edit; set { _edit = value; _editor = null; _box = null; _host = null; } }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; } = -1;
 
+        /// <summary>The item's value, kept equal to its editor's value both ways.</summary>
         public object EditValue
         {
             get => _editValue;
@@ -257,20 +248,12 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(_editValue, value)) return;
                 _editValue = value;
-                if (_editor != null && !_syncing)
-                {
-                    _syncing = true;
-                    try { BarUI.SetEditorValue(_editor, value); }
-                    finally { _syncing = false; }
-                }
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                if (_editor != null) BarUI.SetEditorValue(_editor, value);
             }
         }
 
-        public event EventHandler EditValueChanged;
-
         /// <summary>The editor the item shows (made from Edit on first use).</summary>
-        public Control Editor
+        internal Control Editor
         {
             get
             {
@@ -279,13 +262,7 @@ namespace DevExpress.XtraBars
                     _editor = BarUI.CreateEditor(_edit);
                     _editor.Width = EditWidth;
                     BarUI.SetEditorValue(_editor, _editValue);
-                    BarUI.HookEditorValue(_editor, v =>
-                    {
-                        if (_syncing) return;
-                        _syncing = true;
-                        try { EditValue = v; }
-                        finally { _syncing = false; }
-                    });
+                    BarUI.HookEditorValue(_editor, v => EditValue = v);
                 }
                 return _editor;
             }
@@ -293,15 +270,25 @@ namespace DevExpress.XtraBars
 
         internal override void OnClick(BarItemLink link)
         {
-            Editor?.Focus();
+            if (Editor is XtraEditors.TextEdit te) te.Focus(); else Editor?.Focus();
             base.OnClick(link);
         }
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             if (Editor == null) return base.CreateView(link, inMenu);
-            if (_host == null) _host = new ToolStripControlHost(Editor) { AutoSize = false, Width = EditWidth };
-            return _host;
+            if (_box == null)
+            {
+                // The caption stands left of the editor.
+                _box = new FixedSizePanel { Height = Editor.Height };
+                _label = new Label { Dock = DockStyle.Left, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
+                Editor.Dock = DockStyle.Fill;
+                _box.Controls.Add(Editor);
+                _box.Controls.Add(_label);
+            }
+            // A fresh host each time takes the one box over; the old host must not dispose it.
+            if (_host != null) GC.SuppressFinalize(_host);
+            return _host = new ToolStripControlHost(_box) { AutoSize = false };
         }
 
         internal override void UpdateView(ToolStripItem v)
@@ -312,6 +299,13 @@ namespace DevExpress.XtraBars
             v.Visible = Visibility != BarItemVisibility.Never && (link == null || link.Visible);
             v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             if (!(v is ToolStripControlHost)) v.Text = Caption;
+            else if (_label != null)
+            {
+                _label.Text = Caption;
+                _label.Visible = Caption.Length > 0;
+                _box.Width = EditWidth + (_label.Visible ? _label.PreferredWidth : 0);
+                v.Width = _box.Width;
+            }
         }
     }
 
@@ -324,7 +318,6 @@ namespace DevExpress.XtraBars
 
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
-        public string Caption => Item.Caption;
 
         public bool Visible
         {
@@ -336,8 +329,6 @@ namespace DevExpress.XtraBars
                     if (v.Tag == this) Item.UpdateView(v);
             }
         }
-
-        public void Focus() { }
     }
 
     public partial class BarItemLinkCollection : Collection<BarItemLink>
@@ -365,10 +356,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; Visible = true; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, bool visible, BarItem item, bool beginGroup)
         {
-            UserDefine = userDefine; Visible = visible; Item = item; BeginGroup = beginGroup;
+            Visible = visible; Item = item; BeginGroup = beginGroup;
         }
 
-        public BarLinkUserDefines UserDefine { get; }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
         public bool Visible { get; }
@@ -428,7 +418,6 @@ namespace DevExpress.XtraBars
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public object DockManager { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
@@ -463,33 +452,22 @@ namespace DevExpress.XtraBars
         public Ribbon.RibbonControl Ribbon { get; set; }
         public string MenuCaption { get; set; } = "";
         public bool ShowCaption { get; set; }
-        public virtual bool Visible => _menu != null && _menu.Visible;
 
         public event CancelEventHandler BeforePopup;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
-        /// <summary>Raises BeforePopup (which may cancel) and Popup; false when cancelled.</summary>
+        /// <summary>Raises BeforePopup; false when a handler cancelled the popup.</summary>
         protected bool RaiseBeforePopup()
         {
             var ce = new CancelEventArgs();
             BeforePopup?.Invoke(this, ce);
-            if (ce.Cancel) return false;
-            Popup?.Invoke(this, EventArgs.Empty);
-            return true;
+            return !ce.Cancel;
         }
 
-        protected void RaiseCloseUp() => CloseUp?.Invoke(this, EventArgs.Empty);
-
-        /// <summary>Raises BeforePopup and Popup, then shows the menu at a screen point.</summary>
+        /// <summary>Raises BeforePopup, then shows the menu at a screen point.</summary>
         public virtual void ShowPopup(Point point)
         {
             if (!RaiseBeforePopup()) return;
-            if (_menu == null)
-            {
-                _menu = new ContextMenuStrip();
-                _menu.Closed += (s, e) => RaiseCloseUp();
-            }
+            if (_menu == null) _menu = new ContextMenuStrip();
             BarUI.Fill(_menu.Items, ItemLinks, true);
             if (ShowCaption && !string.IsNullOrEmpty(MenuCaption))
             {
@@ -498,8 +476,6 @@ namespace DevExpress.XtraBars
             }
             _menu.Show(point);
         }
-
-        public void ShowPopup(BarManager manager, Point point) => ShowPopup(point);
 
         public virtual void HidePopup() => _menu?.Close();
 
@@ -521,7 +497,6 @@ namespace DevExpress.XtraBars
 
         public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
-        public BarManager Manager { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -532,9 +507,15 @@ namespace DevExpress.XtraBars
     {
         internal static void Fill(ToolStripItemCollection target, BarItemLinkCollection links, bool inMenu)
         {
-            foreach (ToolStripItem old in target)
-                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
+            var olds = new List<ToolStripItem>();
+            foreach (ToolStripItem old in target) olds.Add(old);
             target.Clear();
+            foreach (ToolStripItem old in olds)
+            {
+                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
+                // Items are disposed here, not by the finalizer; an edit item's host keeps its editor.
+                if (old is ToolStripControlHost) GC.SuppressFinalize(old); else old.Dispose();
+            }
             foreach (BarItemLink l in links)
             {
                 if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
@@ -590,12 +571,57 @@ namespace DevExpress.XtraBars
         }
 
         // ---- editors of bar edit items ----
-        internal static Control CreateEditor(RepositoryItem item) => item.CreateEditor();
+        [ThreadStatic] private static RepositoryItem _shared;
+
+        internal static RepositoryItem TakeShared()
+        {
+            RepositoryItem s = _shared;
+            _shared = null;
+            return s;
+        }
+
+        /// <summary>
+        /// The editor for a bar edit item. Combo boxes and progress bars use the repository item itself
+        /// as their settings, so its events reach the program with the editor as sender and changes
+        /// to it (items, maximum) show at once; other kinds get a copy of the settings.
+        /// </summary>
+        internal static Control CreateEditor(RepositoryItem item)
+        {
+            _shared = item;
+            try
+            {
+                if (item is RepositoryItemComboBox) return new InPlaceComboBoxEdit();
+                if (item is RepositoryItemProgressBar) return new InPlaceProgressBarControl();
+                _shared = null;
+                XtraEditors.BaseEdit e = item.CreateEditor();
+                e.Properties.Assign(item);
+                return e;
+            }
+            finally { _shared = null; }
+        }
+
         internal static void SetEditorValue(Control editor, object value) => ((XtraEditors.BaseEdit)editor).EditValue = value;
+
         internal static void HookEditorValue(Control editor, Action<object> changed)
         {
             var e = (XtraEditors.BaseEdit)editor;
             e.EditValueChanged += (s, a) => changed(e.EditValue);
         }
+    }
+
+    /// <summary>A panel whose preferred size is its size (tool strips size hosted controls by it).</summary>
+    internal sealed class FixedSizePanel : Panel
+    {
+        public override Size GetPreferredSize(Size proposedSize) => Size;
+    }
+
+    internal sealed class InPlaceComboBoxEdit : XtraEditors.ComboBoxEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => BarUI.TakeShared() ?? base.CreateRepositoryItem();
+    }
+
+    internal sealed class InPlaceProgressBarControl : XtraEditors.ProgressBarControl
+    {
+        protected override RepositoryItem CreateRepositoryItem() => BarUI.TakeShared() ?? base.CreateRepositoryItem();
     }
 }

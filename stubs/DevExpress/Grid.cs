@@ -9,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    public partial class GridControl : DataGridView
+    public partial class GridControl : DataGridView, DevExpress.XtraPrinting.IPrintableRows
     {
         public const int InvalidRowHandle = int.MinValue;
 
@@ -25,11 +26,12 @@ namespace DevExpress.XtraGrid
         DataView attached;
         BaseView mainView;
         int updateCount;
-        bool colsDirty = true, rowsDirty, resetRows, syncing, syncPosted, suppressFocus;
+        bool colsDirty = true, resetRows, syncing, syncPosted, suppressFocus;
         int lastHandle = InvalidRowHandle;
         DataRow lastRow;
         HashSet<int> keepSelection;
         int pressRow = -1;
+        bool clickEdit;
 
         public GridControl()
         {
@@ -43,6 +45,8 @@ namespace DevExpress.XtraGrid
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
+            DefaultCellStyle.WrapMode = DataGridViewTriState.False;
+            ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable;
             ViewCollection = new List<BaseView>();
             RepositoryItems = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
         }
@@ -88,14 +92,13 @@ namespace DevExpress.XtraGrid
             attached = v;
             DataView = v;
             if (v != null) v.ListChanged += OnListChanged;
-            resetRows = rowsDirty = true;
+            resetRows = true;
             RequestSync();
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { if (IsHandleCreated) Invalidate(); return; }
-            rowsDirty = true;
             if (e.ListChangedType != ListChangedType.ItemAdded || e.NewIndex < RowCount) resetRows = true;
             RequestSync();
         }
@@ -122,31 +125,32 @@ namespace DevExpress.XtraGrid
                 int want = DataView?.Count ?? 0;
                 if (resetRows || RowCount != want)
                 {
-                    DataRow focusRow = FocusedRowObject();
-                    var selRows = new HashSet<DataRow>(SelectedRows.Cast<DataGridViewRow>().Select(r => RowOf(r.Index)).Where(r => r != null));
+                    // Rows keep their selection and focus only while the view's order holds; after a
+                    // reset the focused data row is looked up again, or the first row is focused.
+                    bool reset = resetRows || want < RowCount;
+                    DataRow focusRow = lastRow;
+                    var selRows = reset ? null : new HashSet<int>(SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
                     suppressFocus = true;
                     try
                     {
                         if (IsCurrentCellInEditMode) CancelEdit();
-                        if (resetRows || want < RowCount) RowCount = 0;
+                        if (reset) Rows.Clear();
                         if (ColumnCount > 0) RowCount = want;
-                        if (RowTemplate.Height != RowHeightWanted) { RowTemplate.Height = RowHeightWanted; int c = RowCount; RowCount = 0; RowCount = c; }
-                        ClearSelection();
-                        if (want > 0 && (focusRow != null || selRows.Count > 0))
+                        if (RowTemplate.Height != RowHeightWanted) { RowTemplate.Height = RowHeightWanted; int c = RowCount; Rows.Clear(); RowCount = c; reset = true; }
+                        if (reset)
                         {
-                            for (int i = 0; i < want; i++)
-                            {
-                                DataRow r = DataView[i].Row;
-                                if (selRows.Contains(r)) Rows[i].Selected = true;
-                                if (r == focusRow) SetCurrent(i);
-                            }
+                            ClearSelection();
+                            int f = -1;
+                            for (int i = 0; focusRow != null && i < want; i++) if (DataView[i].Row == focusRow) { f = i; break; }
+                            if (f < 0 && want > 0) f = 0;
+                            if (f >= 0) { SetCurrent(f); ClearSelection(); Rows[f].Selected = true; }
                         }
+                        else foreach (int i in selRows) if (i < RowCount) Rows[i].Selected = true;
                     }
                     finally { suppressFocus = false; }
                     resetRows = false;
                     CheckFocusChanged(true);
                 }
-                rowsDirty = false;
                 Invalidate();
             }
             finally { syncing = false; }
@@ -160,23 +164,22 @@ namespace DevExpress.XtraGrid
             suppressFocus = true;
             try
             {
-                RowCount = 0;
+                Rows.Clear();
                 Columns.Clear();
                 foreach (var gc in View.VisibleColumns)
                 {
-                    var col = new DataGridViewTextBoxColumn
-                    {
-                        HeaderText = gc.OptionsColumn.ShowCaption ? gc.GetCaption() : "",
-                        Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name,
-                        Width = Math.Max(gc.Width, 5),
-                        MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width)),
-                        Tag = gc,
-                        SortMode = DataGridViewColumnSortMode.NotSortable,
-                    };
+                    var col = new DataGridViewTextBoxColumn();
+                    col.HeaderText = gc.OptionsColumn.ShowCaption ? gc.GetCaption() : "";
+                    col.Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name;
+                    col.Width = Math.Max(gc.Width, 5);
+                    col.MinimumWidth = Math.Max(2, Math.Min(gc.MinWidth, gc.Width));
+                    col.FillWeight = Math.Max(1, Math.Min(gc.Width, 1000));
+                    col.Tag = gc;
+                    col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     Columns.Add(col);
                 }
                 ApplyAutoWidth();
-                rowsDirty = resetRows = true;
+                resetRows = true;
             }
             finally { suppressFocus = false; }
         }
@@ -189,7 +192,7 @@ namespace DevExpress.XtraGrid
         }
 
         internal void ColumnsChanged() { colsDirty = true; RequestSync(); }
-        internal void RequestSyncRows() { resetRows = rowsDirty = true; RequestSync(); }
+        internal void RequestSyncRows() { resetRows = true; RequestSync(); }
 
         internal void SetCurrent(int row)
         {
@@ -200,7 +203,6 @@ namespace DevExpress.XtraGrid
         }
 
         internal DataRow RowOf(int handle) => DataView != null && handle >= 0 && handle < DataView.Count ? DataView[handle].Row : null;
-        DataRow FocusedRowObject() => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex);
 
         void CheckFocusChanged(bool objectCheck)
         {
@@ -230,11 +232,64 @@ namespace DevExpress.XtraGrid
             View?.SetRowCellValue(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
         }
 
+        /// <summary>The lookup's (value, display text) pairs from its DataSource.</summary>
+        static List<KeyValuePair<object, string>> LookupItems(RepositoryItemLookUpEditBase look)
+        {
+            var items = new List<KeyValuePair<object, string>>();
+            var list = look.DataSource is IListSource ls ? ls.GetList() : look.DataSource as System.Collections.IList;
+            if (list == null || string.IsNullOrEmpty(look.ValueMember)) return items;
+            foreach (object row in list)
+            {
+                object v = TypeDescriptor.GetProperties(row)[look.ValueMember]?.GetValue(row);
+                if (v != null) items.Add(new KeyValuePair<object, string>(v, look.GetDisplayText(v)));
+            }
+            return items;
+        }
+
+        ComboBox lookupEditor;
+
+        /// <summary>A lookup column is edited with a drop-down list of the lookup's texts over the cell.</summary>
+        void ShowLookupEditor(int col, int row, GridColumn gc, RepositoryItemLookUpEditBase look)
+        {
+            var items = LookupItems(look);
+            if (lookupEditor == null)
+            {
+                lookupEditor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false };
+                lookupEditor.SelectionChangeCommitted += (s, e) => CommitLookup();
+                lookupEditor.Leave += (s, e) => lookupEditor.Visible = false;
+                lookupEditor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { lookupEditor.Visible = false; Focus(); } };
+                Controls.Add(lookupEditor);
+            }
+            lookupEditor.Tag = new object[] { row, gc, items };
+            lookupEditor.Items.Clear();
+            lookupEditor.Items.AddRange(items.Select(i => (object)i.Value).ToArray());
+            object current = View.GetRowCellValue(row, gc);
+            lookupEditor.SelectedIndex = items.FindIndex(i => Equals(i.Key, current) || (current != null && i.Key.ToString() == current.ToString()));
+            lookupEditor.Bounds = GetCellDisplayRectangle(col, row, false);
+            lookupEditor.Visible = true;
+            lookupEditor.Focus();
+            lookupEditor.DroppedDown = true;
+        }
+
+        void CommitLookup()
+        {
+            var t = (object[])lookupEditor.Tag;
+            var items = (List<KeyValuePair<object, string>>)t[2];
+            int i = lookupEditor.SelectedIndex;
+            lookupEditor.Visible = false;
+            if (i >= 0 && i < items.Count) View?.SetRowCellValue((int)t[0], (GridColumn)t[1], items[i].Key);
+            Focus();
+            InvalidateRow((int)t[0]);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            if (View == null || e.RowIndex < 0 || e.Value is Image) return;
-            e.Value = View.GetDisplayText(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, e.Value);
+            if (View == null || e.RowIndex < 0) return;
+            var gc = Columns[e.ColumnIndex].Tag as GridColumn;
+            object raw = View.GetRowCellValue(e.RowIndex, gc);
+            if (raw is Image) return;
+            e.Value = View.GetDisplayText(e.RowIndex, gc, raw);
             if (View.OptionsView.ShowPreview) e.CellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
             e.FormattingApplied = true;
         }
@@ -243,7 +298,13 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellBeginEdit(e);
             var gc = Columns[e.ColumnIndex].Tag as GridColumn;
-            if (View == null || gc == null || !View.CanEdit(gc)) e.Cancel = true;
+            if (View == null || gc == null || !View.CanEdit(gc)) { e.Cancel = true; return; }
+            if (gc.ColumnEdit is RepositoryItemLookUpEditBase look)
+            {
+                e.Cancel = true;
+                int col = e.ColumnIndex, row = e.RowIndex;
+                BeginInvoke(new MethodInvoker(() => ShowLookupEditor(col, row, gc, look)));
+            }
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
@@ -296,6 +357,8 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var hit = HitTest(e.X, e.Y);
+            clickEdit = e.Button == MouseButtons.Left && e.Clicks == 1 && hit.Type == DataGridViewHitTestType.Cell && CurrentCell != null
+                && CurrentCell.RowIndex == hit.RowIndex && CurrentCell.ColumnIndex == hit.ColumnIndex && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0;
             keepSelection = null;
             pressRow = -1;
             if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0
@@ -305,13 +368,60 @@ namespace DevExpress.XtraGrid
                 pressRow = hit.RowIndex;
             }
             base.OnMouseDown(e);
-            if (keepSelection != null) foreach (int i in keepSelection) if (i < RowCount) Rows[i].Selected = true;
+            RestoreKeptSelection();
+            if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.ColumnHeader && View != null) ShowColumnMenu(e.Location);
             View?.RaiseMouseDown(e);
+        }
+
+        // What PrintableComponentLink prints: the view's visible text columns and their display texts.
+        List<GridColumn> PrintColumns => View?.VisibleColumns.Where(c => !(c.ColumnEdit is RepositoryItemPictureEdit)).ToList() ?? new List<GridColumn>();
+        public string[] GetPrintColumns() => PrintColumns.Select(c => c.OptionsColumn.ShowCaption ? c.GetCaption() : "").ToArray();
+        public IEnumerable<string[]> GetPrintRows()
+        {
+            var cols = PrintColumns;
+            for (int r = 0; r < (View?.RowCount ?? 0); r++) yield return cols.Select(c => View.GetRowCellDisplayText(r, c)).ToArray();
+        }
+
+        /// <summary>The header menu shows or hides the columns the user may customize.</summary>
+        void ShowColumnMenu(Point pt)
+        {
+            var menu = new ContextMenuStrip();
+            foreach (var gc in View.Columns.Where(c => c.OptionsColumn.ShowInCustomizationForm))
+            {
+                var c = gc;
+                var item = new ToolStripMenuItem(c.GetCaption()) { Checked = c.Visible };
+                item.Click += (s, e) => { c.Visible = !c.Visible; View.RaiseLayout(); };
+                menu.Items.Add(item);
+            }
+            menu.Closed += (s, e) => BeginInvoke(new MethodInvoker(menu.Dispose));
+            menu.Show(this, pt);
+        }
+
+        /// <summary>While a press on a row of a multi-row selection may become a drag, the rows stay selected.</summary>
+        internal HashSet<int> KeptSelection => keepSelection;
+
+        void RestoreKeptSelection()
+        {
+            if (keepSelection == null) return;
+            foreach (int i in keepSelection) if (i < RowCount && !Rows[i].Selected) Rows[i].Selected = true;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            RestoreKeptSelection();
+            if (MouseButtons == MouseButtons.None) keepSelection = null;
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            var hit = HitTest(e.X, e.Y);
+            // A click on the focused cell of an editable column opens its editor.
+            if (clickEdit && hit.Type == DataGridViewHitTestType.Cell && CurrentCell != null && CurrentCell.RowIndex == hit.RowIndex
+                && CurrentCell.ColumnIndex == hit.ColumnIndex && Columns[hit.ColumnIndex].Tag is GridColumn gc && View != null && View.CanEdit(gc))
+                BeginEdit(true);
+            clickEdit = false;
             if (keepSelection != null && pressRow >= 0 && pressRow < RowCount)
             {
                 ClearSelection();
@@ -320,9 +430,6 @@ namespace DevExpress.XtraGrid
             keepSelection = null;
         }
 
-        protected override void OnDragLeave(EventArgs e) { keepSelection = null; base.OnDragLeave(e); }
-
-        protected override void OnQueryContinueDrag(QueryContinueDragEventArgs e) { keepSelection = null; base.OnQueryContinueDrag(e); }
 
         protected override void Dispose(bool disposing)
         {
@@ -334,8 +441,10 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public abstract partial class BaseView : Component
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         internal GridControl gridControl;
         public GridControl GridControl { get => gridControl; set { gridControl = value; if (value != null && value.MainView == null) value.MainView = this; } }
         public string Name { get; set; } = "";
@@ -428,12 +537,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { var g = Grid; if (g != null && IsValidRowHandle(value)) g.SetCurrent(value); }
         }
 
-        public int SelectedRowsCount => Grid?.SelectedRows.Count ?? 0;
+        public int SelectedRowsCount => GetSelectedRows().Length;
 
         public int[] GetSelectedRows()
         {
             var g = Grid;
             if (g == null) return new int[0];
+            if (g.KeptSelection != null) return g.KeptSelection.Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
         }
 
@@ -504,7 +614,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal string GetDisplayText(int rowHandle, GridColumn column, object value)
         {
-            string text = value == null || value == DBNull.Value ? "" : value is Image ? "" : value.ToString();
+            string text = value == null || value == DBNull.Value || value is Image ? ""
+                : column?.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value)
+                : value is DateTime d ? d.ToString("d") : value.ToString();
             if (CustomColumnDisplayText == null || column == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
             CustomColumnDisplayText(this, e);

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -27,12 +28,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonStatusBar StatusBar { get; set; }
-
-        protected override void OnMdiChildActivate(EventArgs e)
-        {
-            base.OnMdiChildActivate(e);
-            _ribbon?.UpdateFormText();
-        }
     }
 
     public partial class RibbonPageCategoriesOptions
@@ -56,13 +51,6 @@ namespace DevExpress.XtraBars.Ribbon
             i.Checked = check;
             return i;
         }
-
-        public BarButtonItem CreateButton(string caption)
-        {
-            var i = new BarButtonItem { Caption = caption };
-            Add(i);
-            return i;
-        }
     }
 
     public partial class RibbonPageCollection : Collection<RibbonPage>
@@ -83,7 +71,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -96,13 +83,28 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonPageGroup()
         {
-            ItemLinks.Changed += (s, e) => { if (Strip != null) BarUI.Fill(Strip.Items, ItemLinks, false); };
+            ItemLinks.Changed += (s, e) => { if (Strip != null) Fill(); };
+        }
+
+        /// <summary>Shows the links as small items in columns of three, as on a ribbon.</summary>
+        internal void Fill()
+        {
+            BarUI.Fill(Strip.Items, ItemLinks, false);
+            int width = 0, column = 0, n = 0;
+            foreach (ToolStripItem i in new List<ToolStripItem>(Strip.Items.Cast<ToolStripItem>()))
+            {
+                if (i is ToolStripSeparator) { Strip.Items.Remove(i); i.Dispose(); continue; }
+                i.Margin = Padding.Empty;
+                if (!i.Available) continue;
+                column = Math.Max(column, i.GetPreferredSize(Size.Empty).Width + 6);
+                if (++n % 3 == 0) { width += column; column = 0; }
+            }
+            View.Width = Math.Max(60, width + column + 12);
         }
 
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public DefaultBoolean CaptionButtonVisible { get; set; }
-        public bool Visible { get; set; } = true;
         public string Text { get => _text; set { _text = value ?? ""; if (View != null) View.Text = _text; } }
     }
 
@@ -114,7 +116,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ToolStrip _header;
         private readonly TabControl _tabs;
-        private readonly ToolStripDropDownButton _appButton;
+        private readonly ToolStripButton _appButton;
         private string _appCaption = "";
         private bool _minimized, _built;
         private int _expandedHeight = 144;
@@ -125,7 +127,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             _tabs = new TabControl { Dock = DockStyle.Fill };
             _header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-            _appButton = new ToolStripDropDownButton("File") { ShowDropDownArrow = false };
+            _appButton = new ToolStripButton("File");
             _appButton.Click += (s, e) => ShowApplicationMenu();
             Controls.Add(_tabs);
             Controls.Add(_header);
@@ -173,14 +175,6 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public RibbonPage SelectedPage
-        {
-            get { foreach (RibbonPage p in Pages) if (p.View != null && p.View == _tabs.SelectedTab) return p; return null; }
-            set { if (value?.View != null) _tabs.SelectedTab = value.View; }
-        }
-
-        internal TabControl PagesControl => _tabs;
-
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
@@ -215,18 +209,19 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 var tp = new TabPage(p.Text);
                 p.View = tp;
-                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (RibbonPageGroup g in p.Groups)
                 {
-                    var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(2) };
+                    var box = new GroupBox { Text = g.Text, Height = 92, Padding = new Padding(3) };
                     var strip = new ToolStrip
                     {
-                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = true,
+                        GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, Padding = Padding.Empty,
                         RenderMode = ToolStripRenderMode.System, LayoutStyle = ToolStripLayoutStyle.Flow
                     };
+                    ((FlowLayoutSettings)strip.LayoutSettings).FlowDirection = FlowDirection.TopDown;
                     g.View = box;
                     g.Strip = strip;
-                    BarUI.Fill(strip.Items, g.ItemLinks, false);
+                    g.Fill();
                     box.Controls.Add(strip);
                     flow.Controls.Add(box);
                 }
@@ -237,27 +232,23 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void BuildHeader()
         {
-            foreach (ToolStripItem old in _header.Items)
-                if (old.Tag is BarItemLink ol) ol.Item.Views.Remove(old);
-            _header.Items.Clear();
+            if (!_built) return;
+            _header.Items.Remove(_appButton);
+            var links = new BarItemLinkCollection();
+            foreach (BarItemLink l in QuickToolbarItemLinks) links.Add(l);
+            foreach (BarItemLink l in PageHeaderItemLinks) links.Add(l);
+            BarUI.Fill(_header.Items, links, false);
+            foreach (ToolStripItem v in _header.Items)
+                if (PageHeaderItemLinks.Contains(v.Tag as BarItemLink)) v.Alignment = ToolStripItemAlignment.Right;
             _appButton.Text = string.IsNullOrEmpty(ApplicationButtonText) ? "File" : ApplicationButtonText;
-            _header.Items.Add(_appButton);
-            foreach (BarItemLink l in QuickToolbarItemLinks) _header.Items.Add(l.Item.AddView(l, false));
-            foreach (BarItemLink l in PageHeaderItemLinks)
-            {
-                ToolStripItem v = l.Item.AddView(l, false);
-                v.Alignment = ToolStripItemAlignment.Right;
-                _header.Items.Add(v);
-            }
+            _header.Items.Insert(0, _appButton);
         }
 
         /// <summary>Shows the application menu under the application button.</summary>
-        public void ShowApplicationMenu()
+        private void ShowApplicationMenu()
         {
-            if (ApplicationButtonDropDownControl is ApplicationMenu am)
-                am.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
-            else if (ApplicationButtonDropDownControl is PopupMenu pm)
-                pm.ShowPopup(_header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
+            (ApplicationButtonDropDownControl as PopupMenu)?.ShowPopup(
+                _header.PointToScreen(new Point(_appButton.Bounds.Left, _appButton.Bounds.Bottom)));
         }
     }
 
@@ -292,17 +283,24 @@ namespace DevExpress.XtraBars.Ribbon
 
         public PopupControlContainer RightPaneControlContainer { get; set; }
         public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; } = 300;
 
         public override void ShowPopup(Point point)
         {
             if (!RaiseBeforePopup()) return;
             if (_drop == null)
             {
-                _drop = new ToolStripDropDown { AutoClose = true };
+                _drop = new ToolStripDropDown { AutoClose = true, AutoSize = false, Padding = Padding.Empty };
+                _panel = new Panel { Size = new Size(200, 200) };
+                _left = new ToolStrip
+                {
+                    Dock = DockStyle.Left, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false,
+                    Width = 190, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System
+                };
+                _panel.Controls.Add(_left);
+                _host = new ToolStripControlHost(_panel) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, ControlAlign = ContentAlignment.TopLeft };
+                _drop.Items.Add(_host);
                 _drop.Closed += (s, e) =>
                 {
-                    RaiseCloseUp();
                     // The right pane goes back to the form, hidden, so the program can keep filling it.
                     if (_pane != null && _paneHome != null && !_paneHome.IsDisposed)
                     {
@@ -311,42 +309,49 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                 };
             }
-            _drop.Items.Clear();
-
-            var panel = new Panel { Size = new Size(200, 200) };
-            var left = new ToolStrip
-            {
-                Dock = DockStyle.Left, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false,
-                Width = 190, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System
-            };
-            BarUI.Fill(left.Items, ItemLinks, false);
-            foreach (ToolStripItem i in left.Items)
+            BarUI.Fill(_left.Items, ItemLinks, false);
+            int height = 8;
+            foreach (ToolStripItem i in _left.Items)
             {
                 i.TextImageRelation = TextImageRelation.ImageBeforeText;
                 i.ImageAlign = ContentAlignment.MiddleLeft;
                 i.TextAlign = ContentAlignment.MiddleLeft;
                 i.Click += (s, e) => HidePopup();
+                if (i.Available) height += i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical;
             }
+            _panel.Size = new Size(_left.Width + 10, Math.Max(200, height));
             _pane = ShowRightPane ? RightPaneControlContainer : null;
             if (_pane != null)
             {
                 _paneHome = _pane.Parent;
                 _pane.Dock = DockStyle.Fill;
                 _pane.Visible = true;
-                panel.Controls.Add(_pane);
-                panel.Width = left.Width + Math.Max(RightPaneWidth, _pane.Width);
-                panel.Height = Math.Max(panel.Height, _pane.Height);
+                _panel.Controls.Add(_pane);
+                _pane.BringToFront();
+                _panel.Size = new Size(_left.Width + Math.Max(300, _pane.Width), Math.Max(_panel.Height, _pane.Height));
             }
-            panel.Controls.Add(left);
-            _drop.Items.Add(new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size, Margin = Padding.Empty });
+            _host.Size = _panel.Size;
+            _drop.Size = new Size(_panel.Width + _drop.Padding.Horizontal + 2, _panel.Height + _drop.Padding.Vertical + 2);
             _drop.Show(point);
         }
 
+        private Panel _panel;
+        private ToolStrip _left;
+        private ToolStripControlHost _host;
         private Control _pane, _paneHome;
 
         public override void HidePopup() => _drop?.Close();
 
-        public override bool Visible => _drop != null && _drop.Visible;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _drop != null)
+            {
+                HidePopup();
+                _drop.Dispose();
+                _panel.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
 

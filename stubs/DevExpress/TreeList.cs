@@ -166,7 +166,7 @@ namespace DevExpress.XtraTreeList
         DataView view, attachedView;
         Dictionary<DataRow, TreeListNode> rowNodes = new Dictionary<DataRow, TreeListNode>();
         Dictionary<string, TreeListNode> keyNodes = new Dictionary<string, TreeListNode>();
-        bool dirty, sortDirty, initializing, boundNodes, refreshPosted, building;
+        bool dirty, sortDirty, initializing, boundNodes, building;
         int updateCount, lockReload, unboundLoad;
         TreeListNode focused;
         List<TreeListNode> visible = new List<TreeListNode>();
@@ -241,12 +241,9 @@ namespace DevExpress.XtraTreeList
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             dirty = true;
-            if (updateCount > 0 || lockReload > 0) return;
-            if (IsHandleCreated && !refreshPosted)
-            {
-                refreshPosted = true;
-                BeginInvoke(new MethodInvoker(() => { refreshPosted = false; EnsureNodes(); Invalidate(); }));
-            }
+            if (updateCount > 0 || lockReload > 0 || initializing) return;
+            if (InvokeRequired) BeginInvoke(new MethodInvoker(() => { EnsureNodes(); Invalidate(); }));
+            else EnsureNodes();
         }
 
         internal void EnsureNodes()
@@ -317,7 +314,7 @@ namespace DevExpress.XtraTreeList
                     var old2 = focused;
                     focused = nodes.Items.Count > 0 ? nodes.Items[0] : null;
                     if (focused != null && Selection.Items.Count == 0) Selection.Items.Add(focused);
-                    if (old2 != focused) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old2, focused));
+                    if (old2 != focused && focused != null) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old2, focused));
                 }
             }
             finally { building = false; Invalidate(); }
@@ -537,7 +534,7 @@ namespace DevExpress.XtraTreeList
             else if (i >= scroll.Value + page) scroll.Value = Math.Min(scroll.Maximum, i - page + 1);
         }
 
-        bool ShowButton(TreeListNode n) => n.HasChildren && (ShowButtonMode != ShowButtonModeEnum.ShowForFocusedRow || true);
+        bool ShowButton(TreeListNode n) => n.HasChildren;
 
         int StateIndex(TreeListNode n)
         {
@@ -560,16 +557,10 @@ namespace DevExpress.XtraTreeList
 
         internal static Image ImageOf(object list, int index)
         {
-            if (list == null || index < 0) return null;
-            try
-            {
-                if (list is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
-                object images = list.GetType().GetProperty("Images")?.GetValue(list, null) ?? list;
-                if (images is IList l) return index < l.Count ? l[index] as Image : null;
-                var item = images.GetType().GetProperty("Item", new[] { typeof(int) });
-                return item?.GetValue(images, new object[] { index }) as Image;
-            }
-            catch (Exception) { return null; }
+            if (index < 0) return null;
+            if (list is ImageList il) return index < il.Images.Count ? il.Images[index] : null;
+            if (list is DevExpress.Utils.ImageCollection ic) return ic.Images[index];
+            return null;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -642,7 +633,6 @@ namespace DevExpress.XtraTreeList
                 {
                     var v = VisibleNodes();
                     int a = v.IndexOf(focused), b = v.IndexOf(hi.Node);
-                    var anchor = focused;
                     if (SetFocus(hi.Node, true)) for (int i = Math.Min(a, b); i <= Math.Max(a, b); i++) if (i >= 0) Selection.Add(v[i]);
                 }
                 else if (!(hi.Node.Selected && Selection.Count > 1)) SetFocus(hi.Node, true);
@@ -664,7 +654,7 @@ namespace DevExpress.XtraTreeList
         protected override void OnMouseUp(MouseEventArgs e)
         {
             if (dragNode != null && e.Button == MouseButtons.Left && Selection.Count > 1 && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0)
-                if (!SetFocus(dragNode, true) || true) Selection.Set(dragNode);
+                if (SetFocus(dragNode, true)) Selection.Set(dragNode);
             dragNode = null;
             base.OnMouseUp(e);
         }

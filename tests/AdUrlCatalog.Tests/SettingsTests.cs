@@ -2,12 +2,16 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Classes.DataSetCompressor;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.Forms;
 using AdUrlCatalog.Languages;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
 using Xunit;
 
@@ -68,6 +72,47 @@ namespace AdUrlCatalog.Tests
         }
 
         [Fact]
+        public void LanguageChosenInSettingsChangesCaptionsAndIsKeptAfterRestart()
+        {
+            Localizer before = Localizer.Active;
+            string licencePath = SecureManager.RegistryPath;
+            SecureManager.RegistryPath = @"Software\Advanced URL Catalog Settings Tests";
+            MainForm main = new MainForm();
+            try
+            {
+                main._license = TryTrial();
+                Assert.False(main._license.UserCanceled);
+                main.Show();
+                Application.DoEvents();
+                Field<BarItem>(main, "CheckGerman").PerformClick();
+                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+                Assert.IsType<GermanLocalizer>(Localizer.Active);
+                clsDataUtils.SaveConfiguration();
+                main.Dispose();
+
+                // restart: the Settings menu opened with German read back keeps German
+                MySettings.Current = new MySettings.Settings();
+                clsDataUtils.LoadConfiguration();
+                main = new MainForm();
+                main.Show();
+                Application.DoEvents();
+                typeof(MainForm).GetMethod("btnSettings_Popup", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(main, new object[] { Field<BarItem>(main, "btnSettings"), EventArgs.Empty });
+                Assert.True(Field<BarCheckItem>(main, "CheckGerman").Checked);
+                Assert.False(Field<BarCheckItem>(main, "CheckEnglish").Checked);
+                Assert.Equal("German", MySettings.Current.Language);
+                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+            }
+            finally
+            {
+                main.Dispose();
+                Localizer.Active = before;
+                Registry.CurrentUser.DeleteSubKeyTree(SecureManager.RegistryPath, false);
+                SecureManager.RegistryPath = licencePath;
+            }
+        }
+
+        [Fact]
         public void MissingOrCorruptSettingsFileGivesTheDefaults()
         {
             File.Delete(file);
@@ -81,6 +126,26 @@ namespace AdUrlCatalog.Tests
             clsDataUtils.LoadConfiguration();
             Assert.Equal("English", MySettings.Current.Language);
             Assert.Null(MySettings.Current.LastOpenedFiles);
+        }
+
+        [Fact]
+        public void RecentFilesKeepAShortListWithoutRepeatsAndReportTheClickedPath()
+        {
+            PanelControl panel = new PanelControl();
+            MRUArrayList list = new MRUArrayList(panel, null, null);
+            object clicked = null;
+            list.LabelClicked += (sender, e) => clicked = sender;
+            for (int i = 1; i <= 12; i++)
+                list.InsertElement("/data/c" + i + ".aucx");
+            list.InsertElement("/data/c5.aucx");
+            list.RemoveElement("/data/c12.aucx");
+
+            Assert.Equal(new[] { "/data/c5.aucx", "/data/c11.aucx", "/data/c10.aucx" }, list.Cast<string>().Take(3));
+            Assert.Equal(9, list.Count);
+            Assert.Equal(9, panel.Controls.Count);
+            Label top = panel.Controls.Cast<Label>().OrderBy(l => l.Top).First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(top, new object[] { EventArgs.Empty });
+            Assert.Equal("/data/c5.aucx", clicked);
         }
 
         [Fact]
@@ -191,6 +256,28 @@ namespace AdUrlCatalog.Tests
             Assert.False(folder.EndsWith(".") || folder.EndsWith(" "));
             Assert.Equal(-1, name.IndexOfAny(windowsInvalid));
             Assert.Equal("Q_A ___ site.url", name);
+        }
+
+        /// <summary>The start-up licence check, answered with Try in the trial dialog.</summary>
+        static LicenseKey TryTrial()
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    ctrl_Rec rec = Application.OpenForms.OfType<ctrl_Rec>().FirstOrDefault(f => f.Visible);
+                    SimpleButton btn = rec == null ? null : (SimpleButton)rec.Controls.Find("btnTry", true)[0];
+                    if (btn != null && btn.Enabled)
+                        btn.PerformClick();
+                };
+                timer.Start();
+                return SecureManager.Validate(null, true);
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         static DS_LEG_BOOKMARKS.BookmarksRow AddBookmark(DS_LEG_BOOKMARKS ds, int category, string url)
