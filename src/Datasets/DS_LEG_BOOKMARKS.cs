@@ -9,7 +9,7 @@ namespace AdUrlCatalog.Datasets
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    public partial class DS_LEG_BOOKMARKS : DataSet
+    public partial class DS_LEG_BOOKMARKS : TypedDataSet
     {
         private CategoriesDataTable tableCategories;
         private BookmarksDataTable tableBookmarks;
@@ -18,30 +18,10 @@ namespace AdUrlCatalog.Datasets
 
         public DS_LEG_BOOKMARKS()
         {
-            BeginInit();
-            InitClass();
-            EndInit();
         }
 
-        protected DS_LEG_BOOKMARKS(SerializationInfo info, StreamingContext context) : base(info, context, false)
+        protected DS_LEG_BOOKMARKS(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            if (IsBinarySerialized(info, context))
-            {
-                InitVars();
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-                InitClass();
-                Merge(ds, false, MissingSchemaAction.Add);
-            }
-            else
-                ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-            GetSerializationData(info, context);
-            InitVars();
         }
 
         public CategoriesDataTable Categories { get { return tableCategories; } }
@@ -49,14 +29,7 @@ namespace AdUrlCatalog.Datasets
         public FavIconsDataTable FavIcons { get { return tableFavIcons; } }
         public ScreenShotsDataTable ScreenShots { get { return tableScreenShots; } }
 
-        public override DataSet Clone()
-        {
-            DS_LEG_BOOKMARKS cln = (DS_LEG_BOOKMARKS)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        internal void InitVars()
+        internal override void InitVars()
         {
             tableCategories = (CategoriesDataTable)Tables["Categories"];
             if (tableCategories != null) tableCategories.InitVars();
@@ -68,7 +41,7 @@ namespace AdUrlCatalog.Datasets
             if (tableScreenShots != null) tableScreenShots.InitVars();
         }
 
-        private void InitClass()
+        protected override void InitClass()
         {
             DataSetName = "DS_LEG_BOOKMARKS";
             tableCategories = new CategoriesDataTable();

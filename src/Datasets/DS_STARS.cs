@@ -9,54 +9,27 @@ namespace AdUrlCatalog.Datasets
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    public partial class DS_STARS : DataSet
+    public partial class DS_STARS : TypedDataSet
     {
         private STARSDataTable tableSTARS;
 
         public DS_STARS()
         {
-            BeginInit();
-            InitClass();
-            EndInit();
         }
 
-        protected DS_STARS(SerializationInfo info, StreamingContext context) : base(info, context, false)
+        protected DS_STARS(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            if (IsBinarySerialized(info, context))
-            {
-                InitVars();
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-                InitClass();
-                Merge(ds, false, MissingSchemaAction.Add);
-            }
-            else
-                ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-            GetSerializationData(info, context);
-            InitVars();
         }
 
         public STARSDataTable STARS { get { return tableSTARS; } }
 
-        public override DataSet Clone()
-        {
-            DS_STARS cln = (DS_STARS)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        internal void InitVars()
+        internal override void InitVars()
         {
             tableSTARS = (STARSDataTable)Tables["STARS"];
             if (tableSTARS != null) tableSTARS.InitVars();
         }
 
-        private void InitClass()
+        protected override void InitClass()
         {
             DataSetName = "DS_STARS";
             tableSTARS = new STARSDataTable();

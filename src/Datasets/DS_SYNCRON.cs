@@ -9,54 +9,27 @@ namespace AdUrlCatalog.Datasets
     /// </summary>
     [Serializable]
     [System.ComponentModel.DesignerCategory("code")]
-    public partial class DS_SYNCRON : DataSet
+    public partial class DS_SYNCRON : TypedDataSet
     {
         private BookmarksDataTable tableBookmarks;
 
         public DS_SYNCRON()
         {
-            BeginInit();
-            InitClass();
-            EndInit();
         }
 
-        protected DS_SYNCRON(SerializationInfo info, StreamingContext context) : base(info, context, false)
+        protected DS_SYNCRON(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            if (IsBinarySerialized(info, context))
-            {
-                InitVars();
-                return;
-            }
-            string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
-            if (DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
-            {
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-                InitClass();
-                Merge(ds, false, MissingSchemaAction.Add);
-            }
-            else
-                ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
-            GetSerializationData(info, context);
-            InitVars();
         }
 
         public BookmarksDataTable Bookmarks { get { return tableBookmarks; } }
 
-        public override DataSet Clone()
-        {
-            DS_SYNCRON cln = (DS_SYNCRON)base.Clone();
-            cln.InitVars();
-            return cln;
-        }
-
-        internal void InitVars()
+        internal override void InitVars()
         {
             tableBookmarks = (BookmarksDataTable)Tables["Bookmarks"];
             if (tableBookmarks != null) tableBookmarks.InitVars();
         }
 
-        private void InitClass()
+        protected override void InitClass()
         {
             DataSetName = "DS_SYNCRON";
             tableBookmarks = new BookmarksDataTable();
