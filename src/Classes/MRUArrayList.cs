@@ -51,9 +51,9 @@ namespace AdUrlCatalog.Classes
             if (_container == null)
                 return;
             _container.SuspendLayout();
-            foreach (Control old in _container.Controls)
-                old.Dispose();
-            _container.Controls.Clear();
+            // Disposing a label also takes it out of the panel.
+            while (_container.Controls.Count > 0)
+                _container.Controls[0].Dispose();
             // Top-docked controls stack from the last added, so the newest file is added last.
             for (int i = Count - 1; i >= 0; i--)
             {
