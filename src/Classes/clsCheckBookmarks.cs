@@ -412,7 +412,7 @@ namespace AdUrlCatalog.Classes
                 int read;
                 while (ms.Length < MaxPageLength && (read = stream.Read(buffer, 0, buffer.Length)) > 0)
                     ms.Write(buffer, 0, read);
-                Encoding encoding = clsDataUtils.GetEncodingFromWebResponse(response) ?? Encoding.UTF8;
+                Encoding encoding = clsDataUtils.GetEncodingFromWebResponse(response);
                 return encoding.GetString(ms.GetBuffer(), 0, (int)ms.Length);
             }
         }

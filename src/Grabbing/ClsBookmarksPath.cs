@@ -100,7 +100,11 @@ namespace JS.Grabbing.Classes
         /// bookmarks.html before.</summary>
         public static string GetFirefoxBookmarkFile
         {
-            get { return FireFoxVersion >= 3 ? GetFirefox3BookmarkFile : GetFirefox2BookmarkFile; }
+            get
+            {
+                string path = GetFirefox3BookmarkFile;
+                return path != "" ? path : GetFirefox2BookmarkFile;
+            }
         }
 
         public static string GetFirefox2BookmarkFile
