@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -103,16 +102,6 @@ namespace AdUrlCatalog.Tests
             }
         }
 
-        internal static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         internal static bool Pump(Func<bool> until, int ms)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -133,7 +122,7 @@ namespace AdUrlCatalog.Tests
             main.Disposed += (s, e) => Control.CheckForIllegalCrossThreadCalls = crossThreadChecks;
             main.Show();
             Pump(() => false, 300);
-            Field<BarItem>(main, "rbf_New").PerformClick();
+            CatalogUi.Get<BarItem>(main, "rbf_New").PerformClick();
             Pump(() => main.CurrentDataBase != null, 5000);
             return main;
         }
@@ -172,7 +161,7 @@ namespace AdUrlCatalog.Tests
             var cat = FocusNewCategory(db, "Local");
             var row = AddBookmark(ds, cat.ID, "http://127.0.0.1:" + Port + "/page");
 
-            Field<BarItem>(Main, "rbdVerifyUrls").PerformClick();
+            CatalogUi.Get<BarItem>(Main, "rbdVerifyUrls").PerformClick();
             Assert.True(db.IsChecking);
             Assert.True(Pump(() => !db.IsChecking, 30000));
 
@@ -194,7 +183,7 @@ namespace AdUrlCatalog.Tests
             var refused = AddBookmark(ds, cat.ID, "http://127.0.0.1:" + FreePort() + "/");
             AddBookmark(ds, cat.ID, "http://127.0.0.1:" + Port + "/page");
 
-            Field<BarItem>(Main, "rbdVerifyUrls").PerformClick();
+            CatalogUi.Get<BarItem>(Main, "rbdVerifyUrls").PerformClick();
             Assert.True(Pump(() => !db.IsChecking, 30000));
 
             Assert.Equal((byte)BookmarkStatus.Unavailable, missing.STATUS);
@@ -210,7 +199,7 @@ namespace AdUrlCatalog.Tests
             Assert.Contains(refused, shown);
 
             // verifying from the Invalid root queues the same two rows
-            Field<BarItem>(db, "pc_CollectThumbnails").PerformClick();
+            CatalogUi.Get<BarItem>(db, "pc_CollectThumbnails").PerformClick();
             Assert.Equal(new[] { missing, refused }.OrderBy(r => r.ID), db.CheckUrlClass.CheckUrlsData.OrderBy(r => r.ID));
             Assert.True(Pump(() => !db.IsChecking, 30000));
         }
@@ -223,8 +212,8 @@ namespace AdUrlCatalog.Tests
             var cat = FocusNewCategory(db, "Slow");
             var rows = Enumerable.Range(0, 4).Select(i => AddBookmark(ds, cat.ID, "http://127.0.0.1:" + Port + "/slow?" + i)).ToList();
 
-            Field<BarItem>(Main, "rbdVerifyUrls").PerformClick();
-            BarItem stop = Field<BarItem>(Main, "btnStop");
+            CatalogUi.Get<BarItem>(Main, "rbdVerifyUrls").PerformClick();
+            BarItem stop = CatalogUi.Get<BarItem>(Main, "btnStop");
             Assert.Equal(BarItemVisibility.Always, Main.ProgressBarItem.Visibility);
             Assert.Equal(BarItemVisibility.Always, stop.Visibility);
             Pump(() => false, 500);

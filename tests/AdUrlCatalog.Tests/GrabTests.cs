@@ -81,7 +81,7 @@ namespace AdUrlCatalog.Tests
                     ((Button)frm.Controls.Find("btn_OK", true)[0]).PerformClick();
                 };
                 drive.Start();
-                Field<BarItem>(main, "rbd_Grab").PerformClick();
+                CatalogUi.Get<BarItem>(main, "rbd_Grab").PerformClick();
                 drive.Dispose();
 
                 Assert.Equal(new[] { "Page A " + a, "Page B " + b }, listed);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Classes.DataSetCompressor;
@@ -42,15 +41,6 @@ namespace AdUrlCatalog.Tests
             try { Directory.Delete(_dir, true); } catch { }
         }
 
-        private static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        private static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
         /// <summary>Clicks a button of every dialog that opens (trial dialog: Try; message boxes: No).</summary>
         private static Timer AnswerDialogs()
         {
@@ -87,23 +77,23 @@ namespace AdUrlCatalog.Tests
 
                 main.OpenDatabase(file);
                 main.Show();
-                Pump(300);
+                CatalogUi.Pump(300);
                 Database_Bookmarks child = main.CurrentDataBase;
                 Assert.Equal(file, child.DataBaseFilename);
                 child.CategoryTree.FocusedNode = child.CategoryTree.FindNodeByKeyID(work);
-                Pump(500);
+                CatalogUi.Pump(500);
 
                 foreach (string item in new[] { "rbf_Close", "rbf_Print", "rbc_Add", "rbc_Rename", "rbc_MoveTo", "rbf_SaveAs", "rbb_Add", "rbd_import", "rbd_export", "rbdVerifyUrls" })
-                    Assert.True(Field<BarItem>(main, item).Enabled, item);
-                Assert.False(Field<BarItem>(main, "rbe_paste").Enabled);
+                    Assert.True(CatalogUi.Get<BarItem>(main, item).Enabled, item);
+                Assert.False(CatalogUi.Get<BarItem>(main, "rbe_paste").Enabled);
 
-                Field<BarItem>(main, "rbf_New").PerformClick();
-                Pump(300);
-                Assert.Equal(2, Field<XtraTabbedMdiManager>(main, "MainMidiTabControl").Pages.Count);
+                CatalogUi.Get<BarItem>(main, "rbf_New").PerformClick();
+                CatalogUi.Pump(300);
+                Assert.Equal(2, CatalogUi.Get<XtraTabbedMdiManager>(main, "MainMidiTabControl").Pages.Count);
                 Assert.True(main.CurrentDataBase.m_isNew);
 
                 main.Close();
-                Pump(300);
+                CatalogUi.Pump(300);
                 Assert.True(main.IsDisposed || !main.Visible);
             }
             Assert.Contains(file, MySettings.Current.LastOpenedFiles.Cast<string>());

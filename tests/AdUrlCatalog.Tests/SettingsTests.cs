@@ -84,8 +84,8 @@ namespace AdUrlCatalog.Tests
                 Assert.False(main._license.UserCanceled);
                 main.Show();
                 Application.DoEvents();
-                Field<BarItem>(main, "CheckGerman").PerformClick();
-                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+                CatalogUi.Get<BarItem>(main, "CheckGerman").PerformClick();
+                Assert.Equal("Neu", CatalogUi.Get<BarItem>(main, "rbf_New").Caption);
                 Assert.IsType<GermanLocalizer>(Localizer.Active);
                 clsDataUtils.SaveConfiguration();
                 main.Dispose();
@@ -97,11 +97,11 @@ namespace AdUrlCatalog.Tests
                 main.Show();
                 Application.DoEvents();
                 typeof(MainForm).GetMethod("btnSettings_Popup", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(main, new object[] { Field<BarItem>(main, "btnSettings"), EventArgs.Empty });
-                Assert.True(Field<BarCheckItem>(main, "CheckGerman").Checked);
-                Assert.False(Field<BarCheckItem>(main, "CheckEnglish").Checked);
+                    .Invoke(main, new object[] { CatalogUi.Get<BarItem>(main, "btnSettings"), EventArgs.Empty });
+                Assert.True(CatalogUi.Get<BarCheckItem>(main, "CheckGerman").Checked);
+                Assert.False(CatalogUi.Get<BarCheckItem>(main, "CheckEnglish").Checked);
                 Assert.Equal("German", MySettings.Current.Language);
-                Assert.Equal("Neu", Field<BarItem>(main, "rbf_New").Caption);
+                Assert.Equal("Neu", CatalogUi.Get<BarItem>(main, "rbf_New").Caption);
             }
             finally
             {
@@ -273,11 +273,6 @@ namespace AdUrlCatalog.Tests
                 timer.Start();
                 return SecureManager.Validate(null, true);
             }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         static DS_LEG_BOOKMARKS.BookmarksRow AddBookmark(DS_LEG_BOOKMARKS ds, int category, string url)
