@@ -704,11 +704,17 @@ namespace AdUrlCatalog.Tests
             Directory.CreateDirectory(bin);
             string log = Path.Combine(dir, "opened.txt");
             string exe = Path.Combine(bin, "firefox.exe");
-            File.WriteAllText(exe, "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
+            string xdg = Path.Combine(bin, "xdg-open");
+            foreach (string f in new[] { exe, xdg })
+            {
+                File.WriteAllText(f, "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + f + "\"").WaitForExit();
+            }
             const string key = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\firefox.exe";
             using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
                 k.SetValue("Path", bin);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
             {
                 var db = OpenSample();
@@ -719,12 +725,20 @@ namespace AdUrlCatalog.Tests
                 Assert.Equal(a.URL, File.ReadAllText(log).Trim());
                 Assert.Equal(1, a.COUNT_VISIT);
 
+                // With no browser of its own, the bookmark opens in the default one (xdg-open).
+                File.Delete(log);
                 CatalogUi.Select(db, b);
                 CatalogUi.Click(db, "pb_OpenUrl");
+                for (int i = 0; i < 100 && !File.Exists(log); i++) CatalogUi.Pump(50);
+                Assert.Equal(b.URL, File.ReadAllText(log).Trim());
                 Assert.False(b.IsLAST_VISITEDNull());
                 Assert.True(db.DataBaseChanged);
             }
-            finally { Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(key, false); }
+            finally
+            {
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(key, false);
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]
