@@ -842,9 +842,8 @@ namespace AdUrlCatalog.Forms
             if (f.ModRow == null)
                 return;
 
-            // The dialog result is not checked and the changed flag is not updated after the
-            // properties dialog.
-            f.ShowDialog();
+            if (f.ShowDialog() == DialogResult.OK)
+                _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
         }
 
         #endregion

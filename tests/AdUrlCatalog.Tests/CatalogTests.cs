@@ -350,6 +350,7 @@ namespace AdUrlCatalog.Tests
                 CatalogUi.Ok(f);
             });
             CatalogUi.Click(db, "pc_Properties");
+            Assert.True(db.DataBaseChanged);
             var root = db.CurrentDataBase.Categories.FindByID(1);
             Assert.Equal("all of them", root.DESCRIPTION);
             Assert.True(root.HAS_PASSWORD);
