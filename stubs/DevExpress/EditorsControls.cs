@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors.Controls
         private bool _enabled = true, _visible = true;
         private string _caption = "";
 
-        public EditorButton() : this(ButtonPredefines.Combo) { }
+        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance,

@@ -51,7 +51,7 @@ namespace AdUrlCatalog.Tests
         {
             Drive<ctrl_Export>(start, d =>
             {
-                Find<ButtonEdit>(d, "SelectedFilePath").Text = file;
+                ChooseFile(Find<ButtonEdit>(d, "SelectedFilePath"), file);
                 if (replace)
                     Find<CheckEdit>(d, "checkReplaceFile").Checked = true;
                 Click(d, "xbtnNext");
@@ -143,7 +143,7 @@ namespace AdUrlCatalog.Tests
             {
                 Drive<ctrl_Import>(other.ImportFromHTML, d =>
                 {
-                    Find<ButtonEdit>(d, "SelectedFilePath").Text = file;
+                    ChooseFile(Find<ButtonEdit>(d, "SelectedFilePath"), file);
                     Click(d, "xbtnNext");
                     Click(d, "xbtn_Finish");
                 });

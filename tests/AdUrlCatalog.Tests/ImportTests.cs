@@ -79,6 +79,29 @@ namespace AdUrlCatalog.Tests
             return (C)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Chooses a file as a user does: the path box's button opens the file dialog, where the path is typed and accepted.</summary>
+        internal static void ChooseFile(ButtonEdit box, string file)
+        {
+            bool chosen = false;
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.GetType().DeclaringType == typeof(CommonDialog) && f.Visible && !chosen)
+                        {
+                            chosen = true;
+                            f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                            f.AcceptButton.PerformClick();
+                        }
+                };
+                timer.Start();
+                box.PerformClick(box.Properties.Buttons[0]);
+            }
+            Assert.True(chosen, "the file dialog was not shown");
+            Assert.Equal(file, box.Text);
+        }
+
         internal static void Click(Control form, string button)
         {
             Find<SimpleButton>(form, button).PerformClick();
@@ -213,7 +236,7 @@ namespace AdUrlCatalog.Tests
 
             Drive<ctrl_Import>(db.ImportFromTXT, d =>
             {
-                Find<ButtonEdit>(d, "SelectedFilePath").Text = file;
+                ChooseFile(Find<ButtonEdit>(d, "SelectedFilePath"), file);
                 NextFinish(d);
             });
 
