@@ -115,10 +115,13 @@ namespace AdUrlCatalog.Classes
         {
             try
             {
-                if (browser == (byte)Browsers.System_Default_Browser && Environment.OSVersion.Platform != PlatformID.Win32NT)
-                    Process.Start("xdg-open", url);
-                else if (browser == (byte)Browsers.System_Default_Browser)
-                    Process.Start(url);
+                if (browser == (byte)Browsers.System_Default_Browser)
+                {
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        Process.Start(url);
+                    else
+                        Process.Start("xdg-open", url);
+                }
                 else
                     Process.Start(MySettings.Current.GetBrowserPath(browser), url);
             }
