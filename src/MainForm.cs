@@ -1184,7 +1184,7 @@ namespace AdUrlCatalog
                                     // Yes.
                                     if (Uri.TryCreate(downloadUrl, UriKind.Absolute, out downloadUri) &&
                                         (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
-                                        OpenUrlInBrowser(downloadUrl);
+                                        clsDataUtils.OpenUrlInBrowser(0, downloadUrl);
                                 }
                             }
                         }
