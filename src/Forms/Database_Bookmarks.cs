@@ -534,6 +534,7 @@ namespace AdUrlCatalog.Forms
 			CategoryTree.BeginUpdate();
 			GridBookmarks.BeginUpdate();
 			BookmarksView.BeginDataUpdate();
+			bool loaded = false;
 			try
 			{
 				CategoryTree.DataSource=null;
@@ -547,10 +548,10 @@ namespace AdUrlCatalog.Forms
 				GC.WaitForPendingFinalizers();
 				GC.Collect();
 
-				// The return value is false only for a null load result. Any exception caught
-				// below still leads to true once the finally block has run.
+				// A null load result means the file could not be read as a catalog. Like any
+				// failure before the catalog is loaded, it goes on to OpenDatabase as corrupt.
 				if (dS_LEG_BOOKMARKS1 == null)
-                    return false;
+                    throw new InvalidDataException(Filename);
 				// Some Filters on default view that garanty the speed at start 
 				// of the program
 				dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = "id<0";
@@ -563,6 +564,7 @@ namespace AdUrlCatalog.Forms
 
 				MySettings.Current.LastOpenedFile = Filename;
 				_Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
+				loaded = true;
 
 				// This assumes the root category with ID 1 always exists. If it is missing, the
 				// call throws, the exception is logged below, and the backup step is skipped.
@@ -585,6 +587,9 @@ namespace AdUrlCatalog.Forms
 			{
 				Console.WriteLine(ex.Message);
 				log.Error("Exception thrown from Main Form", ex);
+				// A failure before the catalog is loaded goes on to OpenDatabase, which shows it as
+				// corrupt; a failed root check or backup copy leaves the loaded catalog open.
+				if(!loaded)throw;
 			}
 			finally
 			{

@@ -279,6 +279,18 @@ namespace AdUrlCatalog.Tests
                 Assert.Equal(3, again.CurrentDataBase.Bookmarks.Rows.Count);
                 Assert.Equal(8, again.CurrentDataBase.Categories.Rows.Count);
             }
+
+            // A cut-off file, or one another program holds, does not open: the corrupt-catalog message shows.
+            string bad = Path.Combine(dir, "bad.aucx"), held = Path.Combine(dir, "held.aucx");
+            File.WriteAllBytes(bad, File.ReadAllBytes(other).Take(200).ToArray());
+            File.Copy(other, held);
+            var msgs = new List<string>();
+            CatalogUi.Answer(DialogResult.OK, msgs);
+            CatalogUi.Answer(DialogResult.OK, msgs);
+            using (var w = new Database_Bookmarks(bad)) Assert.False(w.OpenDatabase());
+            using (new FileStream(held, FileMode.Open, FileAccess.Read, FileShare.None))
+            using (var w = new Database_Bookmarks(held)) Assert.False(w.OpenDatabase());
+            Assert.Equal(new[] { Text.MainForm_Dlg_DbCorrupt, Text.MainForm_Dlg_DbCorrupt }, msgs);
         }
 
         [Fact]
