@@ -267,7 +267,7 @@ namespace AdUrlCatalog.Forms
 			// A running URL check also counts as a change, so closing during a check prompts to
 			// save.
 			get{return (_Ischanged || IsChecking);}
-			set{_Ischanged = true;}
+			set{_Ischanged = value;}
 		}
 		public DS_LEG_BOOKMARKS CurrentDataBase
 		{
@@ -456,7 +456,10 @@ namespace AdUrlCatalog.Forms
 						// looks open.
 						this.Hide();
 						SaveDatabase();
-						return true;
+						// A new catalog stays new when its file dialog was cancelled: the window
+						// comes back and stays open.
+						if(m_isNew)this.Show();
+						return !m_isNew;
 					case DialogResult.No:
 						// A new catalog lives in a temp file, and that file is removed when the
 						// user declines to save it.
@@ -681,8 +684,8 @@ namespace AdUrlCatalog.Forms
 						while(!ar.IsCompleted)Application.DoEvents();
 						EndInvoke(ar);
 
-						// The change flag is cleared only for an existing catalog. The path for a
-						// new one clears it only through m_isNew becoming false.
+						// The change flag is cleared here for an existing catalog; for a new one
+						// UpdateDatabase clears it from HasChanges once the data is written.
 						this._Ischanged = false;
 					}
 				}

@@ -241,6 +241,11 @@ namespace AdUrlCatalog.Tests
 
             db.CurrentDataBase.Categories.AddCategoriesRow("Mine", 1, 0, DateTime.Now, "", null, false);
             db.DataBaseChanged = true;
+            // Yes to saving on close, then Cancel in the file dialog: the window stays open on its temp file.
+            CatalogUi.Answer(DialogResult.Yes);
+            CatalogUi.On(f => f.GetType().FullName.Contains("CommonDialog"), f => ((Button)f.CancelButton).PerformClick());
+            db.Close();
+            Assert.True(!db.IsDisposed && db.Visible && File.Exists(temp));
             string file = Path.Combine(dir, "new.aucx");
             SaveAs(file);
             db.SaveDatabase();
