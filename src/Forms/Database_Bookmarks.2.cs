@@ -64,6 +64,9 @@ namespace AdUrlCatalog.Forms
 
         #region Print and Mobilizer
 
+        // One header font serves every print, so printing again makes no new font handle.
+        static readonly Font PrintHeaderFont = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+
       public void  PrintBookmarks()
         {
             // Specify the link's page header. The link will print the value of the Category column in the header.
@@ -73,7 +76,7 @@ namespace AdUrlCatalog.Forms
             PrintComponent.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(
                 new DevExpress.XtraPrinting.PageHeaderArea(
                 new string[] { "", headerText, "" },
-                    new Font("Microsoft Sans Serif", 10.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0))),
+                    PrintHeaderFont,
                     DevExpress.XtraPrinting.BrickAlignment.Center), 
                 null);
 
@@ -152,14 +155,13 @@ namespace AdUrlCatalog.Forms
                 {
                     {
                         // The import flag is raised only while ImportIntoDatabase runs, so
-                        // FormClosing can ask about stopping it; if the import throws, the flag is
-                        // not lowered here.
+                        // FormClosing can ask about stopping it; finally lowers it again, also
+                        // when the import throws.
                         _IsImporting = true;
 
                         // The value -1 is passed as the parent here; only the catalog import
                         // passes the focused category.
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -172,9 +174,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     // The data sources are bound again in finally, so the views come back even
                     // after a failed import, and the grid is bound before the tree, in the reverse
                     // order of unbinding.
@@ -220,7 +224,6 @@ namespace AdUrlCatalog.Forms
                         _IsImporting = true;
 
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -233,9 +236,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -274,7 +279,6 @@ namespace AdUrlCatalog.Forms
                     {
                         _IsImporting = true;
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -287,9 +291,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -330,7 +336,6 @@ namespace AdUrlCatalog.Forms
                         _IsImporting = true;
 
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -343,9 +348,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -387,7 +394,6 @@ namespace AdUrlCatalog.Forms
                         _IsImporting = true;
 
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -400,9 +406,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -443,7 +451,6 @@ namespace AdUrlCatalog.Forms
                         _IsImporting = true;
 
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -456,9 +463,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -503,7 +512,6 @@ namespace AdUrlCatalog.Forms
                         _IsImporting = true;
 
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, CategoryId_Parent);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -516,9 +524,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -561,7 +571,6 @@ namespace AdUrlCatalog.Forms
                     {
                         _IsImporting = true;
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -574,9 +583,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
@@ -617,7 +628,6 @@ namespace AdUrlCatalog.Forms
                     {
                         _IsImporting = true;
                         fctrl.ImportIntoDatabase(ref dS_LEG_BOOKMARKS1, -1);
-                        _IsImporting = false;
                         _StopImporting = false;
 
                         // Expand the focused node (if any), in case we import into that node.
@@ -630,9 +640,11 @@ namespace AdUrlCatalog.Forms
                 {
                     Console.WriteLine(ex.Message);
                     log.Error("Exception thrown from Main Form", ex);
+                    XtraMessageBox.Show(ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
+                    _IsImporting = false;
                     GridBookmarks.DataSource = dS_LEG_BOOKMARKS1.Bookmarks.DefaultView;
                     CategoryTree.DataSource = dS_LEG_BOOKMARKS1;
                     GridBookmarks.EndUpdate();
