@@ -351,15 +351,16 @@ namespace AdUrlCatalog.Forms
             
         }
 
+        // Ids of the protected categories whose password has been entered; each protected
+        // category asks for its own password once.
+        readonly HashSet<int> _UnlockedCategories = new HashSet<int>();
+
         private void CategoryTree_BeforeFocusNode(object sender, BeforeFocusNodeEventArgs e)
         {
             // The check runs only once the form is visible, so focus changes while the form is
             // still loading never open the password dialog.
             if (this.Visible)
             {
-                //Check if password has been entered for any node
-                if (_PasswordEntered) return;
-
                 if (e.Node != null)
                 {
                     try
@@ -396,26 +397,27 @@ namespace AdUrlCatalog.Forms
                             }
 
                             // cr2 is now the nearest protected ancestor, the node itself, a root,
-                            // or a row with a null flag. Only a true HAS_PASSWORD leads to the
-                            // prompt.
+                            // or a row with a null flag. Only a true HAS_PASSWORD whose password
+                            // has not been entered yet leads to the prompt.
                             if (cr2 != null)
                             {
                                 //A Password was found on a parent category
-                                if (!cr2.IsHAS_PASSWORDNull() && (cr2.HAS_PASSWORD == true))
+                                if (!cr2.IsHAS_PASSWORDNull() && (cr2.HAS_PASSWORD == true) && !_UnlockedCategories.Contains(cr2.ID))
                                 {
                                     //Prompt for password
                                     AdUrlCatalog.Controls.ctlprotectFolder ctlpf = new AdUrlCatalog.Controls.ctlprotectFolder();
                                     ctlpf.CurrentRow = cr2;
                                     ctlpf.ShowDialog();
+                                    ctlpf.Dispose();
                                     // Setting CanFocus to false keeps focus on the previous node
                                     // when the dialog is cancelled or the password is wrong.
                                     if (!ctlpf.IsValid)
                                         e.CanFocus = false;
                                     else
                                     {
-                                        // One correct password sets this flag, and the early
-                                        // return above then skips the check for every later node
-                                        // in any branch.
+                                        // A correct password opens this category and the ones
+                                        // below it that have no password of their own.
+                                        _UnlockedCategories.Add(cr2.ID);
                                         _PasswordEntered = true;
                                         _mainForm.btnSearch.Enabled = true;
                                     }

@@ -377,6 +377,14 @@ namespace AdUrlCatalog.Tests
             CatalogUi.Focus(db, 7);
             Assert.Equal(7, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
             Assert.Equal(new[] { a, b }, CatalogUi.Shown(db));
+
+            // A second protected category still asks for its own password.
+            news.HAS_PASSWORD = true;
+            news.PASSWORD = "pw2";
+            CatalogUi.On<ctlprotectFolder>(f => { CatalogUi.Get<TextEdit>(f, "txtPass").Text = "pw"; CatalogUi.Answer(DialogResult.OK, msgs); CatalogUi.Ok(f); });
+            CatalogUi.Focus(db, 8);
+            Assert.Equal(7, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
+            Assert.Equal(2, msgs.Count);
         }
 
         [Fact]
