@@ -184,8 +184,9 @@ namespace AdUrlCatalog.Forms
         #endregion Cut and Copy Functions
 
         /// <summary>
-        /// IsCopy is not read here; both modes only set ID_PARENT, so the selected category is
-        /// always moved, never duplicated.
+        /// Move sets ID_PARENT, so the selected category moves with everything below it. Copy
+        /// adds a duplicate of the category, its bookmarks and its subcategories under the picked
+        /// one, and the original stays where it was.
         /// </summary>
         public void CopyMoveCategoryToData(bool IsCopy)
         {
@@ -205,7 +206,37 @@ namespace AdUrlCatalog.Forms
                 // Reparenting is done by changing ID_PARENT; the tree reads the parent relation
                 // from the dataset, so the node moves without any tree call.
                 if (catRow != null && catRow.RowState != DataRowState.Deleted)
-                    catRow.ID_PARENT = pc.IdParent;
+                {
+                    if (!IsCopy)
+                        catRow.ID_PARENT = pc.IdParent;
+                    else
+                        CopyCategory(catRow, pc.IdParent);
+                }
+
+                // New rows take their ID from the table's auto-increment, as in CopyMoveToData;
+                // the rows below a category are listed before its copies are added.
+                void CopyCategory(Datasets.DS_LEG_BOOKMARKS.CategoriesRow from, int idParent)
+                {
+                    Datasets.DS_LEG_BOOKMARKS.CategoriesRow nCatRow = dS_LEG_BOOKMARKS1.Categories.NewCategoriesRow();
+                    int OldId = nCatRow.ID;
+                    nCatRow.ItemArray = from.ItemArray;
+                    nCatRow.ID = OldId;
+                    nCatRow.ID_PARENT = idParent;
+                    dS_LEG_BOOKMARKS1.Categories.AddCategoriesRow(nCatRow);
+
+                    foreach (Datasets.DS_LEG_BOOKMARKS.BookmarksRow bmRow in dS_LEG_BOOKMARKS1.Bookmarks.Select("ID_CATEGORY=" + from.ID))
+                    {
+                        Datasets.DS_LEG_BOOKMARKS.BookmarksRow nBmRow = dS_LEG_BOOKMARKS1.Bookmarks.NewBookmarksRow();
+                        int OldBmId = nBmRow.ID;
+                        nBmRow.ItemArray = bmRow.ItemArray;
+                        nBmRow.ID = OldBmId;
+                        nBmRow.ID_CATEGORY = nCatRow.ID;
+                        dS_LEG_BOOKMARKS1.Bookmarks.AddBookmarksRow(nBmRow);
+                    }
+
+                    foreach (Datasets.DS_LEG_BOOKMARKS.CategoriesRow child in dS_LEG_BOOKMARKS1.Categories.Select("ID_PARENT=" + from.ID))
+                        CopyCategory(child, nCatRow.ID);
+                }
 
                 _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
             }

@@ -435,6 +435,20 @@ namespace AdUrlCatalog.Tests
             CatalogUi.Click(db, "pc_MoveTo");
             Assert.Equal(7, news.ID_PARENT);
             Assert.True(db.DataBaseChanged);
+
+            // Copy To duplicates the category with its bookmarks and subcategories; the original stays.
+            CatalogUi.Focus(db, 7);
+            Pick(1);
+            CatalogUi.Click(db, "pc_CopyTo");
+            Assert.Equal(1, work.ID_PARENT);
+            Assert.Equal(7, news.ID_PARENT);
+            var copy = db.CurrentDataBase.Categories.Single(r => r.CATEGORY == "Work" && r != work);
+            var newsCopy = db.CurrentDataBase.Categories.Single(r => r.CATEGORY == "News" && r != news);
+            Assert.Equal(1, copy.ID_PARENT);
+            Assert.Equal(copy.ID, newsCopy.ID_PARENT);
+            Assert.Equal(new[] { "Alpha", "Beta needle" }, Live(db).Where(r => r.ID_CATEGORY == copy.ID).Select(r => r.TITLE).OrderBy(t => t).ToArray());
+            Assert.Equal(new[] { "Gamma" }, Live(db).Where(r => r.ID_CATEGORY == newsCopy.ID).Select(r => r.TITLE).ToArray());
+            Assert.Equal(new[] { 7, 7, 8 }, new[] { a, b, c }.Select(r => r.ID_CATEGORY));
         }
 
         /// <summary>A point of the category tree that hits the node of the given category.</summary>
