@@ -511,6 +511,7 @@ namespace AdUrlCatalog.Forms
                 }
 
                 frm.CleanUrls();
+                frm.Dispose();
             }
             else
             {
@@ -617,8 +618,10 @@ namespace AdUrlCatalog.Forms
                     case 5: // Search results - this is system standard category, has fixed index 5
                         {
                             // avoid search on empty string, show all categories in this case
+                            // The LIKE wildcards and brackets of the search text are matched as
+                            // plain characters by putting each one in brackets.
                             if (_lastquerry != string.Empty)
-                                dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("TITLE LIKE '%{0}%' OR URL LIKE '%{0}%' OR DESCRIPTION LIKE '%{0}%' OR KEYWORDS LIKE '%{0}%'", _lastquerry.Replace("'", "''"));
+                                dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("TITLE LIKE '%{0}%' OR URL LIKE '%{0}%' OR DESCRIPTION LIKE '%{0}%' OR KEYWORDS LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(_lastquerry, @"[\[\]*%]", "[$0]").Replace("'", "''"));
                             else
                                 dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("ID_CATEGORY = {0}", id_category);
 

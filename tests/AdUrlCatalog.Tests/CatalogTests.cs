@@ -697,6 +697,11 @@ namespace AdUrlCatalog.Tests
             Assert.Equal(5, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
             Assert.Equal(new[] { b }, CatalogUi.Shown(db));
             Assert.True(view.OptionsView.ShowPreview);
+
+            // LIKE's wildcards, brackets and quotes in the search text are plain characters.
+            c.TITLE = "Gamma [tips] 100% *new* O'Neil";
+            db.SearchBookmarks("[tips] 100% *new* O'Neil");
+            Assert.Equal(new[] { c }, CatalogUi.Shown(db));
         }
 
         [Fact]
