@@ -295,8 +295,8 @@ namespace AdUrlCatalog.Forms
                     BrowserTabControl.SelectedTabPage = BrowserTab;
                 }
                 row.LAST_VISITED = Convert.ToDateTime(DateTime.Now);
-                // A null count becomes 0 here, not 1. Later visits add 1 to the stored value.
-                row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 0 : row.COUNT_VISIT + 1);
+                // A null count becomes 1, the first visit. Later visits add 1 to the stored value.
+                row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 1 : row.COUNT_VISIT + 1);
                 // Keeps the unsaved-changes flag in step with the dataset after the visit fields
                 // are updated.
                 _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
@@ -329,7 +329,7 @@ namespace AdUrlCatalog.Forms
                     BrowserTabControl.SelectedTabPage = BrowserTab;
                 }
                 row.LAST_VISITED = Convert.ToDateTime(DateTime.Now);
-                row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 0 : row.COUNT_VISIT + 1);
+                row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 1 : row.COUNT_VISIT + 1);
                 _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
             }
         }
@@ -558,6 +558,7 @@ namespace AdUrlCatalog.Forms
             BrowserControlGroup.BeginUpdate();
             if (group.Count > 0)
                 ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)group[0]).Control).Dispose();
+            group.CaptionImage?.Dispose();
             group.Dispose();
             CheckCloseButtonStatus();
             BrowserControlGroup.EndUpdate();
@@ -600,7 +601,8 @@ namespace AdUrlCatalog.Forms
             ((TabbedGroup)BrowserControlGroup).InsertTabPage(((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).Count - 1, grp);
             
             ((DevExpress.XtraLayout.LayoutGroup)grp).ShowTabPageCloseButton = true;
-            ((DevExpress.XtraLayout.LayoutGroup)grp).CaptionImage = new Bitmap(AdUrlCatalog.Properties.Resources.ProgramIcon.ToBitmap(), 16, 16);
+            using (Bitmap icon = AdUrlCatalog.Properties.Resources.ProgramIcon.ToBitmap())
+                ((DevExpress.XtraLayout.LayoutGroup)grp).CaptionImage = new Bitmap(icon, 16, 16);
             LayoutControlItem layoutControlItem1 = grp.AddItem();
             ((BaseLayoutItem)layoutControlItem1).Padding = new DevExpress.XtraLayout.Utils.Padding(0);
             ((BaseLayoutItem)layoutControlItem1).TextVisible = false;
@@ -619,9 +621,12 @@ namespace AdUrlCatalog.Forms
             layoutControlItem1.Control = AUCBrowser;
 
             ((ISupportInitialize)layoutControlItem1).EndInit();
-            // The layout lock is still held here, so the browser named in this call is whatever
-            // page is selected at this moment.
-            SetUrlInSelectedTabPage(url);
+            // The layout lock is still held here and the new tab may not be the selected one yet,
+            // so the URL goes to this tab's own browser.
+            if (url == "" || url == null)
+                AUCBrowser.GoHome();
+            else
+                AUCBrowser.Url = new System.Uri(url);
 
             ((DevExpress.XtraLayout.BaseLayoutItem)grp).Text = (url == "" || url == "about:blank") ? MySettings.Current.BaseLanguage.MainForm_Dlg_BlankPage : url.Length > 30 ? url.Substring(0, 30) + "..." : url;
             CheckCloseButtonStatus();

@@ -493,9 +493,11 @@ namespace AdUrlCatalog.Forms
             AddressLayout.Text = MySettings.Current.BaseLanguage.Database_Bookmarks_AddressLayout + ":";
             NavigationMenu.Text = MySettings.Current.BaseLanguage.Database_Bookmarks_NavigationMenu;
 
-            // AddTitle appends to the existing items, so each call to SetLanguage adds one more
-            // title to these tooltips.
+            // AddTitle appends to the existing items, so the tooltips are cleared first and keep
+            // one title in the current language.
+            browserBack.SuperTip.Items.Clear();
             browserBack.SuperTip.Items.AddTitle(MySettings.Current.BaseLanguage.MainForm_btnBack);
+            browserForward.SuperTip.Items.Clear();
             browserForward.SuperTip.Items.AddTitle(MySettings.Current.BaseLanguage.MainForm_btnNext);
 
         }
