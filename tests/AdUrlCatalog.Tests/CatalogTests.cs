@@ -394,6 +394,14 @@ namespace AdUrlCatalog.Tests
             CatalogUi.Focus(db, 7);
             Assert.Equal(7, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
             Assert.Equal(new[] { a, b }, CatalogUi.Shown(db));
+
+            // A second protected category still asks for its own password.
+            news.HAS_PASSWORD = true;
+            news.PASSWORD = "pw2";
+            CatalogUi.On<ctlprotectFolder>(f => { CatalogUi.Get<TextEdit>(f, "txtPass").Text = "pw"; CatalogUi.Answer(DialogResult.OK, msgs); CatalogUi.Ok(f); });
+            CatalogUi.Focus(db, 8);
+            Assert.Equal(7, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
+            Assert.Equal(2, msgs.Count);
         }
 
         [Fact]
@@ -444,6 +452,20 @@ namespace AdUrlCatalog.Tests
             CatalogUi.Click(db, "pc_MoveTo");
             Assert.Equal(7, news.ID_PARENT);
             Assert.True(db.DataBaseChanged);
+
+            // Copy To duplicates the category with its bookmarks and subcategories; the original stays.
+            CatalogUi.Focus(db, 7);
+            Pick(1);
+            CatalogUi.Click(db, "pc_CopyTo");
+            Assert.Equal(1, work.ID_PARENT);
+            Assert.Equal(7, news.ID_PARENT);
+            var copy = db.CurrentDataBase.Categories.Single(r => r.CATEGORY == "Work" && r != work);
+            var newsCopy = db.CurrentDataBase.Categories.Single(r => r.CATEGORY == "News" && r != news);
+            Assert.Equal(1, copy.ID_PARENT);
+            Assert.Equal(copy.ID, newsCopy.ID_PARENT);
+            Assert.Equal(new[] { "Alpha", "Beta needle" }, Live(db).Where(r => r.ID_CATEGORY == copy.ID).Select(r => r.TITLE).OrderBy(t => t).ToArray());
+            Assert.Equal(new[] { "Gamma" }, Live(db).Where(r => r.ID_CATEGORY == newsCopy.ID).Select(r => r.TITLE).ToArray());
+            Assert.Equal(new[] { 7, 7, 8 }, new[] { a, b, c }.Select(r => r.ID_CATEGORY));
         }
 
         /// <summary>A point of the category tree that hits the node of the given category.</summary>
@@ -692,6 +714,11 @@ namespace AdUrlCatalog.Tests
             Assert.Equal(5, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
             Assert.Equal(new[] { b }, CatalogUi.Shown(db));
             Assert.True(view.OptionsView.ShowPreview);
+
+            // LIKE's wildcards, brackets and quotes in the search text are plain characters.
+            c.TITLE = "Gamma [tips] 100% *new* O'Neil";
+            db.SearchBookmarks("[tips] 100% *new* O'Neil");
+            Assert.Equal(new[] { c }, CatalogUi.Shown(db));
         }
 
         [Fact]
