@@ -70,6 +70,26 @@ namespace AdUrlCatalog.Tests
             Assert.Equal("Trash", back.Categories.FindByID(2).CATEGORY);
         }
 
+        [Serializable]
+        public class NotACatalog
+        {
+            public static int Read;
+            [System.Runtime.Serialization.OnDeserialized] void Done(System.Runtime.Serialization.StreamingContext c) { Read++; }
+        }
+
+        [Fact]
+        public void FileHoldingAnotherTypeIsRefusedUnread()
+        {
+            string file = Path.Combine(dir, "other.aucx");
+            using (var fs = File.Create(file))
+            using (var z = new System.IO.Compression.DeflateStream(fs, System.IO.Compression.CompressionMode.Compress))
+                new BinaryFormatter().Serialize(z, new NotACatalog());
+            NotACatalog.Read = 0;
+
+            Assert.Null(DataSetUtil.DeCompressDataSetToFile(file, new DS_LEG_BOOKMARKS()));
+            Assert.Equal(0, NotACatalog.Read);
+        }
+
         [Fact]
         public void LockedCatalogIsSeenAsOpenedByAnotherUserUntilReleased()
         {

@@ -145,6 +145,7 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
                 ds.RemotingFormat = SerializationFormat.Binary;
                 BinaryFormatter _binaryFormatter = new BinaryFormatter();
                 _binaryFormatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+                _binaryFormatter.Binder = new CatalogBinder();
                 //open a file
 
                 using (FileStream fs = new FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
@@ -187,6 +188,25 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
             return ds;
         }
 
+
+        /// <summary>
+        /// Admits only the types a catalog file holds: the catalog (or the plain DataSet of a file
+        /// without screenshots) and the framework types of its binary form. Any other type stops
+        /// the read, so the file is not opened.
+        /// </summary>
+        class CatalogBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            static readonly Type[] CatalogTypes = { typeof(Datasets.DS_LEG_BOOKMARKS), typeof(DataSet), typeof(PropertyCollection), typeof(SerializationFormat),
+                typeof(System.Collections.ArrayList), typeof(System.Collections.BitArray), typeof(System.Collections.Hashtable), typeof(Version) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in CatalogTypes)
+                    if (type.FullName == typeName)
+                        return type;
+                throw new System.Runtime.Serialization.SerializationException("Not a catalog type: " + typeName);
+            }
+        }
 
 		static void FillScreenShotTable(ref DataSet ds)
 		{
