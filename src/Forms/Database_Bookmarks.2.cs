@@ -25,7 +25,16 @@ namespace AdUrlCatalog.Forms
             // The lock stream has to be released before writing: the catalog file stays locked
             // while open, so compressing into it while the lock is held would fail.
             AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.DeblockLockDatabaseFile(ref _OpenedStream);
-            AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_filenameAs, dS_LEG_BOOKMARKS1);
+            try
+            {
+                AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_filenameAs, dS_LEG_BOOKMARKS1);
+            }
+            catch (SystemException ex)
+            {
+                // A failed write is shown and passed on, so the caller does not carry on as saved.
+                XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_SaveDbError + ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
+            }
             // The lock is taken again on the new file, so from here on the save-as target is the
             // one held open and locked.
             AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.LockDatabaseFile(m_filenameAs, ref _OpenedStream);
@@ -53,7 +62,15 @@ namespace AdUrlCatalog.Forms
                 // The lock has to be released before the file can be overwritten; the same order
                 // is used in UpdateAsDatabase.
                 AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.DeblockLockDatabaseFile(ref _OpenedStream);
-                AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_Filename, dS_LEG_BOOKMARKS1);
+                try
+                {
+                    AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_Filename, dS_LEG_BOOKMARKS1);
+                }
+                catch (SystemException ex)
+                {
+                    XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_SaveDbError + ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
+                }
                 // A new catalog is not locked again after saving; an existing one gets its lock
                 // back so the file stays held while the form is open.
                 if (!m_isNew) 

@@ -282,6 +282,24 @@ namespace AdUrlCatalog.Tests
         }
 
         [Fact]
+        public void ASaveThatCannotBeWrittenShowsTheErrorAndTheCatalogStaysChanged()
+        {
+            string folder = Path.Combine(dir, "removed");
+            Directory.CreateDirectory(folder);
+            var db = OpenSample(Path.Combine("removed", "lost.aucx"));
+            Directory.Delete(folder, true);
+            a.TITLE = "Alpha changed";
+            db.DataBaseChanged = true;
+            var msgs = new List<string>();
+            CatalogUi.Answer(DialogResult.OK, msgs);
+
+            Assert.ThrowsAny<Exception>(() => db.SaveDatabase());
+            CatalogUi.AllAnswered();
+            Assert.StartsWith(Text.MainForm_Dlg_SaveDbError, msgs.Single());
+            Assert.True(db.DataBaseChanged);
+        }
+
+        [Fact]
         public void ACatalogHeldByAnotherWindowOpensReadOnlyAndIsNotWritten()
         {
             var first = OpenSample();

@@ -121,6 +121,7 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
             catch (SystemException ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             finally
             {
