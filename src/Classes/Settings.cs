@@ -497,12 +497,13 @@ namespace AdUrlCatalog.Classes
 			public static string BrowserExplorerPath(string browsername)
 			{
 				string path = browsername;
-				// Looks under the machine-wide App Paths key named after the executable. If that
-				// key is absent, the bare file name is returned unchanged, so callers may get
+				// Looks under the machine-wide App Paths key named after the executable: its Path
+				// value is the folder, else its default value is the full path. If that key is
+				// absent, the bare file name is returned unchanged, so callers may get
 				// "firefox.exe" rather than a full path.
 				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\" + browsername);
 				if (key != null)
-					path = (string)key.GetValue("Path", (object)browsername).ToString().Replace(";", "").Trim() + @"\" + browsername;
+					path = key.GetValue("Path") == null ? key.GetValue("", (object)browsername).ToString() : (string)key.GetValue("Path").ToString().Replace(";", "").Trim() + @"\" + browsername;
 				// Double quotes are stripped from the result whichever branch produced it.
 				return path.Replace("\"", "");
 			}

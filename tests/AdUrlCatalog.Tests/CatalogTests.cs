@@ -752,6 +752,13 @@ namespace AdUrlCatalog.Tests
                 Assert.Equal(b.URL, File.ReadAllText(log).Trim());
                 Assert.False(b.IsLAST_VISITEDNull());
                 Assert.True(db.DataBaseChanged);
+
+                // A key that holds only its default value, the browser's full path, finds it too.
+                File.Delete(log);
+                using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key)) { k.DeleteValue("Path"); k.SetValue("", exe); }
+                CatalogUi.Click(db, "btn_Firefox");
+                for (int i = 0; i < 100 && !File.Exists(log); i++) CatalogUi.Pump(50);
+                Assert.Equal(b.URL, File.ReadAllText(log).Trim());
             }
             finally
             {
