@@ -40,10 +40,10 @@ namespace AdUrlCatalog
 
         private void Application_Idle(object sender, EventArgs e) {
             // GetAsyncKeyState sets the high bit of its result while a key is held, so ANDing the
-            // three results and masking to 16 bits is non-zero only when Ctrl, Alt and G are all
+            // three results and masking that bit is non-zero only when Ctrl, Alt and G are all
             // down. The check runs on every idle pass, so it can fire Grab even when the ribbon
             // shortcut does not get the keystroke.
-            bool ctrl = ((GetAsyncKeyState(0x11/*VK_CONTROL*/) & GetAsyncKeyState(0x12/*VK_MENU*/) & GetAsyncKeyState(0x47/*VK_G*/) & 0xFFFF) != 0);
+            bool ctrl = ((GetAsyncKeyState(0x11/*VK_CONTROL*/) & GetAsyncKeyState(0x12/*VK_MENU*/) & GetAsyncKeyState(0x47/*VK_G*/) & 0x8000) != 0);
             if (ctrl) { rbd_Grab.PerformClick(); }
         }
 
@@ -171,6 +171,8 @@ namespace AdUrlCatalog
                 MySettings.Current.StartWithWindows = true;
             else
                 MySettings.Current.StartWithWindows = false;
+            if (_key != null)
+                _key.Close();
 
             // initialize progress bar item
             ProgressBarItem.Tag = btnStop;
@@ -1167,9 +1169,9 @@ namespace AdUrlCatalog
                     if (result != string.Empty)
                         if (result.Split(new char[] { '|' }).Length == 2)
                         {
-                            string latestVersion = result.Split(new char[] { '|' })[0].Replace(".", "");
-                            string runningVersion = Application.ProductVersion.Replace(".","");
-                            if (long.Parse(runningVersion) < long.Parse(latestVersion.Trim()))
+                            string latestVersion = result.Split(new char[] { '|' })[0];
+                            string runningVersion = Application.ProductVersion;
+                            if (new Version(runningVersion) < new Version(latestVersion.Trim()))
                             {
                                 if (XtraMessageBox.Show(string.Format("Advanced URL Catalog {0} (build {1}) is available for download. Do you want to download it now?", 
                                     result.Split(new char[] { '|' })[0].Substring(0, 5).Replace(".", "").Insert(1, "."),

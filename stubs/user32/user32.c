@@ -6,9 +6,9 @@
  */
 #include <stdint.h>
 
-/* The program declares the "A" entry with CharSet.Unicode, so the name arrives as UTF-16.
+/* The "A" entry takes an 8-bit string, as the program declares it (CharSet.Ansi).
    The same name always gives the same message id, in the range 0xC000-0xFFFF. */
-int RegisterWindowMessageA(const uint16_t *name)
+int RegisterWindowMessageA(const unsigned char *name)
 {
     uint32_t hash = 2166136261u;
     if (name == 0)
