@@ -53,7 +53,7 @@ namespace AdUrlCatalog.Languages {
         public string MainForm_rbd_export { get { return "Export"; } }
         public string MainForm_rbd_syncronize { get { return "Synchronisieren"; } }
         public string MainForm_ribbonImportGroup { get { return "Datenwerkzeuge"; } }
-        public string MainForm_rbdIndex { get { return "&Index"; } }
+        public string MainForm_rbdIndex { get { return "Inde&x"; } }
         public string MainForm_rbdSearch { get { return "&Suche"; } }
         public string MainForm_rbdContents { get { return "&Inhalt"; } }
         public string MainForm_rbHelp { get { return "&Hilfe"; } }

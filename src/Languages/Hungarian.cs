@@ -67,7 +67,7 @@ namespace AdUrlCatalog.Languages
 
         public string MainForm_rbf_SaveAs
         {
-            get { return "Mentés &másként"; }
+            get { return "Men&tés másként"; }
         }
 
         public string MainForm_rbf_SaveAll

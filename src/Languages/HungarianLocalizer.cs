@@ -25,7 +25,7 @@ namespace AdUrlCatalog.Languages
                 case DevExpress.XtraEditors.Controls.StringId.TextEditMenuPaste:						return "Beillesztés";
                 case DevExpress.XtraEditors.Controls.StringId.TextEditMenuDelete:						return "Törlés";
                 case DevExpress.XtraEditors.Controls.StringId.TextEditMenuSelectAll:					return "Mindet kijelöl";
-                case DevExpress.XtraEditors.Controls.StringId.TextEditMenuUndo:							return "&Undo";
+                case DevExpress.XtraEditors.Controls.StringId.TextEditMenuUndo:							return "Visszavonás";
             }
 
             // Every id without a case falls through to the base localizer, so it keeps the

@@ -406,7 +406,7 @@ namespace AdUrlCatalog.Languages
         /// <summary>
         /// This hint belongs to the save menu entry.
         /// </summary>
-        public string MainForm_Hint_rb_Save_mnu { get { return ("Apri il database aperto."); } }
+        public string MainForm_Hint_rb_Save_mnu { get { return ("Salva il database aperto."); } }
         public string MainForm_Hint_rbf_SaveAs { get { return ("Salva il database aperto con un nome di file differente."); } }
         public string MainForm_Hint_rbc_Add { get { return ("Aggiungi una nuova categoria al database."); } }
         public string MainForm_Hint_rbc_Rename { get { return ("Rinomina la categoria selezionata."); } }
