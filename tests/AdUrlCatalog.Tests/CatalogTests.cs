@@ -299,6 +299,24 @@ namespace AdUrlCatalog.Tests
         }
 
         [Fact]
+        public void ASaveThatCannotBeWrittenShowsTheErrorAndTheCatalogStaysChanged()
+        {
+            string folder = Path.Combine(dir, "removed");
+            Directory.CreateDirectory(folder);
+            var db = OpenSample(Path.Combine("removed", "lost.aucx"));
+            Directory.Delete(folder, true);
+            a.TITLE = "Alpha changed";
+            db.DataBaseChanged = true;
+            var msgs = new List<string>();
+            CatalogUi.Answer(DialogResult.OK, msgs);
+
+            Assert.ThrowsAny<Exception>(() => db.SaveDatabase());
+            CatalogUi.AllAnswered();
+            Assert.StartsWith(Text.MainForm_Dlg_SaveDbError, msgs.Single());
+            Assert.True(db.DataBaseChanged);
+        }
+
+        [Fact]
         public void ACatalogHeldByAnotherWindowOpensReadOnlyAndIsNotWritten()
         {
             var first = OpenSample();
@@ -778,6 +796,13 @@ namespace AdUrlCatalog.Tests
                 Assert.Equal(b.URL, File.ReadAllText(log).Trim());
                 Assert.False(b.IsLAST_VISITEDNull());
                 Assert.True(db.DataBaseChanged);
+
+                // A key that holds only its default value, the browser's full path, finds it too.
+                File.Delete(log);
+                using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key)) { k.DeleteValue("Path"); k.SetValue("", exe); }
+                CatalogUi.Click(db, "btn_Firefox");
+                for (int i = 0; i < 100 && !File.Exists(log); i++) CatalogUi.Pump(50);
+                Assert.Equal(b.URL, File.ReadAllText(log).Trim());
             }
             finally
             {
