@@ -133,13 +133,17 @@ namespace AdUrlCatalog.Import
     {
       TreeListNode node = null ;
       TreeListNode tmpnode = null ;
-      // Each path segment is looked up by title across the whole tree, not only under the previous
-      // segment, so a folder name already present anywhere is reused. For "News\Tech" the result
-      // is the "Tech" node, created under "News" if needed, and that deepest node is returned.
+      // Each path segment is looked up by title among the folders under the previous segment (the
+      // top level for the first), so a folder is reused only at its own place in the path. For
+      // "News\Tech" the result is the "Tech" node, created under "News" if needed, and that deepest
+      // node is returned.
       string[] treenodes = Dummy[0].ToString().Split('\\') ;
       for (int i = 0 ; i < treenodes.Length ; i++) 
       {
-        node = ImportTree.FindNodeByFieldValue(colTitle.FieldName,treenodes[i]) ;
+        node = null ;
+        foreach (TreeListNode child in (tmpnode == null ? ImportTree.Nodes : tmpnode.Nodes))
+          if (child.HasChildren && child[colTitle].ToString() == treenodes[i])
+            node = child ;
         if (node == null)
         {
           // Dummy[0] is overwritten with the single segment, so the caller's array no longer holds
@@ -497,7 +501,8 @@ namespace AdUrlCatalog.Import
     /// <summary>
     /// A parent becomes Indeterminate if any of its direct children differs from the new state;
     /// otherwise it takes that state. Because the original state is passed upward, a grandparent's
-    /// children are compared against it too.
+    /// children are compared against it too. A child with no Tag yet is one AnalyzeNodes has not
+    /// reached, and it counts as the Checked it will be given there.
     /// </summary>
     private void SetCheckedParentNodes(TreeListNode node, CheckState check)
     {
@@ -508,7 +513,7 @@ namespace AdUrlCatalog.Import
         {
           CheckState state ;
           if (node.ParentNode.Nodes[i].Tag == null)
-            state = CheckState.Unchecked ;
+            state = CheckState.Checked ;
           else
             state = (CheckState) node.ParentNode.Nodes[i].Tag ;
           if (!check.Equals(state))

@@ -284,6 +284,49 @@ namespace AdUrlCatalog.Tests
         }
 
         [Fact]
+        public void CatalogFoldersKeepTheirParentsAndADuplicateLeavesItsSiblingsChecked()
+        {
+            var known = db.CurrentDataBase.Bookmarks.NewBookmarksRow();
+            known.ID_CATEGORY = 1;
+            known.TITLE = "Known";
+            known.URL = "http://known.example/";
+            db.CurrentDataBase.Bookmarks.AddBookmarksRow(known);
+            DS_LEG_BOOKMARKS other = DataSetUtil.CreateLegBookmarks();
+            var workDocs = other.Categories.AddCategoriesRow("Docs", other.Categories.AddCategoriesRow("Work", 1, 0, DateTime.Now, null, null, false).ID, 0, DateTime.Now, null, null, false);
+            var homeDocs = other.Categories.AddCategoriesRow("Docs", other.Categories.AddCategoriesRow("Home", 1, 0, DateTime.Now, null, null, false).ID, 0, DateTime.Now, null, null, false);
+            // a bookmark titled like a folder, two "Docs" under different parents, a duplicate first in its folder
+            foreach (var (cat, title, url) in new[] { (1, "Home", "http://home.example/"), (workDocs.ID, "Spec", "http://spec.example/"),
+                (homeDocs.ID, "Known", "http://known.example/"), (homeDocs.ID, "Recipes", "http://recipes.example/") })
+            {
+                var b = other.Bookmarks.NewBookmarksRow();
+                b.ID_CATEGORY = cat;
+                b.TITLE = title;
+                b.URL = url;
+                other.Bookmarks.AddBookmarksRow(b);
+            }
+            string file = Path.Combine(dir, "other.aucx");
+            DataSetUtil.CompressDataSetToFile(file, other);
+
+            Drive<ctrl_ImportAuc>(db.ImportFromAUC, d =>
+            {
+                Find<ButtonEdit>(d, "btn_dir").Text = file;
+                NextFinish(d);
+            });
+
+            Assert.Equal(new[] {
+                "URL Bookmarks/AUC Bookmarks/",
+                "URL Bookmarks/AUC Bookmarks/Home/",
+                "URL Bookmarks/AUC Bookmarks/Home/Docs/",
+                "URL Bookmarks/AUC Bookmarks/Home/Docs/Recipes http://recipes.example/",
+                "URL Bookmarks/AUC Bookmarks/URL Bookmarks/",
+                "URL Bookmarks/AUC Bookmarks/URL Bookmarks/Home http://home.example/",
+                "URL Bookmarks/AUC Bookmarks/Work/",
+                "URL Bookmarks/AUC Bookmarks/Work/Docs/",
+                "URL Bookmarks/AUC Bookmarks/Work/Docs/Spec http://spec.example/",
+                "URL Bookmarks/Known http://known.example/" }, Contents(db.CurrentDataBase));
+        }
+
+        [Fact]
         public void DuplicatesAreLeftOutWhenCheckDuplicatesIsOn()
         {
             var known = db.CurrentDataBase.Bookmarks.NewBookmarksRow();
