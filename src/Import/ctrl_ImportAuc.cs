@@ -192,6 +192,7 @@ namespace AdUrlCatalog.Import
         exec.Start();
         // Blocks the UI thread until the converter exits.
         exec.WaitForExit() ;
+        exec.Close() ;
 
         if (File.Exists(execCsv))
         {
@@ -225,11 +226,19 @@ namespace AdUrlCatalog.Import
                 TmpArray[0] = fields[1].ToString().Replace('"',' ').Trim();
                 TmpArray[1] = fields[2].ToString().Replace('"',' ').Trim();
                 TmpArray[2] = fields[3].ToString().Replace('"',' ').Trim();
-                // A date that cannot be parsed throws here. The catch sits outside the loop, so
-                // one bad date ends parsing of all the records after it, and the nodes added so
-                // far stay in the tree.
-                TmpArray[3] = Convert.ToDateTime(fields[4].ToString().Replace('"',' ').Trim());
-                TmpArray[4] = Convert.ToDateTime(fields[5].ToString().Replace('"',' ').Trim());
+                // A date that cannot be parsed skips this record's bookmark (its folder path is
+                // already in the tree), and parsing goes on with the next record.
+                try
+                {
+                  TmpArray[3] = Convert.ToDateTime(fields[4].ToString().Replace('"',' ').Trim());
+                  TmpArray[4] = Convert.ToDateTime(fields[5].ToString().Replace('"',' ').Trim());
+                }
+                catch(FormatException e)
+                {
+                  Console.WriteLine(e.Message);
+                  m = m.NextMatch();
+                  continue;
+                }
                 // Year 1899 is read as "no date". A missing add date becomes now, and a missing
                 // last-visit date becomes DBNull.
                 if (Convert.ToDateTime(TmpArray[3]).Year == 1899)
@@ -281,6 +290,7 @@ namespace AdUrlCatalog.Import
       {
         // Unbound load suspends tree updates while many nodes are appended. EndUnboundLoad in
         // finally always resumes them.
+        bool failed = false ;
         ImportTree.BeginUnboundLoad();
         try
         {
@@ -303,11 +313,11 @@ namespace AdUrlCatalog.Import
         catch(SystemException se)
         {
           Console.WriteLine(se);
+          XtraMessageBox.Show(se.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          failed = true ;
         }
         finally
         {
-          // The switch to the tree page runs even when loading failed, so the user may see an
-          // empty or partial tree.
           ImportTree.EndUnboundLoad();
           ImportTree.MoveFirst() ;
           splitContainer.PanelVisibility = SplitPanelVisibility.Panel1 ;
@@ -317,6 +327,10 @@ namespace AdUrlCatalog.Import
           xbtn_Finish.BringToFront();
           xbtn_Finish.Enabled = true ;
           this.Activate() ;
+          // A failed load, once shown, goes back to the file page as Back does, so Finish stays
+          // off for a partial tree.
+          if (failed)
+            xbtnBack_Click(sender, e) ;
         }
       }
       else
@@ -365,6 +379,7 @@ namespace AdUrlCatalog.Import
               if (check_emptyfolders.Checked) 
               {
                 node.Tag = CheckState.Checked ;
+                selected_folder++ ;
                 SetCheckedNode(node);
               }
               else 
@@ -469,32 +484,41 @@ namespace AdUrlCatalog.Import
     }
 
     /// <summary>
-    /// Every descendant gets the same state. Only bookmarks change the bookmark counter here;
-    /// folders below are not recounted.
+    /// Every descendant gets the same state. A descendant changes the counters only when its
+    /// state moves it in or out of the selection: a bookmark while Checked, a folder while Checked
+    /// or Indeterminate.
     /// </summary>
     private void SetCheckedChildNodes(TreeListNode node, CheckState check)
     {
       for (int i = 0; i < node.Nodes.Count; i++)
       {
+        CheckState old = GetCheckState(node.Nodes[i].Tag);
         node.Nodes[i].Tag = check;
         if (check == CheckState.Checked) 
         {
           if (!node.Nodes[i].HasChildren)
           {
-            selected_bookmarks++ ;
+            if (old != CheckState.Checked)
+              selected_bookmarks++ ;
             lbl_sel_bookmarks.Text = selected_bookmarks.ToString() ;
           }
+          else if (old == CheckState.Unchecked)
+            selected_folder++ ;
         }
         else
         {
           if (!node.Nodes[i].HasChildren)
           {
-            selected_bookmarks-- ;
+            if (old == CheckState.Checked)
+              selected_bookmarks-- ;
             lbl_sel_bookmarks.Text = selected_bookmarks.ToString() ;
           }
+          else if (old != CheckState.Unchecked)
+            selected_folder-- ;
         }
         SetCheckedChildNodes(node.Nodes[i], check);
       }
+      lbl_sel_folders.Text = selected_folder.ToString() ;
     }
 
 
@@ -692,7 +716,6 @@ namespace AdUrlCatalog.Import
         // Exposed through IdCategory so the caller knows which category received the import.
         _id_category = id_parent ;
         ImportNode(ImportTree.MoveFirst(), ref ds,id_parent);
-        _isImporting = false ;
       }
       catch(SystemException e)
       {
@@ -700,6 +723,7 @@ namespace AdUrlCatalog.Import
       }
       finally
       {
+        _isImporting = false ;
         ds.Categories.EndLoadData() ;
         ds.Bookmarks.EndLoadData() ;
       }
