@@ -720,6 +720,8 @@ namespace AdUrlCatalog.Import
       catch(SystemException e)
       {
         Console.WriteLine(e.Message);
+        // The caller shows the error and lowers its own importing flag.
+        throw;
       }
       finally
       {
