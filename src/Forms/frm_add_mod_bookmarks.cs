@@ -107,7 +107,7 @@ namespace AdUrlCatalog.Forms
 
                         // Rows in category 2 keep their category: the folder editor is hidden here
                         // and the save path skips reassignment.
-                        if (_newrow.ID_CATEGORY == 2) //web search not visible
+                        if (!_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2) //web search not visible
                         {
                             labelParentFolder.Visible = false;
                             txt_category.Visible = false;
@@ -180,9 +180,11 @@ namespace AdUrlCatalog.Forms
                 XtraMessageBox.Show(MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_BookAlreadyExistsUrl, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
+            else if (!IsTimeoutValid())
+                return false;
             else if (IdCategory >= 1 && IdCategory <= 5)
             {
-                if (_newrow != null && !Is_new && _newrow.ID_CATEGORY == 2)//can update 
+                if (_newrow != null && !Is_new && !_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2)//can update 
                     return true;
                 else
                 {
@@ -195,6 +197,19 @@ namespace AdUrlCatalog.Forms
             return true;
         }
 
+        /// <summary>
+        /// TIMEOUT is saved as a byte, so the text must be a whole number from 0 to 255.
+        /// </summary>
+        private bool IsTimeoutValid()
+        {
+            byte timeout;
+            if (byte.TryParse(txt_timeout.Text, out timeout))
+                return true;
+            MainTabControl.SelectedTabPage = TabAdvanced;
+            XtraMessageBox.Show(MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelTimeOut + ": 0 - 255", "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
+        }
+
         private void txt_Folder_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             txt_category.Text = TreeContainer.CategoryText;
@@ -204,7 +219,7 @@ namespace AdUrlCatalog.Forms
         {     
             if (IsMultiple)
             {
-                if (_rows != null)
+                if (_rows != null && IsTimeoutValid())
                 {
                     foreach (DS_LEG_BOOKMARKS.BookmarksRow row in _rows)
                     {
@@ -213,9 +228,7 @@ namespace AdUrlCatalog.Forms
                         row.VERIFY_PERIOD = Convert.ToByte((BrowserCheckPeriod)combo_Period.SelectedIndex);
 
                         row.ATTEMPTS = Convert.ToByte(txt_attempts.Value);
-                        // TIMEOUT is a byte. Text above 255 throws OverflowException, and empty
-                        // text throws FormatException, even though the editor accepts three
-                        // digits.
+                        // TIMEOUT is a byte; IsTimeoutValid has checked that the text fits.
                         row.TIMEOUT = Convert.ToByte(Convert.ToInt32(txt_timeout.Text));
 
                         //Group Auto Update Check
@@ -253,9 +266,10 @@ namespace AdUrlCatalog.Forms
                         _newrow.USER_NAME = txt_username.Text;
                         _newrow.PASSWORD = txt_password.Text;
 
-                        // Keeps category 2 for an existing row. Otherwise the row moves to the
+                        // Keeps category 2 for an existing row, and no category for a row that has
+                        // none while no folder is picked (-1). Otherwise the row moves to the
                         // picked folder.
-                        if (Is_new || _newrow.ID_CATEGORY != 2) _newrow.ID_CATEGORY = TreeContainer.IdParent;
+                        if (Is_new || (_newrow.IsID_CATEGORYNull() ? TreeContainer.IdParent != -1 : _newrow.ID_CATEGORY != 2)) _newrow.ID_CATEGORY = TreeContainer.IdParent;
 
                         _newrow.RATING = Convert.ToByte(txt_rating.SelectedIndex + 1);
 
@@ -340,6 +354,7 @@ namespace AdUrlCatalog.Forms
 
                         txt_category.Text = TreeContainer.CategoryText;
                     }
+                    frm.Dispose();
                 }
             }
         }

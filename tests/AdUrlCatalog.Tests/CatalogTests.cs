@@ -553,12 +553,45 @@ namespace AdUrlCatalog.Tests
             Assert.Equal(8, a.ID_CATEGORY);
             Assert.Equal(8, (int)db.CategoryTree.FocusedNode.GetValue("ID"));
 
+            // A timeout that does not fit its byte (empty, over 255) is refused with a message.
+            var msgs = new List<string>();
             CatalogUi.Select(db, a, c);
-            CatalogUi.On<frm_add_mod_bookmarks>(f => { CatalogUi.Get<SpinEdit>(f, "txt_attempts").Value = 7; CatalogUi.Ok(f); });
+            CatalogUi.On<frm_add_mod_bookmarks>(f =>
+            {
+                CatalogUi.Get<SpinEdit>(f, "txt_attempts").Value = 7;
+                CatalogUi.Get<TextEdit>(f, "txt_timeout").Text = "256";
+                CatalogUi.Answer(DialogResult.OK, msgs);
+                CatalogUi.Ok(f);
+                CatalogUi.Get<TextEdit>(f, "txt_timeout").Text = "40";
+                CatalogUi.Ok(f);
+            });
             db.ModBookmark();
             Assert.Equal(7, a.ATTEMPTS);
             Assert.Equal(7, c.ATTEMPTS);
+            Assert.Equal(40, c.TIMEOUT);
             Assert.Equal("Gamma", c.TITLE);
+
+            // A bookmark with no category (shown by a search) opens and keeps no category.
+            a.SetID_CATEGORYNull();
+            db.SearchBookmarks("Alpha");
+            CatalogUi.Select(db, a);
+            CatalogUi.On<frm_add_mod_bookmarks>(f =>
+            {
+                CatalogUi.Get<TextEdit>(f, "txt_title").Text = "Alpha 3";
+                foreach (string bad in new[] { "", "300" })
+                {
+                    CatalogUi.Get<TextEdit>(f, "txt_timeout").Text = bad;
+                    CatalogUi.Answer(DialogResult.OK, msgs);
+                    CatalogUi.Ok(f);
+                }
+                CatalogUi.Get<TextEdit>(f, "txt_timeout").Text = "30";
+                CatalogUi.Ok(f);
+            });
+            db.ModBookmark();
+            Assert.Equal(Enumerable.Repeat(Text.frm_add_mod_bookmarks_labelTimeOut + ": 0 - 255", 3), msgs);
+            Assert.Equal("Alpha 3", a.TITLE);
+            Assert.Equal(30, a.TIMEOUT);
+            Assert.True(a.IsID_CATEGORYNull());
         }
 
         [Fact]
