@@ -352,6 +352,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -383,6 +384,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -449,6 +451,7 @@ namespace AdUrlCatalog.Export
                                     catch (SystemException csx)
                                     {
                                         log.Error("Exception thrown from Export Main (Firefox 3)", csx);
+                                        throw;
                                     }
                                     finally
                                     {
@@ -470,6 +473,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -498,6 +502,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -524,6 +529,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -556,6 +562,15 @@ namespace AdUrlCatalog.Export
             {
                 Console.WriteLine(cs);
                 log.Error("Exception thrown from Export Main", cs);
+                FileDirGroup.Enabled = true;
+                ExportGroup.Enabled = true;
+                ProgressGroup.Visible = false;
+                OnlineBookmarks.Enabled = true;
+                xbtnNext.Enabled = true;
+                InfoGroup.Visible = _ExportType == ExportType.Delicious;
+                DevExpress.XtraEditors.XtraMessageBox.Show(cs.Message,
+                    "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             
             this.DialogResult = DialogResult.OK;
@@ -629,6 +644,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Ie", csx);
+                            throw;
                         }
                     }
                 }//end for

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using AdUrlCatalog.Datasets;
 using AdUrlCatalog.Export;
 using AdUrlCatalog.Forms;
@@ -150,6 +152,31 @@ namespace AdUrlCatalog.Tests
                 Assert.Equal(new[] { "URL Bookmarks/HTML Bookmarks/" }.Concat(Contents(db.CurrentDataBase).Select(s => s.Replace("URL Bookmarks/", "URL Bookmarks/HTML Bookmarks/")))
                     .OrderBy(s => s, StringComparer.Ordinal), Contents(other.CurrentDataBase));
             }
+        }
+
+        /// <summary>Next fails: its error is shown, and the dialog stays open with Next enabled until cancelled.</summary>
+        static void NextFailsWith(ctrl_Export d, string error)
+        {
+            var msgs = new List<string>();
+            CatalogUi.Answer(DialogResult.OK, msgs);
+            Click(d, "xbtnNext");
+            CatalogUi.AllAnswered();
+            Assert.Contains(error, Assert.Single(msgs));
+            Assert.True(d.Visible && d.DialogResult != DialogResult.OK && Find<SimpleButton>(d, "xbtnNext").Enabled);
+            Click(d, "xbtnCancel");
+        }
+
+        [Fact]
+        public void HtmlFileThatCannotBeWrittenReportsItsError()
+        {
+            File.WriteAllText(File_("notes"), "");
+            string file = Path.Combine(File_("notes"), "export.html");
+
+            Drive<ctrl_Export>(db.ExportToHTML, d =>
+            {
+                Find<ButtonEdit>(d, "SelectedFilePath").Text = file;
+                NextFailsWith(d, File_("notes"));
+            });
         }
 
         [Fact]
