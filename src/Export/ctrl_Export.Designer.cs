@@ -827,12 +827,14 @@ namespace AdUrlCatalog.Export
         private bool ExportDeliciousBookmarks(string filename, string Username, string Password, DevExpress.XtraTreeList.Nodes.TreeListNode node, int level)
         {
             System.IO.FileInfo fi = new System.IO.FileInfo(filename);
+            System.Windows.Forms.WebBrowser WB = null;
+            DateTime timeout = DateTime.Now.AddSeconds(30);
             try
             {
-                System.Windows.Forms.WebBrowser WB = new System.Windows.Forms.WebBrowser();
+                WB = new System.Windows.Forms.WebBrowser();
                 WB.ScriptErrorsSuppressed = true;
                 WB.Navigate(string.Format("https://secure.delicious.com/settings/{0}/bookmarks/import?again", Username));
-                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete)
+                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 HtmlElementCollection objElements;
                 objElements = WB.Document.GetElementsByTagName("input");
@@ -857,12 +859,12 @@ namespace AdUrlCatalog.Export
                 if (objButton != null)
                 {
                     objButton.InvokeMember("click");
-                    while ((WB.Document != null) && (WB.Document.Body != null) && !WB.Document.Body.InnerText.ToLower().Contains("bookmarks import / upload"))
+                    while ((WB.Document != null) && (WB.Document.Body != null) && !WB.Document.Body.InnerText.ToLower().Contains("bookmarks import / upload") && DateTime.Now < timeout)
                         System.Windows.Forms.Application.DoEvents();
                 }
                 else
                     return false;
-                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete)
+                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 objElements = WB.Document.GetElementsByTagName("input");
                 foreach (HtmlElement el in objElements)
@@ -909,16 +911,23 @@ namespace AdUrlCatalog.Export
                         log.Error("Exception thrown from Export Del.icio.us", csx);
                     }
                 }
-                while ((WB.Document != null) && (WB.Document.Body != null) && (WB.Document.Body.Id != null) && (WB.Document.Body.Id != "importdone"))
+                while ((WB.Document != null) && (WB.Document.Body != null) && (WB.Document.Body.Id != null) && (WB.Document.Body.Id != "importdone") && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 if (fi.Exists)
                     fi.Delete();
+                if (DateTime.Now >= timeout)
+                    return false;
 
             }
             catch (SystemException csx)
             {
                 log.Error("Exception thrown from Export Del.icio.us", csx);
                 return false;
+            }
+            finally
+            {
+                if (WB != null)
+                    WB.Dispose();
             }
             return true;
         }

@@ -180,6 +180,22 @@ namespace AdUrlCatalog.Tests
         }
 
         [Fact]
+        public void DeliciousExportWhoseSiteNeverLoadsEndsWithItsError()
+        {
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", env.dir);
+            try
+            {
+                Drive<ctrl_Export>(db.ExportToDelicious, d =>
+                {
+                    Find<TextEdit>(d, "txtUsername").Text = "user";
+                    Find<TextEdit>(d, "txtPassword").Text = "secret";
+                    NextFailsWith(d, Classes.MySettings.Current.BaseLanguage.importExportForm_DlgDeliciousError);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null); }
+        }
+
+        [Fact]
         public void TextFile()
         {
             string file = File_("export.txt");
