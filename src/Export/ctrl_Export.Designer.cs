@@ -610,7 +610,7 @@ namespace AdUrlCatalog.Export
                         try
                         {
                             string fullname = System.IO.Path.Combine(newFolder, Classes.clsDataUtils.ChangeFileFolderNameSpecialChars((drv.TITLE == "" ? drv.URL : drv.TITLE) + ".url", false));
-                            System.IO.FileInfo fi = new System.IO.FileInfo((fullname.Length >= 248) ? fullname.Substring(0, 247) : fullname);
+                            System.IO.FileInfo fi = new System.IO.FileInfo((fullname.Length >= 248) ? fullname.Substring(0, 243) + ".url" : fullname);
                             if (!fi.Exists)
                             {
                                 System.IO.StreamWriter sw = fi.CreateText();
@@ -804,8 +804,7 @@ namespace AdUrlCatalog.Export
                     swriter.WriteLine(FillWithTabs(level) + "<DT><H3>" + (!IsDelicious ? node.GetDisplayText("CATEGORY") : node.GetDisplayText("CATEGORY").Replace(" ", "_")) + "</H3>");
                 }
                 long idcat = Convert.ToInt64(node.GetValue("ID"));
-                if (level != -1)
-                    swriter.WriteLine(FillWithTabs(level) + "<DL><p>");
+                swriter.WriteLine(FillWithTabs(level) + "<DL><p>");
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode item in node.Nodes)
                     ExportFirefoxNetScapeBookmarks(swriter, item,
                         (level == -1 ? 0 : level) + item.Level, IsDelicious, dS_LEG_BOOKMARKS1);
@@ -815,11 +814,13 @@ namespace AdUrlCatalog.Export
                 {
                     System.Windows.Forms.Application.DoEvents();
                     if (drv != null && drv.RowState != DataRowState.Deleted)
-                        swriter.WriteLine(FillWithTabs(level + 1) + "<DT><A HREF=\"" + drv.URL + "\">" + (drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")) + "</A>");
+                        swriter.WriteLine(FillWithTabs(level + 1) + "<DT><A HREF=\"" + drv.URL + "\">" + System.Net.WebUtility.HtmlEncode(drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")) + "</A>");
 
                 }//end for
 
                 swriter.WriteLine(FillWithTabs(level) + "</DL><p>");
+                if (level == -1 && node.GetDisplayText("CATEGORY") != "URL Bookmarks")
+                    swriter.WriteLine("</DL><p>");
             }
         }
         #endregion
