@@ -174,7 +174,7 @@ namespace AdUrlCatalog.Tests
 
             Drive<ctrl_Export>(db.ExportToHTML, d =>
             {
-                Find<ButtonEdit>(d, "SelectedFilePath").Text = file;
+                ChooseFile(Find<ButtonEdit>(d, "SelectedFilePath"), file);
                 NextFailsWith(d, File_("notes"));
             });
         }
