@@ -352,6 +352,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -383,6 +384,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -449,6 +451,7 @@ namespace AdUrlCatalog.Export
                                     catch (SystemException csx)
                                     {
                                         log.Error("Exception thrown from Export Main (Firefox 3)", csx);
+                                        throw;
                                     }
                                     finally
                                     {
@@ -470,6 +473,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -498,6 +502,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -524,6 +529,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Main", csx);
+                            throw;
                         }
                         finally
                         {
@@ -556,6 +562,15 @@ namespace AdUrlCatalog.Export
             {
                 Console.WriteLine(cs);
                 log.Error("Exception thrown from Export Main", cs);
+                FileDirGroup.Enabled = true;
+                ExportGroup.Enabled = true;
+                ProgressGroup.Visible = false;
+                OnlineBookmarks.Enabled = true;
+                xbtnNext.Enabled = true;
+                InfoGroup.Visible = _ExportType == ExportType.Delicious;
+                DevExpress.XtraEditors.XtraMessageBox.Show(cs.Message,
+                    "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             
             this.DialogResult = DialogResult.OK;
@@ -595,7 +610,7 @@ namespace AdUrlCatalog.Export
                         try
                         {
                             string fullname = System.IO.Path.Combine(newFolder, Classes.clsDataUtils.ChangeFileFolderNameSpecialChars((drv.TITLE == "" ? drv.URL : drv.TITLE) + ".url", false));
-                            System.IO.FileInfo fi = new System.IO.FileInfo((fullname.Length >= 248) ? fullname.Substring(0, 247) : fullname);
+                            System.IO.FileInfo fi = new System.IO.FileInfo((fullname.Length >= 248) ? fullname.Substring(0, 243) + ".url" : fullname);
                             if (!fi.Exists)
                             {
                                 System.IO.StreamWriter sw = fi.CreateText();
@@ -629,6 +644,7 @@ namespace AdUrlCatalog.Export
                         catch (SystemException csx)
                         {
                             log.Error("Exception thrown from Export Ie", csx);
+                            throw;
                         }
                     }
                 }//end for
@@ -788,8 +804,7 @@ namespace AdUrlCatalog.Export
                     swriter.WriteLine(FillWithTabs(level) + "<DT><H3>" + (!IsDelicious ? node.GetDisplayText("CATEGORY") : node.GetDisplayText("CATEGORY").Replace(" ", "_")) + "</H3>");
                 }
                 long idcat = Convert.ToInt64(node.GetValue("ID"));
-                if (level != -1)
-                    swriter.WriteLine(FillWithTabs(level) + "<DL><p>");
+                swriter.WriteLine(FillWithTabs(level) + "<DL><p>");
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode item in node.Nodes)
                     ExportFirefoxNetScapeBookmarks(swriter, item,
                         (level == -1 ? 0 : level) + item.Level, IsDelicious, dS_LEG_BOOKMARKS1);
@@ -799,11 +814,13 @@ namespace AdUrlCatalog.Export
                 {
                     System.Windows.Forms.Application.DoEvents();
                     if (drv != null && drv.RowState != DataRowState.Deleted)
-                        swriter.WriteLine(FillWithTabs(level + 1) + "<DT><A HREF=\"" + drv.URL + "\">" + (drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")) + "</A>");
+                        swriter.WriteLine(FillWithTabs(level + 1) + "<DT><A HREF=\"" + drv.URL + "\">" + System.Net.WebUtility.HtmlEncode(drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")) + "</A>");
 
                 }//end for
 
                 swriter.WriteLine(FillWithTabs(level) + "</DL><p>");
+                if (level == -1 && node.GetDisplayText("CATEGORY") != "URL Bookmarks")
+                    swriter.WriteLine("</DL><p>");
             }
         }
         #endregion
@@ -811,12 +828,14 @@ namespace AdUrlCatalog.Export
         private bool ExportDeliciousBookmarks(string filename, string Username, string Password, DevExpress.XtraTreeList.Nodes.TreeListNode node, int level)
         {
             System.IO.FileInfo fi = new System.IO.FileInfo(filename);
+            System.Windows.Forms.WebBrowser WB = null;
+            DateTime timeout = DateTime.Now.AddSeconds(30);
             try
             {
-                System.Windows.Forms.WebBrowser WB = new System.Windows.Forms.WebBrowser();
+                WB = new System.Windows.Forms.WebBrowser();
                 WB.ScriptErrorsSuppressed = true;
                 WB.Navigate(string.Format("https://secure.delicious.com/settings/{0}/bookmarks/import?again", Username));
-                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete)
+                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 HtmlElementCollection objElements;
                 objElements = WB.Document.GetElementsByTagName("input");
@@ -841,12 +860,12 @@ namespace AdUrlCatalog.Export
                 if (objButton != null)
                 {
                     objButton.InvokeMember("click");
-                    while ((WB.Document != null) && (WB.Document.Body != null) && !WB.Document.Body.InnerText.ToLower().Contains("bookmarks import / upload"))
+                    while ((WB.Document != null) && (WB.Document.Body != null) && !WB.Document.Body.InnerText.ToLower().Contains("bookmarks import / upload") && DateTime.Now < timeout)
                         System.Windows.Forms.Application.DoEvents();
                 }
                 else
                     return false;
-                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete)
+                while (WB.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 objElements = WB.Document.GetElementsByTagName("input");
                 foreach (HtmlElement el in objElements)
@@ -893,16 +912,23 @@ namespace AdUrlCatalog.Export
                         log.Error("Exception thrown from Export Del.icio.us", csx);
                     }
                 }
-                while ((WB.Document != null) && (WB.Document.Body != null) && (WB.Document.Body.Id != null) && (WB.Document.Body.Id != "importdone"))
+                while ((WB.Document != null) && (WB.Document.Body != null) && (WB.Document.Body.Id != null) && (WB.Document.Body.Id != "importdone") && DateTime.Now < timeout)
                     System.Windows.Forms.Application.DoEvents();
                 if (fi.Exists)
                     fi.Delete();
+                if (DateTime.Now >= timeout)
+                    return false;
 
             }
             catch (SystemException csx)
             {
                 log.Error("Exception thrown from Export Del.icio.us", csx);
                 return false;
+            }
+            finally
+            {
+                if (WB != null)
+                    WB.Dispose();
             }
             return true;
         }
