@@ -797,11 +797,11 @@ namespace AdUrlCatalog.Export
                 string  val = level == -1 ? "From Advanced URL Catalog" : node.GetDisplayText("CATEGORY");
                 val = !IsDelicious ? val : val.Replace(" ", "_");
                 if (level != 0 || (val != "From Advanced URL Catalog" && val != "URL Bookmarks"))
-                    swriter.WriteLine(FillWithTabs(level) + "<DT><H3" + (level == 0 & val.ToLower() == "bookmarks toolbar folder" ? " PERSONAL_TOOLBAR_FOLDER=\"true\"" : "") + ">" + val + "</H3>");
+                    swriter.WriteLine(FillWithTabs(level) + "<DT><H3" + (level == 0 & val.ToLower() == "bookmarks toolbar folder" ? " PERSONAL_TOOLBAR_FOLDER=\"true\"" : "") + ">" + System.Net.WebUtility.HtmlEncode(val) + "</H3>");
                 if (level == -1 && node.GetDisplayText("CATEGORY") != "URL Bookmarks")
                 {
                     swriter.WriteLine(FillWithTabs(level + 1) + "<DL><p>");
-                    swriter.WriteLine(FillWithTabs(level) + "<DT><H3>" + (!IsDelicious ? node.GetDisplayText("CATEGORY") : node.GetDisplayText("CATEGORY").Replace(" ", "_")) + "</H3>");
+                    swriter.WriteLine(FillWithTabs(level) + "<DT><H3>" + System.Net.WebUtility.HtmlEncode(!IsDelicious ? node.GetDisplayText("CATEGORY") : node.GetDisplayText("CATEGORY").Replace(" ", "_")) + "</H3>");
                 }
                 long idcat = Convert.ToInt64(node.GetValue("ID"));
                 swriter.WriteLine(FillWithTabs(level) + "<DL><p>");
