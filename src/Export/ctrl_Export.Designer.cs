@@ -543,15 +543,7 @@ namespace AdUrlCatalog.Export
                     bool success = ExportDeliciousBookmarks(filename, txtUsername.Text, txtPassword.Text, TreeContainer.SelectedNode, -1);
                     if (!success)
                         {
-
-                            FileDirGroup.Enabled = true;
-                            ExportGroup.Enabled = true;
-                            ProgressGroup.Visible = false;
-                            OnlineBookmarks.Enabled = true;
-                            xbtnNext.Enabled = true;
-                            InfoGroup.Visible = true;
-                            DevExpress.XtraEditors.XtraMessageBox.Show(Classes.MySettings.Current.BaseLanguage.importExportForm_DlgDeliciousError,
-                        "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            ShowExportFailed(Classes.MySettings.Current.BaseLanguage.importExportForm_DlgDeliciousError, MessageBoxIcon.Warning);
                             return;
                         }
                         break;
@@ -562,19 +554,28 @@ namespace AdUrlCatalog.Export
             {
                 Console.WriteLine(cs);
                 log.Error("Exception thrown from Export Main", cs);
-                FileDirGroup.Enabled = true;
-                ExportGroup.Enabled = true;
-                ProgressGroup.Visible = false;
-                OnlineBookmarks.Enabled = true;
-                xbtnNext.Enabled = true;
-                InfoGroup.Visible = _ExportType == ExportType.Delicious;
-                DevExpress.XtraEditors.XtraMessageBox.Show(cs.Message,
-                    "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowExportFailed(cs.Message, MessageBoxIcon.Error);
                 return;
             }
             
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// A failed export turns the dialog's controls back on and shows why, so the user can
+        /// change the settings and try Next again.
+        /// </summary>
+        private void ShowExportFailed(string message, MessageBoxIcon icon)
+        {
+            FileDirGroup.Enabled = true;
+            ExportGroup.Enabled = true;
+            ProgressGroup.Visible = false;
+            OnlineBookmarks.Enabled = true;
+            xbtnNext.Enabled = true;
+            InfoGroup.Visible = _ExportType == ExportType.Delicious;
+            DevExpress.XtraEditors.XtraMessageBox.Show(message,
+                "Advanced URL Catalog", MessageBoxButtons.OK, icon);
         }
 
         #region Export Internet Explorer

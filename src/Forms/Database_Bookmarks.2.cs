@@ -20,21 +20,29 @@ namespace AdUrlCatalog.Forms
 {
     public partial class Database_Bookmarks : DevExpress.XtraEditors.XtraForm, IDataBookmarks
     {
+        /// <summary>
+        /// Writes the catalog to the file. A failed write is shown and passed on, so the caller
+        /// does not carry on as saved.
+        /// </summary>
+        private void CompressCatalogToFile(string file)
+        {
+            try
+            {
+                AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(file, dS_LEG_BOOKMARKS1);
+            }
+            catch (SystemException ex)
+            {
+                XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_SaveDbError + ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
+            }
+        }
+
         private void UpdateAsDatabase()
         {
             // The lock stream has to be released before writing: the catalog file stays locked
             // while open, so compressing into it while the lock is held would fail.
             AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.DeblockLockDatabaseFile(ref _OpenedStream);
-            try
-            {
-                AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_filenameAs, dS_LEG_BOOKMARKS1);
-            }
-            catch (SystemException ex)
-            {
-                // A failed write is shown and passed on, so the caller does not carry on as saved.
-                XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_SaveDbError + ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                throw;
-            }
+            CompressCatalogToFile(m_filenameAs);
             // The lock is taken again on the new file, so from here on the save-as target is the
             // one held open and locked.
             AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.LockDatabaseFile(m_filenameAs, ref _OpenedStream);
@@ -62,15 +70,7 @@ namespace AdUrlCatalog.Forms
                 // The lock has to be released before the file can be overwritten; the same order
                 // is used in UpdateAsDatabase.
                 AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.DeblockLockDatabaseFile(ref _OpenedStream);
-                try
-                {
-                    AdUrlCatalog.Classes.DataSetCompressor.DataSetUtil.CompressDataSetToFile(m_Filename, dS_LEG_BOOKMARKS1);
-                }
-                catch (SystemException ex)
-                {
-                    XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_SaveDbError + ex.Message, "Advanced URL Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    throw;
-                }
+                CompressCatalogToFile(m_Filename);
                 // A new catalog is not locked again after saving; an existing one gets its lock
                 // back so the file stays held while the form is open.
                 if (!m_isNew) 

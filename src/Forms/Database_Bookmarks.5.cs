@@ -418,7 +418,6 @@ namespace AdUrlCatalog.Forms
                                         // A correct password opens this category and the ones
                                         // below it that have no password of their own.
                                         _UnlockedCategories.Add(cr2.ID);
-                                        _PasswordEntered = true;
                                         _mainForm.btnSearch.Enabled = true;
                                     }
                                 }

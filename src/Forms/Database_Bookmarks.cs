@@ -157,7 +157,6 @@ namespace AdUrlCatalog.Forms
 		bool _IsReadOnly = false;
 		bool _ShowedHomePage = false;
 		bool _Ischanged = false;
-		bool _PasswordEntered = false;
 		bool _processedCTKey = false;
 		bool needDecreaseSelectedPageIndex = false;
 		int tabIndexToSelect = -1;

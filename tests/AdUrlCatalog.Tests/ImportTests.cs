@@ -246,6 +246,19 @@ namespace AdUrlCatalog.Tests
                 "URL Bookmarks/TXT Bookmarks/https://b.example/x?y=1 https://b.example/x?y=1" }, Contents(db.CurrentDataBase));
         }
 
+        /// <summary>Writes the catalog to a file and imports it with the AUC import, all checked.</summary>
+        void ImportCatalog(DS_LEG_BOOKMARKS other)
+        {
+            string file = Path.Combine(dir, "other.aucx");
+            DataSetUtil.CompressDataSetToFile(file, other);
+
+            Drive<ctrl_ImportAuc>(db.ImportFromAUC, d =>
+            {
+                Find<ButtonEdit>(d, "btn_dir").Text = file;
+                NextFinish(d);
+            });
+        }
+
         [Fact]
         public void AnotherCatalogThroughTheConverter()
         {
@@ -262,14 +275,7 @@ namespace AdUrlCatalog.Tests
                 b.ADD_DATE = new DateTime(2021, 3, 4, 5, 6, 7);
                 other.Bookmarks.AddBookmarksRow(b);
             }
-            string file = Path.Combine(dir, "other.aucx");
-            DataSetUtil.CompressDataSetToFile(file, other);
-
-            Drive<ctrl_ImportAuc>(db.ImportFromAUC, d =>
-            {
-                Find<ButtonEdit>(d, "btn_dir").Text = file;
-                NextFinish(d);
-            });
+            ImportCatalog(other);
 
             Assert.Equal(new[] {
                 "URL Bookmarks/AUC Bookmarks/",
@@ -304,14 +310,7 @@ namespace AdUrlCatalog.Tests
                 b.URL = url;
                 other.Bookmarks.AddBookmarksRow(b);
             }
-            string file = Path.Combine(dir, "other.aucx");
-            DataSetUtil.CompressDataSetToFile(file, other);
-
-            Drive<ctrl_ImportAuc>(db.ImportFromAUC, d =>
-            {
-                Find<ButtonEdit>(d, "btn_dir").Text = file;
-                NextFinish(d);
-            });
+            ImportCatalog(other);
 
             Assert.Equal(new[] {
                 "URL Bookmarks/AUC Bookmarks/",
