@@ -510,7 +510,7 @@ namespace AdUrlCatalog
             this.rbc_Rename.Id = 20;
             this.rbc_Rename.ImageOptions.ImageIndex = 21;
             this.rbc_Rename.Name = "rbc_Rename";
-            this.rbc_Rename.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rbc_Modify_ItemClick);
+            this.rbc_Rename.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rbc_Rename_ItemClick);
             // 
             // rbc_CopyTo
             // 
@@ -606,7 +606,7 @@ namespace AdUrlCatalog
             this.rbd_importFirefox.Id = 34;
             this.rbd_importFirefox.ImageOptions.ImageIndex = 34;
             this.rbd_importFirefox.Name = "rbd_importFirefox";
-            this.rbd_importFirefox.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.rbd_importFirefox.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rbd_importFirefox_ItemClick);
             // 
             // rbd_importChrome
             // 
@@ -630,7 +630,7 @@ namespace AdUrlCatalog
             this.rbd_importNetscape.Id = 35;
             this.rbd_importNetscape.ImageOptions.ImageIndex = 43;
             this.rbd_importNetscape.Name = "rbd_importNetscape";
-            this.rbd_importNetscape.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.rbd_importNetscape.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rbd_importNetscape_ItemClick);
             // 
             // rbd_importAUC
             // 
@@ -848,7 +848,7 @@ namespace AdUrlCatalog
             this.CheckEnglish.GroupIndex = 1;
             this.CheckEnglish.Id = 109;
             this.CheckEnglish.Name = "CheckEnglish";
-            this.CheckEnglish.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckEnglish.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckLanguage_ItemClick);
             // 
             // CheckGerman
             // 
@@ -856,7 +856,7 @@ namespace AdUrlCatalog
             this.CheckGerman.GroupIndex = 1;
             this.CheckGerman.Id = 111;
             this.CheckGerman.Name = "CheckGerman";
-            this.CheckGerman.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckGerman.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckLanguage_ItemClick);
             // 
             // CheckRomanian
             // 
@@ -864,7 +864,7 @@ namespace AdUrlCatalog
             this.CheckRomanian.GroupIndex = 1;
             this.CheckRomanian.Id = 113;
             this.CheckRomanian.Name = "CheckRomanian";
-            this.CheckRomanian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckRomanian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckLanguage_ItemClick);
             // 
             // CheckHungarian
             // 
@@ -872,7 +872,7 @@ namespace AdUrlCatalog
             this.CheckHungarian.GroupIndex = 1;
             this.CheckHungarian.Id = 114;
             this.CheckHungarian.Name = "CheckHungarian";
-            this.CheckHungarian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckHungarian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckLanguage_ItemClick);
             // 
             // CheckItalian
             // 
@@ -880,7 +880,7 @@ namespace AdUrlCatalog
             this.CheckItalian.GroupIndex = 1;
             this.CheckItalian.Id = 115;
             this.CheckItalian.Name = "CheckItalian";
-            this.CheckItalian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckEnglish_CheckedChanged);
+            this.CheckItalian.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckLanguage_ItemClick);
             // 
             // checkMinimize
             // 
@@ -1216,7 +1216,7 @@ namespace AdUrlCatalog
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.MdiChildActivate += new System.EventHandler(this.MainForm_MdiChildActivate);
             this.Resize += new System.EventHandler(this.MainForm_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.AUCRibbon)).EndInit();

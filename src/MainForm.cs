@@ -128,7 +128,7 @@ namespace AdUrlCatalog
                 ((BarCheckItem)link.Item).Checked = link.Item.Caption == AucLookAndFeel.LookAndFeel.ActiveSkinName;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             if (_license != null)
             {
@@ -318,13 +318,13 @@ namespace AdUrlCatalog
                 (ActiveMdiChild as IDataBookmarks).ImportFromChrome();
         }
 
-        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void rbd_importFirefox_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ActiveMdiChild != null)
                 (ActiveMdiChild as IDataBookmarks).ImportFirefoxNetscape(false);
         }
 
-        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        private void rbd_importNetscape_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ActiveMdiChild != null)
                 (ActiveMdiChild as IDataBookmarks).ImportFirefoxNetscape(true);
@@ -366,7 +366,7 @@ namespace AdUrlCatalog
                 CurrentDataBase.CreateNewCategory();
         }
 
-        private void rbc_Modify_ItemClick(object sender, ItemClickEventArgs e)
+        private void rbc_Rename_ItemClick(object sender, ItemClickEventArgs e)
         {
             if(CurrentDataBase != null)
                 CurrentDataBase.RenameCategory();
@@ -971,7 +971,7 @@ namespace AdUrlCatalog
             }
         }
 
-        private void CheckEnglish_CheckedChanged(object sender, ItemClickEventArgs e)
+        private void CheckLanguage_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The clicked item's caption is used as the language name. It must match the names
             // that btnSettings_Popup switches on.
