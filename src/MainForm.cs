@@ -22,6 +22,7 @@ using DevExpress.XtraTabbedMdi;
 using System.Net;
 using AdUrlCatalog.Properties;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 using DevExpress.XtraBars.Docking;
 using Newtonsoft.Json;
 
@@ -562,7 +563,7 @@ namespace AdUrlCatalog
                     if (!(CurrentDataBase.CategoryTree.Selection.Count == 1))
                         rbc_MoveTo.Enabled = false;
 
-                    if (CurrentDataBase.CategoryRealTopId_Parent == 2)
+                    if (CurrentDataBase.CategoryRealTopId_Parent == (byte)DBInitialize.Categories.Recycle)
                         rbb_Add.Enabled = false;
                     else
                         rbb_Add.Enabled = true;
@@ -800,12 +801,12 @@ namespace AdUrlCatalog
 
         private void rbdContact_ItemClick(object sender, ItemClickEventArgs e)
         {
-            clsDataUtils.OpenUrlInBrowser(0, "http://www.vendor.example/files/contact_us.aspx");
+            clsDataUtils.OpenUrlInBrowser((byte)Browsers.System_Default_Browser, "http://www.vendor.example/files/contact_us.aspx");
         }
 
         private void rbdCheckUpdates_ItemClick(object sender, ItemClickEventArgs e)
         {
-            clsDataUtils.OpenUrlInBrowser(0, "http://www.vendor.example/bookmark-manager/advanced-url-catalog.aspx");
+            clsDataUtils.OpenUrlInBrowser((byte)Browsers.System_Default_Browser, "http://www.vendor.example/bookmark-manager/advanced-url-catalog.aspx");
         }
 
         private void rbdAbout_ItemClick(object sender, ItemClickEventArgs e)
@@ -934,7 +935,7 @@ namespace AdUrlCatalog
 
         private void rbdContents_ItemClick(object sender, ItemClickEventArgs e)
         {
-            clsDataUtils.OpenUrlInBrowser(0, "http://blog.vendor.example/2009/09/02/advanced-url-catalog-first-time-usage/");
+            clsDataUtils.OpenUrlInBrowser((byte)Browsers.System_Default_Browser, "http://blog.vendor.example/2009/09/02/advanced-url-catalog-first-time-usage/");
         }
 
         private void checkMinimize_ItemClick(object sender, ItemClickEventArgs e)
@@ -1186,7 +1187,7 @@ namespace AdUrlCatalog
                                     // Yes.
                                     if (Uri.TryCreate(downloadUrl, UriKind.Absolute, out downloadUri) &&
                                         (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
-                                        clsDataUtils.OpenUrlInBrowser(0, downloadUrl);
+                                        clsDataUtils.OpenUrlInBrowser((byte)Browsers.System_Default_Browser, downloadUrl);
                                 }
                             }
                         }
