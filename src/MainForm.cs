@@ -44,8 +44,8 @@ namespace AdUrlCatalog
             // three results and masking that bit is non-zero only when Ctrl, Alt and G are all
             // down. The check runs on every idle pass, so it can fire Grab even when the ribbon
             // shortcut does not get the keystroke.
-            bool ctrl = ((GetAsyncKeyState(0x11/*VK_CONTROL*/) & GetAsyncKeyState(0x12/*VK_MENU*/) & GetAsyncKeyState(0x47/*VK_G*/) & 0x8000) != 0);
-            if (ctrl) { rbd_Grab.PerformClick(); }
+            bool grabKeysDown = ((GetAsyncKeyState((int)Keys.ControlKey) & GetAsyncKeyState((int)Keys.Menu) & GetAsyncKeyState((int)Keys.G) & 0x8000) != 0);
+            if (grabKeysDown) { rbd_Grab.PerformClick(); }
         }
 
         protected override void DefWndProc(ref Message m)
