@@ -46,7 +46,7 @@ namespace AdUrlCatalog
                     Int32 flags = 0;
                     flags |= BSF_IGNORECURRENTTASK;
                     flags |= BSF_POSTMESSAGE;
-                    Int32 Result = BroadcastSystemMessage(flags, ref iRecipients, MessageId, 0, 0);
+                    BroadcastSystemMessage(flags, ref iRecipients, MessageId, 0, 0);
                     System.GC.KeepAlive(uniqueMutex);
                     return;
                 }
