@@ -45,7 +45,7 @@ namespace AdUrlCatalog.Languages {
         public string MainForm_ribbonTools { get { return "Werkzeuge"; } }
         /// <summary>
         /// The ampersand sits inside the word, so the shortcut is S rather than the first letter.
-        /// The tray menu item on line 61 uses the same "erfas&amp;sen" form, so the two captions
+        /// The tray menu item MainForm_ntfi_Grab uses the same "erfas&amp;sen" form, so the two captions
         /// share one accelerator letter.
         /// </summary>
         public string MainForm_rbd_Grab { get { return "Erfas&sen"; } }
@@ -285,7 +285,7 @@ namespace AdUrlCatalog.Languages {
         public string importExportForm_check_duplicates { get { return "Keine Duplikate importieren"; } }
         public string importExportForm_check_emptyfolders { get { return "Keine leeren Ordner importieren"; } }
         /// <summary>
-        /// {0} appears once here. The tooltip on line 300 repeats the placeholder twice, and both
+        /// {0} appears once here. ImportExport_SPHint_checkImportExclFolder repeats the placeholder twice, and both
         /// occurrences take the same single argument.
         /// </summary>
         public string importExportForm_checkImportExclFolder { get { return "Import in '{0}' Ordner"; } }
@@ -329,14 +329,14 @@ namespace AdUrlCatalog.Languages {
         public string Database_Bookmarks_colLAST_CHECKED { get { return "Letzte Überprüfung"; } }
         public string Database_Bookmarks_AddressLayout { get { return "Adresse"; } }
         /// <summary>
-        /// The trailing space is returned as part of the text, the same way as on line 238.
+        /// The trailing space is returned as part of the text, the same way as in Database_Bookmarks_btn_System_Default_Browser.
         /// </summary>
         public string Database_Bookmarks_NavigationMenu { get { return "Navigations-Menü "; } }
         //-----------------------MainForm------------------
         public string MainForm_Dlg_SaveDlg { get { return "Möchten Sie die Änderungen an der Datenbank speichern "; } }
         public string MainForm_Dlg_DbCorrupt { get { return "Datenbank-Datei ist beschädigt."; } }
         /// <summary>
-        /// Like line 197, this ends with "\n" so that appended error detail sits on its own line.
+        /// Like importExportForm_DlgDeliciousError, this ends with "\n" so that appended error detail sits on its own line.
         /// </summary>
         public string MainForm_Dlg_SaveDbError { get {return "Die Datenbank-Datei konnte nicht gespeichert werden.\n"; } }
         public string MainForm_Dlg_CancelImport { get { return "Möchten Sie den Import abbrechen?"; } }
@@ -409,7 +409,7 @@ namespace AdUrlCatalog.Languages {
         public string ImportExport_SPHint_check_emptyfolders { get { return "Keine leeren Ordner importieren/Wenn diese Option aktiviert ist, werden Ordner der keine Lesezeichen enthält nicht importiert."; } }
         /// <summary>
         /// {0} appears twice and both use the same argument. The text in front of the slash matches
-        /// line 214 with its placeholder. The quoted 'URL Bookmarks' is a fixed category name and
+        /// importExportForm_checkImportExclFolder with its placeholder. The quoted 'URL Bookmarks' is a fixed category name and
         /// is not translated.
         /// </summary>
         public string ImportExport_SPHint_checkImportExclFolder { get { return "Import in '{0}' Ordner/Wenn diese Option aktiviert ist, werden alle Lesezeichen im übergeordneten Ordner '{0}' importiert. Diese Option ist deaktiviert, für Top-Kategorie 'URL Bookmarks'."; } }
