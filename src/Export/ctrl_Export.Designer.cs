@@ -87,7 +87,7 @@ namespace AdUrlCatalog.Export
                     this.Text = Classes.MySettings.Current.BaseLanguage.MainForm_rbd_exportToFirefox;
                     FileDirGroup.Visible = false;
                     FileGroup.Visible = true;
-                    FileGroup.Text = JS.Grabbing.Classes.ClsBookmarksPath.FireFoxVersion < 3 ? Classes.MySettings.Current.BaseLanguage.importExportForm_FirefoxFiles : Classes.MySettings.Current.BaseLanguage.importExportForm_FirefoxFiles2x;
+                    FileGroup.Text = JS.Grabbing.Classes.ClsBookmarksPath.FireFoxVersion < 3 ? Classes.MySettings.Current.BaseLanguage.importExportForm_FirefoxFiles : Classes.MySettings.Current.BaseLanguage.importExportForm_FirefoxFiles3x;
                     SelectedFilePath.Text = JS.Grabbing.Classes.ClsBookmarksPath.GetFirefoxBookmarkFile;
                     if (SelectedFilePath.Text == string.Empty)
                         SelectedFilePath.Text = Classes.MySettings.Current.ExportFirefoxPath;

@@ -257,11 +257,7 @@ namespace AdUrlCatalog.Languages
 		public string importExportForm_EdgeFiles { get { return "Edge Bookmarks (*.*)"; } }
 		public string importExportForm_OperaFiles { get { return @"Opera Bookmarks"; } }
 		public string importExportForm_FirefoxFiles { get { return @"Firefox Bookmark files (*.htm,*.html)"; } }
-		/// <summary>
-		/// The label says "3.x" while the property name ends in "2x". Go by the text, which names
-		/// the .sqlite format.
-		/// </summary>
-		public string importExportForm_FirefoxFiles2x { get { return "Firefox 3.x Bookmark files (*.sqlite)"; } }
+		public string importExportForm_FirefoxFiles3x { get { return "Firefox 3.x Bookmark files (*.sqlite)"; } }
 		public string importExportForm_HTMLFiles { get { return @"HTML Bookmark files (*.htm,*.html)"; } }
 		public string importExportForm_NetscapeFiles { get { return @"Netscape Bookmark files (*.htm,*.html)"; } }
 		public string importExportForm_DlgFirefoxRunning { get { return @"FireFox is currently running. Please close the browser to continue the import of bookmarks."; } }

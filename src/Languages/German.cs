@@ -238,11 +238,7 @@ namespace AdUrlCatalog.Languages {
         public string importExportForm_ChromeFiles { get { return "Chrome Lesezeichen (*.*)"; } }
         public string importExportForm_EdgeFiles { get { return "Edge Lesezeichen (*.*)"; } }
         public string importExportForm_FirefoxFiles { get { return "Firefox Lesezeichendateien (*.htm,*.html)"; } }
-        /// <summary>
-        /// The label names Firefox 3.x together with the .sqlite extension, and the property name
-        /// says 2x. The text and the name do not have to agree for the lookup to work.
-        /// </summary>
-        public string importExportForm_FirefoxFiles2x { get { return "Firefox 3.x Lesezeichendateien (*.sqlite)"; } }
+        public string importExportForm_FirefoxFiles3x { get { return "Firefox 3.x Lesezeichendateien (*.sqlite)"; } }
         public string importExportForm_HTMLFiles { get { return "HTML Lesezeichen (*.htm,*.html)"; } }
         public string MainForm_rbd_importTXT { get { return "Import von Lesezeichen aus TXT"; } }
         public string importExportForm_TXTFiles { get { return "TXT Dateien (*.txt)"; } }

@@ -886,7 +886,7 @@ namespace AdUrlCatalog.Languages
             get { return "Firefox könyvjelzõ fájlok (*.htm,*.html)"; }
         }
 
-        public string importExportForm_FirefoxFiles2x 
+        public string importExportForm_FirefoxFiles3x 
         {
             get { return "Firefox 3.x könyvjelzõ fájlok (*.sqlite)"; }
         }

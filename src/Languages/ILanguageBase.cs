@@ -174,7 +174,7 @@ namespace AdUrlCatalog.Languages
 		string importExportForm_EdgeFiles { get; }
 		string importExportForm_OperaFiles { get; }
 		string importExportForm_FirefoxFiles { get; }
-		string importExportForm_FirefoxFiles2x { get; }
+		string importExportForm_FirefoxFiles3x { get; }
 		string importExportForm_HTMLFiles { get; }
 		string importExportForm_NetscapeFiles { get; }
 		string importExportForm_DlgFirefoxRunning { get; }

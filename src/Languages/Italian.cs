@@ -259,7 +259,7 @@ namespace AdUrlCatalog.Languages
         /// <summary>
         /// The "*.sqlite" pattern is text inside the caption, as in the other filter captions.
         /// </summary>
-        public string importExportForm_FirefoxFiles2x { get { return ("File Segnalibro di Firefox 3.x (*.sqlite)"); } }
+        public string importExportForm_FirefoxFiles3x { get { return ("File Segnalibro di Firefox 3.x (*.sqlite)"); } }
         public string importExportForm_HTMLFiles { get { return ("File Segnalibro HTML (*.htm,*.html)"); } }
         public string importExportForm_NetscapeFiles { get { return ("File Segnalibro di Netscape (*.htm,*.html)"); } }
         public string importExportForm_DlgFirefoxRunning { get { return ("FireFox è in esecuzione. Per favore chiudi il browser per continuare l'importazione dei segnalibri."); } }

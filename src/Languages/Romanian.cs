@@ -174,7 +174,7 @@ namespace AdUrlCatalog.Languages
 		public string importExportForm_EdgeFiles { get { return "Semne de carte Edge (*.*)"; } }
 		public string importExportForm_OperaFiles { get { return "Semne de carte Opera"; } }
 		public string importExportForm_FirefoxFiles { get { return "Fișiere de semne de carte Firefox (*.htm,*.html)"; } }
-		public string importExportForm_FirefoxFiles2x { get { return "Fișiere de semne de carte Firefox 3.x (*.sqlite)"; } }
+		public string importExportForm_FirefoxFiles3x { get { return "Fișiere de semne de carte Firefox 3.x (*.sqlite)"; } }
 		public string importExportForm_HTMLFiles { get { return "Fișiere de semne de carte HTML (*.htm,*.html)"; } }
 		public string importExportForm_NetscapeFiles { get { return "Fișiere de semne de carte Netscape (*.htm,*.html)"; } }
 		public string importExportForm_DlgFirefoxRunning { get { return "Firefox rulează în acest moment. Închideți navigatorul pentru a continua importul semnelor de carte."; } }
