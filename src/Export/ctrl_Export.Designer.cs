@@ -162,7 +162,7 @@ namespace AdUrlCatalog.Export
         }
         
 
-        private void buttonEdit1_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void SelectedDirPath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
@@ -1046,7 +1046,7 @@ namespace AdUrlCatalog.Export
             txt_category.Text = TreeContainer.CategoryText;
         }
 
-        private void buttonEdit1_Properties_ButtonClick_1(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void SelectedFilePath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
@@ -1343,7 +1343,7 @@ namespace AdUrlCatalog.Export
             this.SelectedFilePath.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.SelectedFilePath.Properties.ReadOnly = true;
-            this.SelectedFilePath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit1_Properties_ButtonClick_1);
+            this.SelectedFilePath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.SelectedFilePath_ButtonClick);
             this.SelectedFilePath.Size = new System.Drawing.Size(527, 20);
             this.SelectedFilePath.TabIndex = 0;
             // 
@@ -1438,7 +1438,7 @@ namespace AdUrlCatalog.Export
             this.SelectedDirPath.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.SelectedDirPath.Properties.ReadOnly = true;
-            this.SelectedDirPath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit1_Properties_ButtonClick);
+            this.SelectedDirPath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.SelectedDirPath_ButtonClick);
             this.SelectedDirPath.Size = new System.Drawing.Size(527, 20);
             this.SelectedDirPath.TabIndex = 0;
             // 
