@@ -401,17 +401,17 @@ namespace AdUrlCatalog.Export
                         {
                             if (!checkReplaceFile.Checked)
                             {
-                                Import.ctrl_Import sByte = new Import.ctrl_Import((Import.ImportType)_ExportType, true);
-                                sByte.BeginInitImport();
+                                Import.ctrl_Import importer = new Import.ctrl_Import((Import.ImportType)_ExportType, true);
+                                importer.BeginInitImport();
                                 if (_ExportType != ExportType.Firefox || (_ExportType == ExportType.Firefox && JS.Grabbing.Classes.ClsBookmarksPath.FireFoxVersion < 3))
                                 {
-                                    sByte.ImportFirefoxNetscape(SelectedFilePath.Text, 0);
-                                    sByte.EndInitImport();
-                                    sByte.PrepareExportInfo(TreeContainer.SelectedNode, dS_LEG_BOOKMARKS1,
+                                    importer.ImportFirefoxNetscape(SelectedFilePath.Text, 0);
+                                    importer.EndInitImport();
+                                    importer.PrepareExportInfo(TreeContainer.SelectedNode, dS_LEG_BOOKMARKS1,
                                         "", (TreeContainer.IdParent == 1) ? true : false);
-                                    sByte.EndInitImport();
+                                    importer.EndInitImport();
                                     AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS DS = new AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS();
-                                    sByte.ImportIntoDatabase(ref DS, 0);
+                                    importer.ImportIntoDatabase(ref DS, 0);
                                     TreeContainer.CategoriesTable = DS.Categories;
                                     swriter = CreateFirefoxHeader(SelectedFilePath.Text, swriter, false);
                                     foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in TreeContainer.SelectedNode.TreeList.Nodes)
@@ -459,7 +459,7 @@ namespace AdUrlCatalog.Export
                                             con.Close();
                                     }
                                 }
-                                sByte.Dispose();
+                                importer.Dispose();
                             }
                             else
                             {
