@@ -936,11 +936,11 @@ namespace AdUrlCatalog.Export
         #endregion
         #region Export Firefox30
             private void ExportFirefoxBookmarks30(DevExpress.XtraTreeList.Nodes.TreeListNode node, int level,
-            long parent_id, AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS dS_LEG_BOOKMARKS1, ref DataSet DS_Categories, ref DataSet DS_Bookmarks)
+            long parent_id, AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS dS_LEG_BOOKMARKS1, ref DataSet DS_MOZ_BOOKMARKS, ref DataSet DS_MOZ_PLACES)
         {
             if (node != null)
             {
-                if (DS_Categories.Tables.Count > 0)
+                if (DS_MOZ_BOOKMARKS.Tables.Count > 0)
                 {
                     try
                     {
@@ -948,11 +948,11 @@ namespace AdUrlCatalog.Export
                         if (level != 0 || (node.GetDisplayText("CATEGORY") != "URL Bookmarks"))
                         {
                             //Get category if exists
-                            DataRow[] drows = DS_Categories.Tables[0].Select(
+                            DataRow[] drows = DS_MOZ_BOOKMARKS.Tables[0].Select(
                                 (string.Format("title='{0}' and [parent]={1}", node.GetDisplayText("CATEGORY").Replace("'", "''"), parent_id)));
                             if (drows.Length == 0)
                             {
-                                DataRow dr_cat_new = DS_Categories.Tables[0].NewRow();
+                                DataRow dr_cat_new = DS_MOZ_BOOKMARKS.Tables[0].NewRow();
                                 dr_cat_new.BeginEdit();
                                 fk = Convert.ToInt64(dr_cat_new["id"]);
                                 dr_cat_new["type"] = 2;
@@ -961,7 +961,7 @@ namespace AdUrlCatalog.Export
                                 dr_cat_new["dateAdded"] = JS.Grabbing.Classes.ClsUtils.DateTimeToUnix(DateTime.Now);
                                 dr_cat_new["position"] = 0;
                                 dr_cat_new.EndEdit();
-                                DS_Categories.Tables[0].Rows.Add(dr_cat_new);
+                                DS_MOZ_BOOKMARKS.Tables[0].Rows.Add(dr_cat_new);
                             }
                             else
                                 fk = Convert.ToInt64(drows[0]["id"]);
@@ -971,10 +971,10 @@ namespace AdUrlCatalog.Export
                         {
                             System.Windows.Forms.Application.DoEvents();
                             ExportFirefoxBookmarks30(item, (level == -1 ? 0 : level) + item.Level,
-                                fk, dS_LEG_BOOKMARKS1, ref DS_Categories, ref DS_Bookmarks);                        
+                                fk, dS_LEG_BOOKMARKS1, ref DS_MOZ_BOOKMARKS, ref DS_MOZ_PLACES);                        
                         }
                         // bookmarks
-                        if (DS_Bookmarks.Tables.Count > 0)
+                        if (DS_MOZ_PLACES.Tables.Count > 0)
                         {
                             Datasets.DS_LEG_BOOKMARKS.BookmarksRow[] drvbkmarks = (Datasets.DS_LEG_BOOKMARKS.BookmarksRow[])
                             dS_LEG_BOOKMARKS1.Bookmarks.
@@ -987,11 +987,11 @@ namespace AdUrlCatalog.Export
                                 {
                                     DataRow dr_book = null;
                                     //find the book if already exists
-                                    DataRow[] drows = DS_Bookmarks.Tables[0].Select(
+                                    DataRow[] drows = DS_MOZ_PLACES.Tables[0].Select(
                                         (string.Format("url='{0}'", drv.URL.Replace("'", "''"))));
                                     if (drows.Length == 0)
                                     {
-                                        dr_book = DS_Bookmarks.Tables[0].NewRow();
+                                        dr_book = DS_MOZ_PLACES.Tables[0].NewRow();
                                         dr_book.BeginEdit();
                                         dr_book["url"] = drv.URL;
                                         dr_book["typed"] = 1;
@@ -1000,16 +1000,16 @@ namespace AdUrlCatalog.Export
                                         dr_book["rev_host"] = "";
                                         dr_book["frecency"] = 0;
                                         dr_book.EndEdit();
-                                        DS_Bookmarks.Tables[0].Rows.Add(dr_book);
+                                        DS_MOZ_PLACES.Tables[0].Rows.Add(dr_book);
                                     }
                                     else
                                         dr_book = drows[0];
 
-                                    drows = DS_Categories.Tables[0].Select(
+                                    drows = DS_MOZ_BOOKMARKS.Tables[0].Select(
                                        (string.Format("title='{0}' and [parent]={1}", (drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")).Replace("'", "''"), fk)));
                                     if (drows.Length == 0)
                                     {
-                                        DataRow dr_cat = DS_Categories.Tables[0].NewRow();
+                                        DataRow dr_cat = DS_MOZ_BOOKMARKS.Tables[0].NewRow();
                                         dr_cat.BeginEdit();
                                         dr_cat["type"] = 1;
                                         dr_cat["fk"] = dr_book == null ? DBNull.Value : dr_book["id"];
@@ -1018,7 +1018,7 @@ namespace AdUrlCatalog.Export
                                         dr_cat["dateAdded"] = JS.Grabbing.Classes.ClsUtils.DateTimeToUnix(DateTime.Now);
                                         dr_cat["position"] = 0;
                                         dr_cat.EndEdit();
-                                        DS_Categories.Tables[0].Rows.Add(dr_cat);
+                                        DS_MOZ_BOOKMARKS.Tables[0].Rows.Add(dr_cat);
                                     }
                                 }
                             }//end for
