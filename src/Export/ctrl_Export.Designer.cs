@@ -366,17 +366,17 @@ namespace AdUrlCatalog.Export
                     case ExportType.TXT:
                         try
                         {
-                            System.IO.FileInfo fix=new System.IO.FileInfo(SelectedFilePath.Text);
-                            if (fix.Exists)
+                            System.IO.FileInfo fi=new System.IO.FileInfo(SelectedFilePath.Text);
+                            if (fi.Exists)
                             {
-                                fix.CopyTo(System.IO.Path.ChangeExtension(fix.FullName, ".jbak"), true);
-                                fix.Delete();
+                                fi.CopyTo(System.IO.Path.ChangeExtension(fi.FullName, ".jbak"), true);
+                                fi.Delete();
                             }
                             else
-                                if (!fix.Directory.Exists)
-                                    fix.Directory.Create();
+                                if (!fi.Directory.Exists)
+                                    fi.Directory.Create();
 
-                            swriter = fix.CreateText();
+                            swriter = fi.CreateText();
                             swriter.WriteLine("Advanced URL Catalog Exported Bookmarks");
                             swriter.WriteLine("");
                             ExportTXTBookmarks(swriter, TreeContainer.SelectedNode, -1, dS_LEG_BOOKMARKS1);
