@@ -408,7 +408,7 @@ namespace AdUrlCatalog.Export
                                     importer.ImportFirefoxNetscape(SelectedFilePath.Text, 0);
                                     importer.EndInitImport();
                                     importer.PrepareExportInfo(TreeContainer.SelectedNode, dS_LEG_BOOKMARKS1,
-                                        "", (TreeContainer.IdParent == 1) ? true : false);
+                                        "", TreeContainer.IdParent == 1);
                                     importer.EndInitImport();
                                     AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS DS = new AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS();
                                     importer.ImportIntoDatabase(ref DS, 0);
