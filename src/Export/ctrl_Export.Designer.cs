@@ -976,11 +976,7 @@ namespace AdUrlCatalog.Export
                         // bookmarks
                         if (DS_MOZ_PLACES.Tables.Count > 0)
                         {
-                            Datasets.DS_LEG_BOOKMARKS.BookmarksRow[] drvbkmarks = (Datasets.DS_LEG_BOOKMARKS.BookmarksRow[])
-                            dS_LEG_BOOKMARKS1.Bookmarks.
-                            Select(string.Format("ID_CATEGORY={0}", idcat), "TITLE ASC", DataViewRowState.CurrentRows);
-
-                            foreach (Datasets.DS_LEG_BOOKMARKS.BookmarksRow drv in drvbkmarks)
+                            foreach (Datasets.DS_LEG_BOOKMARKS.BookmarksRow drv in dS_LEG_BOOKMARKS1.Bookmarks.Select(string.Format("ID_CATEGORY={0}", idcat), "TITLE ASC", DataViewRowState.CurrentRows))
                             {
                                 System.Windows.Forms.Application.DoEvents();
                                 if (drv != null && drv.RowState != DataRowState.Deleted)
