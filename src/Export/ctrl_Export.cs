@@ -162,7 +162,7 @@ namespace AdUrlCatalog.Export
         }
         
 
-        private void buttonEdit1_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void SelectedDirPath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
@@ -366,17 +366,17 @@ namespace AdUrlCatalog.Export
                     case ExportType.TXT:
                         try
                         {
-                            System.IO.FileInfo fix=new System.IO.FileInfo(SelectedFilePath.Text);
-                            if (fix.Exists)
+                            System.IO.FileInfo fi=new System.IO.FileInfo(SelectedFilePath.Text);
+                            if (fi.Exists)
                             {
-                                fix.CopyTo(System.IO.Path.ChangeExtension(fix.FullName, ".jbak"), true);
-                                fix.Delete();
+                                fi.CopyTo(System.IO.Path.ChangeExtension(fi.FullName, ".jbak"), true);
+                                fi.Delete();
                             }
                             else
-                                if (!fix.Directory.Exists)
-                                    fix.Directory.Create();
+                                if (!fi.Directory.Exists)
+                                    fi.Directory.Create();
 
-                            swriter = fix.CreateText();
+                            swriter = fi.CreateText();
                             swriter.WriteLine("Advanced URL Catalog Exported Bookmarks");
                             swriter.WriteLine("");
                             ExportTXTBookmarks(swriter, TreeContainer.SelectedNode, -1, dS_LEG_BOOKMARKS1);
@@ -401,17 +401,17 @@ namespace AdUrlCatalog.Export
                         {
                             if (!checkReplaceFile.Checked)
                             {
-                                Import.ctrl_Import sByte = new Import.ctrl_Import((Import.ImportType)_ExportType, true);
-                                sByte.BeginInitImport();
+                                Import.ctrl_Import importer = new Import.ctrl_Import((Import.ImportType)_ExportType, true);
+                                importer.BeginInitImport();
                                 if (_ExportType != ExportType.Firefox || (_ExportType == ExportType.Firefox && JS.Grabbing.Classes.ClsBookmarksPath.FireFoxVersion < 3))
                                 {
-                                    sByte.ImportFirefoxNetscape(SelectedFilePath.Text, 0);
-                                    sByte.EndInitImport();
-                                    sByte.PrepareExportInfo(TreeContainer.SelectedNode, dS_LEG_BOOKMARKS1,
-                                        "", (TreeContainer.IdParent == 1) ? true : false);
-                                    sByte.EndInitImport();
+                                    importer.ImportFirefoxNetscape(SelectedFilePath.Text, 0);
+                                    importer.EndInitImport();
+                                    importer.PrepareExportInfo(TreeContainer.SelectedNode, dS_LEG_BOOKMARKS1,
+                                        "", TreeContainer.IdParent == 1);
+                                    importer.EndInitImport();
                                     AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS DS = new AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS();
-                                    sByte.ImportIntoDatabase(ref DS, 0);
+                                    importer.ImportIntoDatabase(ref DS, 0);
                                     TreeContainer.CategoriesTable = DS.Categories;
                                     swriter = CreateFirefoxHeader(SelectedFilePath.Text, swriter, false);
                                     foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in TreeContainer.SelectedNode.TreeList.Nodes)
@@ -459,7 +459,7 @@ namespace AdUrlCatalog.Export
                                             con.Close();
                                     }
                                 }
-                                sByte.Dispose();
+                                importer.Dispose();
                             }
                             else
                             {
@@ -936,11 +936,11 @@ namespace AdUrlCatalog.Export
         #endregion
         #region Export Firefox30
             private void ExportFirefoxBookmarks30(DevExpress.XtraTreeList.Nodes.TreeListNode node, int level,
-            long parent_id, AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS dS_LEG_BOOKMARKS1, ref DataSet DS_Categories, ref DataSet DS_Bookmarks)
+            long parent_id, AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS dS_LEG_BOOKMARKS1, ref DataSet DS_MOZ_BOOKMARKS, ref DataSet DS_MOZ_PLACES)
         {
             if (node != null)
             {
-                if (DS_Categories.Tables.Count > 0)
+                if (DS_MOZ_BOOKMARKS.Tables.Count > 0)
                 {
                     try
                     {
@@ -948,11 +948,11 @@ namespace AdUrlCatalog.Export
                         if (level != 0 || (node.GetDisplayText("CATEGORY") != "URL Bookmarks"))
                         {
                             //Get category if exists
-                            DataRow[] drows = DS_Categories.Tables[0].Select(
+                            DataRow[] drows = DS_MOZ_BOOKMARKS.Tables[0].Select(
                                 (string.Format("title='{0}' and [parent]={1}", node.GetDisplayText("CATEGORY").Replace("'", "''"), parent_id)));
                             if (drows.Length == 0)
                             {
-                                DataRow dr_cat_new = DS_Categories.Tables[0].NewRow();
+                                DataRow dr_cat_new = DS_MOZ_BOOKMARKS.Tables[0].NewRow();
                                 dr_cat_new.BeginEdit();
                                 fk = Convert.ToInt64(dr_cat_new["id"]);
                                 dr_cat_new["type"] = 2;
@@ -961,7 +961,7 @@ namespace AdUrlCatalog.Export
                                 dr_cat_new["dateAdded"] = JS.Grabbing.Classes.ClsUtils.DateTimeToUnix(DateTime.Now);
                                 dr_cat_new["position"] = 0;
                                 dr_cat_new.EndEdit();
-                                DS_Categories.Tables[0].Rows.Add(dr_cat_new);
+                                DS_MOZ_BOOKMARKS.Tables[0].Rows.Add(dr_cat_new);
                             }
                             else
                                 fk = Convert.ToInt64(drows[0]["id"]);
@@ -971,27 +971,23 @@ namespace AdUrlCatalog.Export
                         {
                             System.Windows.Forms.Application.DoEvents();
                             ExportFirefoxBookmarks30(item, (level == -1 ? 0 : level) + item.Level,
-                                fk, dS_LEG_BOOKMARKS1, ref DS_Categories, ref DS_Bookmarks);                        
+                                fk, dS_LEG_BOOKMARKS1, ref DS_MOZ_BOOKMARKS, ref DS_MOZ_PLACES);                        
                         }
                         // bookmarks
-                        if (DS_Bookmarks.Tables.Count > 0)
+                        if (DS_MOZ_PLACES.Tables.Count > 0)
                         {
-                            Datasets.DS_LEG_BOOKMARKS.BookmarksRow[] drvbkmarks = (Datasets.DS_LEG_BOOKMARKS.BookmarksRow[])
-                            dS_LEG_BOOKMARKS1.Bookmarks.
-                            Select(string.Format("ID_CATEGORY={0}", idcat), "TITLE ASC", DataViewRowState.CurrentRows);
-
-                            foreach (Datasets.DS_LEG_BOOKMARKS.BookmarksRow drv in drvbkmarks)
+                            foreach (Datasets.DS_LEG_BOOKMARKS.BookmarksRow drv in dS_LEG_BOOKMARKS1.Bookmarks.Select(string.Format("ID_CATEGORY={0}", idcat), "TITLE ASC", DataViewRowState.CurrentRows))
                             {
                                 System.Windows.Forms.Application.DoEvents();
                                 if (drv != null && drv.RowState != DataRowState.Deleted)
                                 {
                                     DataRow dr_book = null;
                                     //find the book if already exists
-                                    DataRow[] drows = DS_Bookmarks.Tables[0].Select(
+                                    DataRow[] drows = DS_MOZ_PLACES.Tables[0].Select(
                                         (string.Format("url='{0}'", drv.URL.Replace("'", "''"))));
                                     if (drows.Length == 0)
                                     {
-                                        dr_book = DS_Bookmarks.Tables[0].NewRow();
+                                        dr_book = DS_MOZ_PLACES.Tables[0].NewRow();
                                         dr_book.BeginEdit();
                                         dr_book["url"] = drv.URL;
                                         dr_book["typed"] = 1;
@@ -1000,16 +996,16 @@ namespace AdUrlCatalog.Export
                                         dr_book["rev_host"] = "";
                                         dr_book["frecency"] = 0;
                                         dr_book.EndEdit();
-                                        DS_Bookmarks.Tables[0].Rows.Add(dr_book);
+                                        DS_MOZ_PLACES.Tables[0].Rows.Add(dr_book);
                                     }
                                     else
                                         dr_book = drows[0];
 
-                                    drows = DS_Categories.Tables[0].Select(
+                                    drows = DS_MOZ_BOOKMARKS.Tables[0].Select(
                                        (string.Format("title='{0}' and [parent]={1}", (drv.TITLE == "" ? drv.URL : drv.TITLE.Replace("\n\n", " ")).Replace("'", "''"), fk)));
                                     if (drows.Length == 0)
                                     {
-                                        DataRow dr_cat = DS_Categories.Tables[0].NewRow();
+                                        DataRow dr_cat = DS_MOZ_BOOKMARKS.Tables[0].NewRow();
                                         dr_cat.BeginEdit();
                                         dr_cat["type"] = 1;
                                         dr_cat["fk"] = dr_book == null ? DBNull.Value : dr_book["id"];
@@ -1018,7 +1014,7 @@ namespace AdUrlCatalog.Export
                                         dr_cat["dateAdded"] = JS.Grabbing.Classes.ClsUtils.DateTimeToUnix(DateTime.Now);
                                         dr_cat["position"] = 0;
                                         dr_cat.EndEdit();
-                                        DS_Categories.Tables[0].Rows.Add(dr_cat);
+                                        DS_MOZ_BOOKMARKS.Tables[0].Rows.Add(dr_cat);
                                     }
                                 }
                             }//end for
@@ -1046,7 +1042,7 @@ namespace AdUrlCatalog.Export
             txt_category.Text = TreeContainer.CategoryText;
         }
 
-        private void buttonEdit1_Properties_ButtonClick_1(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void SelectedFilePath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
@@ -1343,7 +1339,7 @@ namespace AdUrlCatalog.Export
             this.SelectedFilePath.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.SelectedFilePath.Properties.ReadOnly = true;
-            this.SelectedFilePath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit1_Properties_ButtonClick_1);
+            this.SelectedFilePath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.SelectedFilePath_ButtonClick);
             this.SelectedFilePath.Size = new System.Drawing.Size(527, 20);
             this.SelectedFilePath.TabIndex = 0;
             // 
@@ -1438,7 +1434,7 @@ namespace AdUrlCatalog.Export
             this.SelectedDirPath.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.SelectedDirPath.Properties.ReadOnly = true;
-            this.SelectedDirPath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit1_Properties_ButtonClick);
+            this.SelectedDirPath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.SelectedDirPath_ButtonClick);
             this.SelectedDirPath.Size = new System.Drawing.Size(527, 20);
             this.SelectedDirPath.TabIndex = 0;
             // 
