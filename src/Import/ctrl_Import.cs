@@ -699,60 +699,60 @@ namespace AdUrlCatalog.Import
         public void ImportOpera(String operafile, int PreviousId)
         {
             if (!System.IO.File.Exists(operafile)) return;
-            String strl = System.IO.File.ReadAllText(operafile);
+            String json = System.IO.File.ReadAllText(operafile);
             try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null)
+                if (bookmarkFile != null)
                 {
-                    if (jArray?.roots?.bookmark_bar!= null)
+                    if (bookmarkFile?.roots?.bookmark_bar!= null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.custom_root?.speedDial != null)
+                    if (bookmarkFile?.roots?.custom_root?.speedDial != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.custom_root?.speedDial?.name;
+                        row.NAME = bookmarkFile?.roots?.custom_root?.speedDial?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
                         // For speedDial and userRoot, only the first entry of children is walked.
-                        ProcessBookmarkImport(jArray?.roots?.custom_root?.speedDial?.children?.FirstOrDefault(),row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.custom_root?.speedDial?.children?.FirstOrDefault(),row.ID);
                     }
 
-                    if (jArray?.roots?.custom_root?.userRoot != null)
+                    if (bookmarkFile?.roots?.custom_root?.userRoot != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.custom_root?.userRoot?.name;
+                        row.NAME = bookmarkFile?.roots?.custom_root?.userRoot?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.custom_root?.userRoot?.children?.FirstOrDefault(), row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.custom_root?.userRoot?.children?.FirstOrDefault(), row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
@@ -804,35 +804,35 @@ namespace AdUrlCatalog.Import
         public void ImportEdge (string file, int PreviousId)
         {
             if (!System.IO.File.Exists(file)) return;
-            String strl = System.IO.File.ReadAllText(file);
+            String json = System.IO.File.ReadAllText(file);
                 try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null )
+                if (bookmarkFile != null )
                 {
-                    if (jArray?.roots?.bookmark_bar != null)
+                    if (bookmarkFile?.roots?.bookmark_bar != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
@@ -851,35 +851,35 @@ namespace AdUrlCatalog.Import
         public void ImportChrome(string file, int PreviousId)
         {
             if (!System.IO.File.Exists(file)) return;
-            String strl = System.IO.File.ReadAllText(file);
+            String json = System.IO.File.ReadAllText(file);
             try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null)
+                if (bookmarkFile != null)
                 {
-                    if (jArray?.roots?.bookmark_bar != null)
+                    if (bookmarkFile?.roots?.bookmark_bar != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
