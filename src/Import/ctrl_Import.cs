@@ -481,7 +481,7 @@ namespace AdUrlCatalog.Import
                 {
                     id_cat = cat_row.ID;
                     ExportedName = (ExportedName + " " + (cat_row.CATEGORY.Replace(" ", "_"))).Trim();
-                    int gg = getIdDelicious(ExportedName);
+                    int id_folder = getIdDelicious(ExportedName);
                     AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS.BookmarksRow[] bookmark_rows = (AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS.BookmarksRow[])
                         export_ds.Bookmarks.Select(String.Format("ID_CATEGORY={0}", id_cat), "TITLE");
 
@@ -495,7 +495,7 @@ namespace AdUrlCatalog.Import
                             // A link is skipped when the target folder already holds a link with
                             // the same URL. Running this twice over the same categories therefore
                             // adds each URL once per folder.
-                            foreach (AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row in dS_SYNCRON1.Bookmarks.Select(string.Format("ID_PARENT={0} AND IS_CATEGORY=FALSE", gg), ""))
+                            foreach (AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row in dS_SYNCRON1.Bookmarks.Select(string.Format("ID_PARENT={0} AND IS_CATEGORY=FALSE", id_folder), ""))
                             {
                                 if (!row.IsURLNull() && (row.URL == bookmarks_row.URL))
                                 {
@@ -513,7 +513,7 @@ namespace AdUrlCatalog.Import
                             row2.BeginEdit();
                             row2.NAME = bookmarks_row.TITLE;
                             row2.IS_CATEGORY = false;
-                            row2.ID_PARENT = gg;
+                            row2.ID_PARENT = id_folder;
                             row2.URL = bookmarks_row.URL;
                             row2.DESCRIPTION = bookmarks_row.IsDESCRIPTIONNull() ? "" : bookmarks_row.DESCRIPTION;
                             if (!bookmarks_row.IsADD_DATENull())
@@ -1275,23 +1275,23 @@ namespace AdUrlCatalog.Import
 
             if (node != null)
             {
-                string[] fk = name.Split(' ');
+                string[] segments = name.Split(' ');
 
-                for (int i = 0; i < fk.Length; i++)
+                for (int i = 0; i < segments.Length; i++)
                 {
                     // This segment creates no folder, so the segments after it nest directly in
                     // the current node.
-                    if (fk[i].ToLower()=="from_advanced_url_catalog")
+                    if (segments[i].ToLower()=="from_advanced_url_catalog")
                     {}
                     else 
                         if (_ImportType == ImportType.Delicious)
-                        node = AddDeliciousCategory(node, fk[i].Replace("_", " "));
+                        node = AddDeliciousCategory(node, segments[i].Replace("_", " "));
                     else
                     {
                         // Segment 0 was already matched against the top-level node above, so only
                         // the later segments become child folders.
                         if (i > 0)
-                            node = AddDeliciousCategory(node, fk[i].Replace("_", " "));
+                            node = AddDeliciousCategory(node, segments[i].Replace("_", " "));
                     }
                 }
                
