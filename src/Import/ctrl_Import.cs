@@ -1453,14 +1453,14 @@ namespace AdUrlCatalog.Import
         /// parent values are kept as ID and ID_PARENT, so the folder structure comes from the
         /// database itself.
         /// </summary>
-        public void ImportFirefox3(String htmlfile, TreeListNode  node)
+        public void ImportFirefox3(String placesfile, TreeListNode  node)
         {
-            if (!System.IO.File.Exists(htmlfile)) return;
+            if (!System.IO.File.Exists(placesfile)) return;
             
                 // Only for the detected profile file: while a process named firefox runs, the user
                 // is asked to close it. Retry checks again and goes on once it has exited; Cancel
                 // returns without reading.
-                if (htmlfile == ClsBookmarksPath.GetFirefox3BookmarkFile)
+                if (placesfile == ClsBookmarksPath.GetFirefox3BookmarkFile)
                 {
                     if  (System.Diagnostics.Process.GetProcessesByName("firefox").Length > 0)
                     {   
@@ -1481,7 +1481,7 @@ namespace AdUrlCatalog.Import
                 }
             // Pooling=False keeps no pooled connection, so the file is released when the
             // connection closes.
-            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",htmlfile));
+            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",placesfile));
             try
             {
                 // Only moz_bookmarks types 1 and 2 are kept, and a row with no fk is a folder. Row
@@ -1536,7 +1536,7 @@ namespace AdUrlCatalog.Import
         public void ImportOperaSqlLite(String operafile, TreeListNode node)
         {
             if (!System.IO.File.Exists(operafile)) return;
-            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",operafile));
+            System.Data.SQLite.SQLiteConnection operaconnection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",operafile));
             try
             {
                 AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
@@ -1551,12 +1551,12 @@ namespace AdUrlCatalog.Import
                     string.Format(@"SELECT c1title as NAME, {0} AS ID_PARENT,c0url as URL,null as DESCRIPTION,null AS ADD_DATE, null AS LAST_VISIT, CAST(0 AS BIT) AS IS_CATEGORY, CAST(1 AS BIT) AS [CHECK] FROM stash_fts_content WHERE URL IS NOT NULL", row.ID);
 
                 ImportTree.Nodes.Clear();
-                fir3connection.Open();
+                operaconnection.Open();
 
                 ImportTree.BeginUpdate();
                 try
                 {
-                    System.Data.SQLite.SQLiteDataAdapter adap = new System.Data.SQLite.SQLiteDataAdapter(sql, fir3connection);
+                    System.Data.SQLite.SQLiteDataAdapter adap = new System.Data.SQLite.SQLiteDataAdapter(sql, operaconnection);
                     adap.Fill(dS_SYNCRON1.Bookmarks);
                 }
                 catch (SystemException)
@@ -1565,8 +1565,8 @@ namespace AdUrlCatalog.Import
                 finally
                 {
                     ImportTree.EndUpdate();
-                    if (fir3connection.State == ConnectionState.Open)
-                        fir3connection.Close();
+                    if (operaconnection.State == ConnectionState.Open)
+                        operaconnection.Close();
                 }
 
             }
