@@ -416,7 +416,7 @@ namespace AdUrlCatalog.Import
                 {
                     ImportTree.MoveFirst();
                     if (ImportTree.FocusedNode != null)
-                       ((TreeListNode)ImportTree.FocusedNode).Expanded=true;
+                       ImportTree.FocusedNode.Expanded=true;
                 }
                 Activate(); 
             }
@@ -658,17 +658,17 @@ namespace AdUrlCatalog.Import
                         // and similar) are left out. Example: of two URLs in the text, one ending
                         // in /logo.png and one ending in /page, only the second is kept.
                         string pattern= @"(?:([^:/?#]+):)?(?://([^/?#]*))?([^?#]*\.(?:jpg|gif|png|xsd|ico|cs|js|css|ttl))(?:\?([^#]*))?(?:#(.*))?";
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(m.Value.ToString(), pattern))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(m.Value, pattern))
                         {
                             // A URL already present anywhere in the table is skipped, so each URL
                             // appears once. The check scans all rows for every match.
-                            if (dS_SYNCRON1.Bookmarks.Where(c => c.IsURLNull() == false &&  (c.URL == m.Value.ToString())).ToList().Count()==0)
+                            if (dS_SYNCRON1.Bookmarks.Where(c => c.IsURLNull() == false &&  (c.URL == m.Value)).ToList().Count()==0)
                             { 
                                 AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                                 row.BeginEdit();
                                 row.IS_CATEGORY = false;
                                 row.ID_PARENT = PreviousId;
-                                row.URL = m.Value.ToString();
+                                row.URL = m.Value;
                                 row.NAME = row.URL;
                                 row.EndEdit();
                                 dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
@@ -1262,7 +1262,7 @@ namespace AdUrlCatalog.Import
                 {
                     AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow categoryRow = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                     categoryRow.BeginEdit();
-                    categoryRow.NAME = name.Replace("_", " "); ;
+                    categoryRow.NAME = name.Replace("_", " ");
                     categoryRow.ID_PARENT = 0;
                     categoryRow.EndEdit();
 
@@ -1392,7 +1392,7 @@ namespace AdUrlCatalog.Import
                                     // getIdDelicious may create folders for this tag. The tree is
                                     // still bound because xbtnNext_Click leaves it bound for
                                     // Delicious.
-                                    row.ID_PARENT = getIdDelicious(tag); ;
+                                    row.ID_PARENT = getIdDelicious(tag);
                                     row.URL = url;
                                     row.DESCRIPTION = extend;
                                     // Only a 20-character time is used, in the form
@@ -1707,7 +1707,7 @@ namespace AdUrlCatalog.Import
                 {
                     ImportTree.BeginUpdate();
                     ImportTree.LockReloadNodes();
-                    AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = ((DataRowView)ImportTree.GetDataRecordByNode((TreeListNode)ImportTree.FocusedNode)).Row as AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow;
+                    AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = ((DataRowView)ImportTree.GetDataRecordByNode(ImportTree.FocusedNode)).Row as AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow;
                     if (row != null)
                         row.CHECK = !row.CHECK;
                     ImportTree.UnlockReloadNodes();
