@@ -1823,7 +1823,7 @@ namespace AdUrlCatalog.Import
                                  bookmarksRow.LAST_VISITED = row.LAST_VISIT;
 
                               bookmarksRow.ID_CATEGORY = id_parent;
-                              bookmarksRow.ID_BROWSER = 0;
+                              bookmarksRow.ID_BROWSER = (byte)AdUrlCatalog.Classes.Browsers.System_Default_Browser;
                               bookmarksRow.EndEdit();
 
                               ds.Bookmarks.AddBookmarksRow(bookmarksRow);

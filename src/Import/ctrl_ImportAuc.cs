@@ -679,7 +679,7 @@ namespace AdUrlCatalog.Import
               newBookmarks.USER_NAME = node[colUsername].ToString() ;
               newBookmarks.PASSWORD = node[colpassword].ToString() ;
               newBookmarks.COMMENTS = node[colcomments].ToString() ;
-              newBookmarks.ID_BROWSER = 0 ;
+              newBookmarks.ID_BROWSER = (byte)Browsers.System_Default_Browser ;
               newBookmarks.EndEdit() ;
               ds.Bookmarks.AddBookmarksRow(newBookmarks) ;
             }
