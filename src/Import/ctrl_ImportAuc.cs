@@ -129,7 +129,7 @@ namespace AdUrlCatalog.Import
 
     #endregion
 
-    private TreeListNode AddTreeNode(object[] Dummy)
+    private TreeListNode AddTreeNode(object[] nodedata)
     {
       TreeListNode node = null ;
       TreeListNode tmpnode = null ;
@@ -137,7 +137,7 @@ namespace AdUrlCatalog.Import
       // top level for the first), so a folder is reused only at its own place in the path. For
       // "News\Tech" the result is the "Tech" node, created under "News" if needed, and that deepest
       // node is returned.
-      string[] treenodes = Dummy[0].ToString().Split('\\') ;
+      string[] treenodes = nodedata[0].ToString().Split('\\') ;
       for (int i = 0 ; i < treenodes.Length ; i++) 
       {
         node = null ;
@@ -146,10 +146,10 @@ namespace AdUrlCatalog.Import
             node = child ;
         if (node == null)
         {
-          // Dummy[0] is overwritten with the single segment, so the caller's array no longer holds
-          // the full path after this call.
-          Dummy[0] = treenodes[i] ;
-          tmpnode = ImportTree.AppendNode(Dummy,tmpnode) ;
+          // nodedata[0] is overwritten with the single segment, so the caller's array no longer
+          // holds the full path after this call.
+          nodedata[0] = treenodes[i] ;
+          tmpnode = ImportTree.AppendNode(nodedata,tmpnode) ;
           // Folders are marked by HasChildren even when they get no child nodes. AnalyzeNodes and
           // SetCheckedNode rely on this flag to tell folders from bookmarks.
           tmpnode.HasChildren = true ;
@@ -532,7 +532,7 @@ namespace AdUrlCatalog.Import
     {
       if (node.ParentNode != null)
       {
-        bool b = false;
+        bool differs = false;
         for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
         {
           CheckState state ;
@@ -542,11 +542,11 @@ namespace AdUrlCatalog.Import
             state = (CheckState) node.ParentNode.Nodes[i].Tag ;
           if (!check.Equals(state))
           {
-            b = !b;
+            differs = !differs;
             break;
           }
         }
-        CheckState parentCheck = b ? CheckState.Indeterminate : check;
+        CheckState parentCheck = differs ? CheckState.Indeterminate : check;
         // A folder counts as selected while it is Checked or Indeterminate. The counter moves only
         // when the folder crosses between that group and Unchecked.
         if ((CheckState) node.ParentNode.Tag == CheckState.Indeterminate ||
