@@ -212,7 +212,7 @@ namespace AdUrlCatalog.Import
               {
                 // Quotes are replaced with spaces and then trimmed. "\"Work\"" becomes "Work", but
                 // a quote inside the text stays as a space.
-                TmpArray[0] = fields[0].ToString().Replace('"',' ').Trim();
+                TmpArray[0] = fields[0].Replace('"',' ').Trim();
                 // The "URL Bookmarks\" root is dropped, so "URL Bookmarks\News\Tech" is placed as
                 // "News\Tech". A record that is only "URL Bookmarks" keeps that name, because it
                 // has no backslash to match.
@@ -223,15 +223,15 @@ namespace AdUrlCatalog.Import
                 TmpArray[1] = TmpArray[2] = TmpArray[5] = TmpArray[6] = TmpArray[7] = "";
                 TmpArray[3] = TmpArray[4] = null;
                 node = AddTreeNode(TmpArray);
-                TmpArray[0] = fields[1].ToString().Replace('"',' ').Trim();
-                TmpArray[1] = fields[2].ToString().Replace('"',' ').Trim();
-                TmpArray[2] = fields[3].ToString().Replace('"',' ').Trim();
+                TmpArray[0] = fields[1].Replace('"',' ').Trim();
+                TmpArray[1] = fields[2].Replace('"',' ').Trim();
+                TmpArray[2] = fields[3].Replace('"',' ').Trim();
                 // A date that cannot be parsed skips this record's bookmark (its folder path is
                 // already in the tree), and parsing goes on with the next record.
                 try
                 {
-                  TmpArray[3] = Convert.ToDateTime(fields[4].ToString().Replace('"',' ').Trim());
-                  TmpArray[4] = Convert.ToDateTime(fields[5].ToString().Replace('"',' ').Trim());
+                  TmpArray[3] = Convert.ToDateTime(fields[4].Replace('"',' ').Trim());
+                  TmpArray[4] = Convert.ToDateTime(fields[5].Replace('"',' ').Trim());
                 }
                 catch(FormatException e)
                 {
@@ -248,9 +248,9 @@ namespace AdUrlCatalog.Import
 
                 if (fields.Length == 9)
                 {
-                  TmpArray[5] = fields[6].ToString().Replace('"',' ').Trim();
-                  TmpArray[6] = fields[7].ToString().Replace('"',' ').Trim();
-                  TmpArray[7] = fields[8].ToString().Replace('"',' ').Trim();                  
+                  TmpArray[5] = fields[6].Replace('"',' ').Trim();
+                  TmpArray[6] = fields[7].Replace('"',' ').Trim();
+                  TmpArray[7] = fields[8].Replace('"',' ').Trim();                  
                 }
                 // A record with an empty URL only creates its folder path, with no bookmark under
                 // it.
@@ -687,7 +687,7 @@ namespace AdUrlCatalog.Import
           node = node.NextNode;
           // Stop is checked after each sibling, so cancelling leaves the rows already added in the
           // dataset.
-          if (((Database_Bookmarks)this._parent).StopImporting)
+          if (this._parent.StopImporting)
             return ;
         } while (node != null);
       }
