@@ -693,7 +693,7 @@ namespace AdUrlCatalog.Import
             this.Name = "ctrl_Import";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Import bookmarks from Internet Explorer";
-            this.Load += new System.EventHandler(this.ctrl_ImportIE_Load);
+            this.Load += new System.EventHandler(this.ctrl_Import_Load);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
             this.splitContainer.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TreePanel)).EndInit();

@@ -246,7 +246,7 @@ namespace AdUrlCatalog.Import
         /// SelectedDirPath is filled for every import type, but only IE shows it. Panel2 is the
         /// settings page; xbtnNext_Click switches to Panel1, the tree.
         /// </summary>
-        private void ctrl_ImportIE_Load(object sender, EventArgs e)
+        private void ctrl_Import_Load(object sender, EventArgs e)
         {
             SelectedDirPath.Text = ClsBookmarksPath.GetIeFavoritesFolder;
 

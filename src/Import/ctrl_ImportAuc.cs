@@ -120,7 +120,7 @@ namespace AdUrlCatalog.Import
       }
     }
 
-    private void ctrl_ImportIE_Load(object sender, System.EventArgs e)
+    private void ctrl_ImportAuc_Load(object sender, System.EventArgs e)
     {
       btn_dir.Text = "";
       // Opens on the settings page. Next switches to the tree page and Back returns.
@@ -1423,7 +1423,7 @@ namespace AdUrlCatalog.Import
       this.Name = "ctrl_ImportAuc";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Import bookmarks from Advanced URL Catalog";
-      this.Load += new System.EventHandler(this.ctrl_ImportIE_Load);
+      this.Load += new System.EventHandler(this.ctrl_ImportAuc_Load);
       ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
       this.splitContainer.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.TreePanel)).EndInit();
