@@ -246,7 +246,7 @@ namespace AdUrlCatalog.Import
         /// SelectedDirPath is filled for every import type, but only IE shows it. Panel2 is the
         /// settings page; xbtnNext_Click switches to Panel1, the tree.
         /// </summary>
-        private void ctrl_ImportIE_Load(object sender, EventArgs e)
+        private void ctrl_Import_Load(object sender, EventArgs e)
         {
             SelectedDirPath.Text = ClsBookmarksPath.GetIeFavoritesFolder;
 
@@ -416,7 +416,7 @@ namespace AdUrlCatalog.Import
                 {
                     ImportTree.MoveFirst();
                     if (ImportTree.FocusedNode != null)
-                       ((TreeListNode)ImportTree.FocusedNode).Expanded=true;
+                       ImportTree.FocusedNode.Expanded=true;
                 }
                 Activate(); 
             }
@@ -481,7 +481,7 @@ namespace AdUrlCatalog.Import
                 {
                     id_cat = cat_row.ID;
                     ExportedName = (ExportedName + " " + (cat_row.CATEGORY.Replace(" ", "_"))).Trim();
-                    int gg = getIdDelicious(ExportedName);
+                    int id_folder = getIdDelicious(ExportedName);
                     AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS.BookmarksRow[] bookmark_rows = (AdUrlCatalog.Datasets.DS_LEG_BOOKMARKS.BookmarksRow[])
                         export_ds.Bookmarks.Select(String.Format("ID_CATEGORY={0}", id_cat), "TITLE");
 
@@ -495,7 +495,7 @@ namespace AdUrlCatalog.Import
                             // A link is skipped when the target folder already holds a link with
                             // the same URL. Running this twice over the same categories therefore
                             // adds each URL once per folder.
-                            foreach (AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row in dS_SYNCRON1.Bookmarks.Select(string.Format("ID_PARENT={0} AND IS_CATEGORY=FALSE", gg), ""))
+                            foreach (AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row in dS_SYNCRON1.Bookmarks.Select(string.Format("ID_PARENT={0} AND IS_CATEGORY=FALSE", id_folder), ""))
                             {
                                 if (!row.IsURLNull() && (row.URL == bookmarks_row.URL))
                                 {
@@ -513,7 +513,7 @@ namespace AdUrlCatalog.Import
                             row2.BeginEdit();
                             row2.NAME = bookmarks_row.TITLE;
                             row2.IS_CATEGORY = false;
-                            row2.ID_PARENT = gg;
+                            row2.ID_PARENT = id_folder;
                             row2.URL = bookmarks_row.URL;
                             row2.DESCRIPTION = bookmarks_row.IsDESCRIPTIONNull() ? "" : bookmarks_row.DESCRIPTION;
                             if (!bookmarks_row.IsADD_DATENull())
@@ -658,17 +658,17 @@ namespace AdUrlCatalog.Import
                         // and similar) are left out. Example: of two URLs in the text, one ending
                         // in /logo.png and one ending in /page, only the second is kept.
                         string pattern= @"(?:([^:/?#]+):)?(?://([^/?#]*))?([^?#]*\.(?:jpg|gif|png|xsd|ico|cs|js|css|ttl))(?:\?([^#]*))?(?:#(.*))?";
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(m.Value.ToString(), pattern))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(m.Value, pattern))
                         {
                             // A URL already present anywhere in the table is skipped, so each URL
                             // appears once. The check scans all rows for every match.
-                            if (dS_SYNCRON1.Bookmarks.Where(c => c.IsURLNull() == false &&  (c.URL == m.Value.ToString())).ToList().Count()==0)
+                            if (dS_SYNCRON1.Bookmarks.Where(c => c.IsURLNull() == false &&  (c.URL == m.Value)).ToList().Count()==0)
                             { 
                                 AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                                 row.BeginEdit();
                                 row.IS_CATEGORY = false;
                                 row.ID_PARENT = PreviousId;
-                                row.URL = m.Value.ToString();
+                                row.URL = m.Value;
                                 row.NAME = row.URL;
                                 row.EndEdit();
                                 dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
@@ -699,60 +699,60 @@ namespace AdUrlCatalog.Import
         public void ImportOpera(String operafile, int PreviousId)
         {
             if (!System.IO.File.Exists(operafile)) return;
-            String strl = System.IO.File.ReadAllText(operafile);
+            String json = System.IO.File.ReadAllText(operafile);
             try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null)
+                if (bookmarkFile != null)
                 {
-                    if (jArray?.roots?.bookmark_bar!= null)
+                    if (bookmarkFile?.roots?.bookmark_bar!= null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.custom_root?.speedDial != null)
+                    if (bookmarkFile?.roots?.custom_root?.speedDial != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.custom_root?.speedDial?.name;
+                        row.NAME = bookmarkFile?.roots?.custom_root?.speedDial?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
                         // For speedDial and userRoot, only the first entry of children is walked.
-                        ProcessBookmarkImport(jArray?.roots?.custom_root?.speedDial?.children?.FirstOrDefault(),row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.custom_root?.speedDial?.children?.FirstOrDefault(),row.ID);
                     }
 
-                    if (jArray?.roots?.custom_root?.userRoot != null)
+                    if (bookmarkFile?.roots?.custom_root?.userRoot != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.custom_root?.userRoot?.name;
+                        row.NAME = bookmarkFile?.roots?.custom_root?.userRoot?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.custom_root?.userRoot?.children?.FirstOrDefault(), row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.custom_root?.userRoot?.children?.FirstOrDefault(), row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
@@ -804,35 +804,35 @@ namespace AdUrlCatalog.Import
         public void ImportEdge (string file, int PreviousId)
         {
             if (!System.IO.File.Exists(file)) return;
-            String strl = System.IO.File.ReadAllText(file);
+            String json = System.IO.File.ReadAllText(file);
                 try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null )
+                if (bookmarkFile != null )
                 {
-                    if (jArray?.roots?.bookmark_bar != null)
+                    if (bookmarkFile?.roots?.bookmark_bar != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
@@ -851,35 +851,35 @@ namespace AdUrlCatalog.Import
         public void ImportChrome(string file, int PreviousId)
         {
             if (!System.IO.File.Exists(file)) return;
-            String strl = System.IO.File.ReadAllText(file);
+            String json = System.IO.File.ReadAllText(file);
             try
             {
-                var jArray = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(strl);
+                var bookmarkFile = Newtonsoft.Json.JsonConvert.DeserializeObject<AdUrlCatalog.Datasets.Models.OperaBookmark>(json);
 
-                if (jArray != null)
+                if (bookmarkFile != null)
                 {
-                    if (jArray?.roots?.bookmark_bar != null)
+                    if (bookmarkFile?.roots?.bookmark_bar != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.bookmark_bar?.name;
+                        row.NAME = bookmarkFile?.roots?.bookmark_bar?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.bookmark_bar, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.bookmark_bar, row.ID);
                     }
 
-                    if (jArray?.roots?.other != null)
+                    if (bookmarkFile?.roots?.other != null)
                     {
                         AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                         row.BeginEdit();
-                        row.NAME = jArray?.roots?.other?.name;
+                        row.NAME = bookmarkFile?.roots?.other?.name;
                         row.ID_PARENT = PreviousId;
                         row.IS_CATEGORY = true;
                         row.EndEdit();
                         dS_SYNCRON1.Bookmarks.AddBookmarksRow(row);
-                        ProcessBookmarkImport(jArray?.roots?.other, row.ID);
+                        ProcessBookmarkImport(bookmarkFile?.roots?.other, row.ID);
                     }
                 }
             }
@@ -1262,7 +1262,7 @@ namespace AdUrlCatalog.Import
                 {
                     AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow categoryRow = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
                     categoryRow.BeginEdit();
-                    categoryRow.NAME = name.Replace("_", " "); ;
+                    categoryRow.NAME = name.Replace("_", " ");
                     categoryRow.ID_PARENT = 0;
                     categoryRow.EndEdit();
 
@@ -1275,23 +1275,23 @@ namespace AdUrlCatalog.Import
 
             if (node != null)
             {
-                string[] fk = name.Split(' ');
+                string[] segments = name.Split(' ');
 
-                for (int i = 0; i < fk.Length; i++)
+                for (int i = 0; i < segments.Length; i++)
                 {
                     // This segment creates no folder, so the segments after it nest directly in
                     // the current node.
-                    if (fk[i].ToLower()=="from_advanced_url_catalog")
+                    if (segments[i].ToLower()=="from_advanced_url_catalog")
                     {}
                     else 
                         if (_ImportType == ImportType.Delicious)
-                        node = AddDeliciousCategory(node, fk[i].Replace("_", " "));
+                        node = AddDeliciousCategory(node, segments[i].Replace("_", " "));
                     else
                     {
                         // Segment 0 was already matched against the top-level node above, so only
                         // the later segments become child folders.
                         if (i > 0)
-                            node = AddDeliciousCategory(node, fk[i].Replace("_", " "));
+                            node = AddDeliciousCategory(node, segments[i].Replace("_", " "));
                     }
                 }
                
@@ -1392,7 +1392,7 @@ namespace AdUrlCatalog.Import
                                     // getIdDelicious may create folders for this tag. The tree is
                                     // still bound because xbtnNext_Click leaves it bound for
                                     // Delicious.
-                                    row.ID_PARENT = getIdDelicious(tag); ;
+                                    row.ID_PARENT = getIdDelicious(tag);
                                     row.URL = url;
                                     row.DESCRIPTION = extend;
                                     // Only a 20-character time is used, in the form
@@ -1453,14 +1453,14 @@ namespace AdUrlCatalog.Import
         /// parent values are kept as ID and ID_PARENT, so the folder structure comes from the
         /// database itself.
         /// </summary>
-        public void ImportFirefox3(String htmlfile, TreeListNode  node)
+        public void ImportFirefox3(String placesfile, TreeListNode  node)
         {
-            if (!System.IO.File.Exists(htmlfile)) return;
+            if (!System.IO.File.Exists(placesfile)) return;
             
                 // Only for the detected profile file: while a process named firefox runs, the user
                 // is asked to close it. Retry checks again and goes on once it has exited; Cancel
                 // returns without reading.
-                if (htmlfile == ClsBookmarksPath.GetFirefox3BookmarkFile)
+                if (placesfile == ClsBookmarksPath.GetFirefox3BookmarkFile)
                 {
                     if  (System.Diagnostics.Process.GetProcessesByName("firefox").Length > 0)
                     {   
@@ -1481,7 +1481,7 @@ namespace AdUrlCatalog.Import
                 }
             // Pooling=False keeps no pooled connection, so the file is released when the
             // connection closes.
-            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",htmlfile));
+            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",placesfile));
             try
             {
                 // Only moz_bookmarks types 1 and 2 are kept, and a row with no fk is a folder. Row
@@ -1536,7 +1536,7 @@ namespace AdUrlCatalog.Import
         public void ImportOperaSqlLite(String operafile, TreeListNode node)
         {
             if (!System.IO.File.Exists(operafile)) return;
-            System.Data.SQLite.SQLiteConnection fir3connection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",operafile));
+            System.Data.SQLite.SQLiteConnection operaconnection = new System.Data.SQLite.SQLiteConnection(string.Format(@"Data Source={0};Pooling=False",operafile));
             try
             {
                 AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = dS_SYNCRON1.Bookmarks.NewBookmarksRow();
@@ -1551,12 +1551,12 @@ namespace AdUrlCatalog.Import
                     string.Format(@"SELECT c1title as NAME, {0} AS ID_PARENT,c0url as URL,null as DESCRIPTION,null AS ADD_DATE, null AS LAST_VISIT, CAST(0 AS BIT) AS IS_CATEGORY, CAST(1 AS BIT) AS [CHECK] FROM stash_fts_content WHERE URL IS NOT NULL", row.ID);
 
                 ImportTree.Nodes.Clear();
-                fir3connection.Open();
+                operaconnection.Open();
 
                 ImportTree.BeginUpdate();
                 try
                 {
-                    System.Data.SQLite.SQLiteDataAdapter adap = new System.Data.SQLite.SQLiteDataAdapter(sql, fir3connection);
+                    System.Data.SQLite.SQLiteDataAdapter adap = new System.Data.SQLite.SQLiteDataAdapter(sql, operaconnection);
                     adap.Fill(dS_SYNCRON1.Bookmarks);
                 }
                 catch (SystemException)
@@ -1565,8 +1565,8 @@ namespace AdUrlCatalog.Import
                 finally
                 {
                     ImportTree.EndUpdate();
-                    if (fir3connection.State == ConnectionState.Open)
-                        fir3connection.Close();
+                    if (operaconnection.State == ConnectionState.Open)
+                        operaconnection.Close();
                 }
 
             }
@@ -1707,7 +1707,7 @@ namespace AdUrlCatalog.Import
                 {
                     ImportTree.BeginUpdate();
                     ImportTree.LockReloadNodes();
-                    AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = ((DataRowView)ImportTree.GetDataRecordByNode((TreeListNode)ImportTree.FocusedNode)).Row as AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow;
+                    AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow row = ((DataRowView)ImportTree.GetDataRecordByNode(ImportTree.FocusedNode)).Row as AdUrlCatalog.Datasets.DS_SYNCRON.BookmarksRow;
                     if (row != null)
                         row.CHECK = !row.CHECK;
                     ImportTree.UnlockReloadNodes();
@@ -1823,7 +1823,7 @@ namespace AdUrlCatalog.Import
                                  bookmarksRow.LAST_VISITED = row.LAST_VISIT;
 
                               bookmarksRow.ID_CATEGORY = id_parent;
-                              bookmarksRow.ID_BROWSER = 0;
+                              bookmarksRow.ID_BROWSER = (byte)AdUrlCatalog.Classes.Browsers.System_Default_Browser;
                               bookmarksRow.EndEdit();
 
                               ds.Bookmarks.AddBookmarksRow(bookmarksRow);

@@ -120,7 +120,7 @@ namespace AdUrlCatalog.Import
       }
     }
 
-    private void ctrl_ImportIE_Load(object sender, System.EventArgs e)
+    private void ctrl_ImportAuc_Load(object sender, System.EventArgs e)
     {
       btn_dir.Text = "";
       // Opens on the settings page. Next switches to the tree page and Back returns.
@@ -129,7 +129,7 @@ namespace AdUrlCatalog.Import
 
     #endregion
 
-    private TreeListNode AddTreeNode(object[] Dummy)
+    private TreeListNode AddTreeNode(object[] nodedata)
     {
       TreeListNode node = null ;
       TreeListNode tmpnode = null ;
@@ -137,7 +137,7 @@ namespace AdUrlCatalog.Import
       // top level for the first), so a folder is reused only at its own place in the path. For
       // "News\Tech" the result is the "Tech" node, created under "News" if needed, and that deepest
       // node is returned.
-      string[] treenodes = Dummy[0].ToString().Split('\\') ;
+      string[] treenodes = nodedata[0].ToString().Split('\\') ;
       for (int i = 0 ; i < treenodes.Length ; i++) 
       {
         node = null ;
@@ -146,10 +146,10 @@ namespace AdUrlCatalog.Import
             node = child ;
         if (node == null)
         {
-          // Dummy[0] is overwritten with the single segment, so the caller's array no longer holds
-          // the full path after this call.
-          Dummy[0] = treenodes[i] ;
-          tmpnode = ImportTree.AppendNode(Dummy,tmpnode) ;
+          // nodedata[0] is overwritten with the single segment, so the caller's array no longer
+          // holds the full path after this call.
+          nodedata[0] = treenodes[i] ;
+          tmpnode = ImportTree.AppendNode(nodedata,tmpnode) ;
           // Folders are marked by HasChildren even when they get no child nodes. AnalyzeNodes and
           // SetCheckedNode rely on this flag to tell folders from bookmarks.
           tmpnode.HasChildren = true ;
@@ -212,7 +212,7 @@ namespace AdUrlCatalog.Import
               {
                 // Quotes are replaced with spaces and then trimmed. "\"Work\"" becomes "Work", but
                 // a quote inside the text stays as a space.
-                TmpArray[0] = fields[0].ToString().Replace('"',' ').Trim();
+                TmpArray[0] = fields[0].Replace('"',' ').Trim();
                 // The "URL Bookmarks\" root is dropped, so "URL Bookmarks\News\Tech" is placed as
                 // "News\Tech". A record that is only "URL Bookmarks" keeps that name, because it
                 // has no backslash to match.
@@ -223,15 +223,15 @@ namespace AdUrlCatalog.Import
                 TmpArray[1] = TmpArray[2] = TmpArray[5] = TmpArray[6] = TmpArray[7] = "";
                 TmpArray[3] = TmpArray[4] = null;
                 node = AddTreeNode(TmpArray);
-                TmpArray[0] = fields[1].ToString().Replace('"',' ').Trim();
-                TmpArray[1] = fields[2].ToString().Replace('"',' ').Trim();
-                TmpArray[2] = fields[3].ToString().Replace('"',' ').Trim();
+                TmpArray[0] = fields[1].Replace('"',' ').Trim();
+                TmpArray[1] = fields[2].Replace('"',' ').Trim();
+                TmpArray[2] = fields[3].Replace('"',' ').Trim();
                 // A date that cannot be parsed skips this record's bookmark (its folder path is
                 // already in the tree), and parsing goes on with the next record.
                 try
                 {
-                  TmpArray[3] = Convert.ToDateTime(fields[4].ToString().Replace('"',' ').Trim());
-                  TmpArray[4] = Convert.ToDateTime(fields[5].ToString().Replace('"',' ').Trim());
+                  TmpArray[3] = Convert.ToDateTime(fields[4].Replace('"',' ').Trim());
+                  TmpArray[4] = Convert.ToDateTime(fields[5].Replace('"',' ').Trim());
                 }
                 catch(FormatException e)
                 {
@@ -248,9 +248,9 @@ namespace AdUrlCatalog.Import
 
                 if (fields.Length == 9)
                 {
-                  TmpArray[5] = fields[6].ToString().Replace('"',' ').Trim();
-                  TmpArray[6] = fields[7].ToString().Replace('"',' ').Trim();
-                  TmpArray[7] = fields[8].ToString().Replace('"',' ').Trim();                  
+                  TmpArray[5] = fields[6].Replace('"',' ').Trim();
+                  TmpArray[6] = fields[7].Replace('"',' ').Trim();
+                  TmpArray[7] = fields[8].Replace('"',' ').Trim();                  
                 }
                 // A record with an empty URL only creates its folder path, with no bookmark under
                 // it.
@@ -532,7 +532,7 @@ namespace AdUrlCatalog.Import
     {
       if (node.ParentNode != null)
       {
-        bool b = false;
+        bool differs = false;
         for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
         {
           CheckState state ;
@@ -542,11 +542,11 @@ namespace AdUrlCatalog.Import
             state = (CheckState) node.ParentNode.Nodes[i].Tag ;
           if (!check.Equals(state))
           {
-            b = !b;
+            differs = !differs;
             break;
           }
         }
-        CheckState parentCheck = b ? CheckState.Indeterminate : check;
+        CheckState parentCheck = differs ? CheckState.Indeterminate : check;
         // A folder counts as selected while it is Checked or Indeterminate. The counter moves only
         // when the folder crosses between that group and Unchecked.
         if ((CheckState) node.ParentNode.Tag == CheckState.Indeterminate ||
@@ -679,7 +679,7 @@ namespace AdUrlCatalog.Import
               newBookmarks.USER_NAME = node[colUsername].ToString() ;
               newBookmarks.PASSWORD = node[colpassword].ToString() ;
               newBookmarks.COMMENTS = node[colcomments].ToString() ;
-              newBookmarks.ID_BROWSER = 0 ;
+              newBookmarks.ID_BROWSER = (byte)Browsers.System_Default_Browser ;
               newBookmarks.EndEdit() ;
               ds.Bookmarks.AddBookmarksRow(newBookmarks) ;
             }
@@ -687,7 +687,7 @@ namespace AdUrlCatalog.Import
           node = node.NextNode;
           // Stop is checked after each sibling, so cancelling leaves the rows already added in the
           // dataset.
-          if (((Database_Bookmarks)this._parent).StopImporting)
+          if (this._parent.StopImporting)
             return ;
         } while (node != null);
       }
@@ -1423,7 +1423,7 @@ namespace AdUrlCatalog.Import
       this.Name = "ctrl_ImportAuc";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Import bookmarks from Advanced URL Catalog";
-      this.Load += new System.EventHandler(this.ctrl_ImportIE_Load);
+      this.Load += new System.EventHandler(this.ctrl_ImportAuc_Load);
       ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
       this.splitContainer.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.TreePanel)).EndInit();
