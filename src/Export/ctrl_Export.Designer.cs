@@ -79,7 +79,7 @@ namespace AdUrlCatalog.Export
                     FileDirGroup.Visible = false;
                     FileGroup.Visible = true;
                     FileGroup.Text = Classes.MySettings.Current.BaseLanguage.importExportForm_OperaFiles;
-                    SelectedFilePath.Text = JS.Grabbing.Classes.ClsBookmarksPath.GetOperaSQlLite;
+                    SelectedFilePath.Text = JS.Grabbing.Classes.ClsBookmarksPath.GetOperaBookmarkFile;
                     if (SelectedFilePath.Text == string.Empty)
                         SelectedFilePath.Text = Classes.MySettings.Current.ExportOperaPath;
                     break;
@@ -100,7 +100,7 @@ namespace AdUrlCatalog.Export
                     FileDirGroup.Visible = false;
                     FileGroup.Visible = true;
                     FileGroup.Text = Classes.MySettings.Current.BaseLanguage.importExportForm_NetscapeFiles;
-                    SelectedFilePath.Text = JS.Grabbing.Classes.ClsBookmarksPath.GetNescapeBookmarkFile;
+                    SelectedFilePath.Text = JS.Grabbing.Classes.ClsBookmarksPath.GetNetscapeBookmarkFile;
                     if (SelectedFilePath.Text == string.Empty)
                         SelectedFilePath.Text = Classes.MySettings.Current.ExportNetscapePath;
                     break;
@@ -275,7 +275,7 @@ namespace AdUrlCatalog.Export
             else
                 if (_ExportType == ExportType.Netscape)
                 {
-                    if (SelectedFilePath.Text == JS.Grabbing.Classes.ClsBookmarksPath.GetNescapeBookmarkFile)
+                    if (SelectedFilePath.Text == JS.Grabbing.Classes.ClsBookmarksPath.GetNetscapeBookmarkFile)
                     {
                         if (System.Diagnostics.Process.GetProcessesByName("navigator").Length != 0)
                         {

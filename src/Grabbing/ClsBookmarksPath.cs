@@ -71,7 +71,7 @@ namespace JS.Grabbing.Classes
         }
 
         /// <summary>Opera's (Chromium) bookmark file, read by the JSON importer.</summary>
-        public static string GetOperaSQlLite
+        public static string GetOperaBookmarkFile
         {
             get { return FileOrEmpty(AppData, "Opera Software", "Opera Stable", "Bookmarks"); }
         }
@@ -117,7 +117,7 @@ namespace JS.Grabbing.Classes
             get { return FirstInProfiles(FirefoxProfiles, "places.sqlite"); }
         }
 
-        public static string GetNescapeBookmarkFile
+        public static string GetNetscapeBookmarkFile
         {
             get
             {

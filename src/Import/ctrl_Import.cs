@@ -127,7 +127,7 @@ namespace AdUrlCatalog.Import
                     FileDirGroup.Text = AdUrlCatalog.Classes.MySettings.Current.BaseLanguage.importExportForm_OperaFiles;
                     SelectedDirPath.Visible = false;
                     SelectedFilePath.Visible = true;
-                    SelectedFilePath.Text = ClsBookmarksPath.GetOperaSQlLite;
+                    SelectedFilePath.Text = ClsBookmarksPath.GetOperaBookmarkFile;
                     // When no browser path is detected, the last export path from settings is
                     // used.
                     if (SelectedFilePath.Text == string.Empty)
@@ -190,7 +190,7 @@ namespace AdUrlCatalog.Import
                     SelectedDirPath.Visible = false;
                     SelectedFilePath.Visible = true;
                     FileDirGroup.Text = AdUrlCatalog.Classes.MySettings.Current.BaseLanguage.importExportForm_NetscapeFiles;
-                    SelectedFilePath.Text = ClsBookmarksPath.GetNescapeBookmarkFile;
+                    SelectedFilePath.Text = ClsBookmarksPath.GetNetscapeBookmarkFile;
                     if (SelectedFilePath.Text == string.Empty)
                         SelectedFilePath.Text = AdUrlCatalog.Classes.MySettings.Current.ExportNetscapePath;
                     break;
