@@ -21,7 +21,7 @@ namespace AdUrlCatalog.Classes
 			{
 				// Created on first read with default values. Assigning Current replaces the shared
 				// instance that all later reads return.
-				if ((_mysettings == null))
+				if (_mysettings == null)
 				{
 					_mysettings = new Settings();
 				}
@@ -214,8 +214,7 @@ namespace AdUrlCatalog.Classes
 					// each checked on its own. The default 0x0 gives 800x540, and a stored
 					// 1024x400 gives 1024x540. The setter keeps the raw value, so the check runs
 					// on every read.
-					Size Result = new Size((_FormSize.Width < 500) ? 800 : _FormSize.Width, (_FormSize.Height < 450) ? 540 : _FormSize.Height);
-					return Result;
+					return new Size((_FormSize.Width < 500) ? 800 : _FormSize.Width, (_FormSize.Height < 450) ? 540 : _FormSize.Height);
                 }
 				set {
 					_FormSize = value;
@@ -230,8 +229,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					// Negative coordinates are raised to 0 on each axis separately, so a stored
 					// (-8, 120) reads back as (0, 120). Larger values are not limited here.
-					Point result = new Point((_FormLocation.X < 0) ? 0 : _FormLocation.X, (_FormLocation.Y < 0) ? 0 : _FormLocation.Y);
-					return result;
+					return new Point((_FormLocation.X < 0) ? 0 : _FormLocation.X, (_FormLocation.Y < 0) ? 0 : _FormLocation.Y);
 				}
 				set {
 					_FormLocation = value;
@@ -503,7 +501,7 @@ namespace AdUrlCatalog.Classes
 				// "firefox.exe" rather than a full path.
 				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\" + browsername);
 				if (key != null)
-					path = key.GetValue("Path") == null ? key.GetValue("", (object)browsername).ToString() : (string)key.GetValue("Path").ToString().Replace(";", "").Trim() + @"\" + browsername;
+					path = key.GetValue("Path") == null ? key.GetValue("", browsername).ToString() : key.GetValue("Path").ToString().Replace(";", "").Trim() + @"\" + browsername;
 				// Double quotes are stripped from the result whichever branch produced it.
 				return path.Replace("\"", "");
 			}
@@ -516,7 +514,7 @@ namespace AdUrlCatalog.Classes
 					string path = string.Empty;
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Opera.HTML\shell\open\command");
 					if (key != null)
-						path = System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"Opera.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						path = System.Text.RegularExpressions.Regex.Match(key.GetValue("", "Opera.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						path = BrowserExplorerPath("opera.exe");
 
@@ -536,7 +534,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"ChromeHTML\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"chrome.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "chrome.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("chrome.exe");
 				}
@@ -548,7 +546,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Max2.AssocFile.HTM\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"Maxthon.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "Maxthon.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("Maxthon.exe");
 				}
@@ -561,7 +559,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"AvantHTML\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"avant.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "avant.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("avant.exe");
 				}
@@ -574,7 +572,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"CaptorGroup.Document\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"netcaptor.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "netcaptor.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("netcaptor.exe");
 				}
@@ -587,7 +585,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"GroupFile\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"Crazy Browser.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "Crazy Browser.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("Crazy Browser.exe");
 				}
@@ -599,7 +597,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"SlimBrowserHtml\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"sbrowser.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "sbrowser.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("sbrowser.exe");
 				}
@@ -612,7 +610,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"ATLGFILE\shell\open\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"enigma.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "enigma.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("enigma.exe");
 				}
@@ -638,7 +636,7 @@ namespace AdUrlCatalog.Classes
 				get {
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("htmlfile\\shell\\GOSURF\\command");
 					if (key != null)
-						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", (object)"gsfbwsr.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value.ToString();
+						return System.Text.RegularExpressions.Regex.Match(key.GetValue("", "gsfbwsr.exe").ToString(), "(?<=^\\\")(.*?)(?=\\\")", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
 					else
 						return BrowserExplorerPath("gsfbwsr.exe");
 				}
@@ -655,10 +653,10 @@ namespace AdUrlCatalog.Classes
 						// The version subkey name comes from "CurrentVersion", or "1.2" when that
 						// value is missing. The second lookup then reads "BrowserPath" under that
 						// version.
-						string version = key.GetValue("CurrentVersion", (object)"1.2").ToString();
+						string version = key.GetValue("CurrentVersion", "1.2").ToString();
 						key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\America Online\\Products\\AOL Explorer\\" + version);
 						if (key != null)
-							return key.GetValue("BrowserPath", (object)"aexplore.exe").ToString();
+							return key.GetValue("BrowserPath", "aexplore.exe").ToString();
 						else
 							return BrowserExplorerPath("aexplore.exe");
 					}
