@@ -68,12 +68,8 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
 
         public static byte[] PrepareDataSet(DataSet ds)
         {
-            byte[] BA = null;
-
             ds.RemotingFormat = SerializationFormat.Binary;
-            BA = DataSetUtil.CompressDataSet(ds);
-
-            return BA;
+            return DataSetUtil.CompressDataSet(ds);
         }
 
         public static byte[] CompressDataSet(DataSet ds)
@@ -85,11 +81,11 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
             MemoryStream _MemoryStream = new MemoryStream();
             //write stream to memory so can be archive.
             _BinaryFormatter.Serialize(_MemoryStream, ds);
-            byte[] seralized_stream = _MemoryStream.ToArray();
+            byte[] serialized_stream = _MemoryStream.ToArray();
             //then write byte array to stream
             System.IO.MemoryStream memo = new System.IO.MemoryStream();
             System.IO.Compression.DeflateStream _DeflateStream = new System.IO.Compression.DeflateStream(memo, System.IO.Compression.CompressionMode.Compress);
-            _DeflateStream.Write(seralized_stream, 0, seralized_stream.Length);
+            _DeflateStream.Write(serialized_stream, 0, serialized_stream.Length);
             _DeflateStream.Flush();
             _DeflateStream.Close();
             byte[] gzBuffer = memo.ToArray();
@@ -155,11 +151,11 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
                     Crypto.Key = Kbytes;
 
                     //create a Deflate version of file stream
-                    using (System.IO.Compression.DeflateStream _Deflatetream = new System.IO.Compression.DeflateStream(fs, System.IO.Compression.CompressionMode.Decompress))
+                    using (System.IO.Compression.DeflateStream _DeflateStream = new System.IO.Compression.DeflateStream(fs, System.IO.Compression.CompressionMode.Decompress))
                     {
                         try
                         {
-                            ds = _binaryFormatter.Deserialize(_Deflatetream) as DataSet;
+                            ds = _binaryFormatter.Deserialize(_DeflateStream) as DataSet;
 							FillScreenShotTable(ref ds);
                         }
                         catch (SystemException ex)
@@ -169,9 +165,9 @@ namespace AdUrlCatalog.Classes.DataSetCompressor
                         }
                         finally
                         {
-                            _Deflatetream.Close();
+                            _DeflateStream.Close();
                             fs.Close();
-                            _Deflatetream.Dispose();
+                            _DeflateStream.Dispose();
                             fs.Dispose();
                             _binaryFormatter = null;
                         }
