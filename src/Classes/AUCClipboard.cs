@@ -14,18 +14,18 @@ namespace AdUrlCatalog.Classes {
         /// <summary>
         /// The cut or copied item, stored as given with no type check; it may be null.
         /// </summary>
-        private object _obj = null;
+        private object _Data = null;
         #endregion
         public AUCClipboard(object Data, ClipAction Action) {
-            this._obj = Data;
+            this._Data = Data;
             this._Action = Action;
         }
         /// <summary>
         /// contains the cut or coppied object
         /// </summary>
         public object Data {
-            get { return _obj; }
-            set { _obj = value; }
+            get { return _Data; }
+            set { _Data = value; }
         }
         /// <summary>
         ///  Action can hold the property cut or coppied
