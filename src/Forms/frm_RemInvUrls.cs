@@ -97,7 +97,7 @@ namespace AdUrlCatalog.Forms {
 			Hashtable tmpUrls = new Hashtable();
 			_ForDeletion = new Hashtable();	//URLs to be deleted, whose status is = 2
 			try {
-				UpdateProgressDelegate pdel = new UpdateProgressDelegate(UpdateProgres);
+				UpdateProgressDelegate pdel = new UpdateProgressDelegate(UpdateProgress);
 				DataView view = new DataView(_dS_LEG_BOOKMARKS1.Bookmarks);
 				foreach(DataRowView row in view) {
 					DS_LEG_BOOKMARKS.BookmarksRow tmprow = row.Row as DS_LEG_BOOKMARKS.BookmarksRow;
@@ -183,20 +183,20 @@ namespace AdUrlCatalog.Forms {
 		/// <summary>
 		/// Update the progress control. Called by a delegate.
 		/// </summary>
-		private void UpdateProgres() {
+		private void UpdateProgress() {
 			progressBarControl1.Position = _position;
 		}//UpdateProgress
 		#endregion
 		
 
-		private void simpleButton1_Click(object sender, System.EventArgs e) {
+		private void btnCancel_Click(object sender, System.EventArgs e) {
 			Cursor.Current = Cursors.Default;
 			DialogResult dr;
 			dr = XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_DlgConfirmCancel, "Advanced URL Catalog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			// Only sets the flag. The worker ends the dialog at its next row.
 			if(dr == DialogResult.Yes)
 				Stop = true;
-		}//simpleButton1_Click
+		}//btnCancel_Click
 
 		private void frm_RemInvUrls_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
 			// Closing is refused until the scan ends or the user confirms cancel.
@@ -253,7 +253,7 @@ namespace AdUrlCatalog.Forms {
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 0;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.Click += new System.EventHandler(this.simpleButton1_Click);
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// progressBarControl1
 			// 

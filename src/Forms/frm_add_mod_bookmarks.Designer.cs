@@ -118,7 +118,7 @@ namespace AdUrlCatalog.Forms
             this.TabGeneral,
             this.TabAdvanced,
             this.TabTree});
-            this.MainTabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl1_SelectedPageChanged);
+            this.MainTabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.MainTabControl_SelectedPageChanged);
             // 
             // TabGeneral
             // 
@@ -182,7 +182,7 @@ namespace AdUrlCatalog.Forms
             this.txt_category.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txt_category_Properties_ButtonClick);
             this.txt_category.Size = new System.Drawing.Size(402, 20);
             this.txt_category.TabIndex = 6;
-            this.txt_category.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.txt_Folder_Closed);
+            this.txt_category.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.txt_category_Closed);
             // 
             // TreeContainer
             // 

@@ -85,7 +85,7 @@ namespace AdUrlCatalog.Forms
                     TreeContainer.IdParent = _newrow.IsID_CATEGORYNull() ? -1 : _newrow.ID_CATEGORY;
                     // Refreshes the folder text box from the tree's current selection, because no
                     // popup has closed yet.
-                    txt_Folder_Closed(null, null);
+                    txt_category_Closed(null, null);
 
                     #region ----- INIT PERIOD -----
 
@@ -157,7 +157,7 @@ namespace AdUrlCatalog.Forms
             set
             {
                 TreeContainer.IdParent = value;
-                txt_Folder_Closed(null,null);
+                txt_category_Closed(null,null);
             }
         }
 
@@ -210,7 +210,7 @@ namespace AdUrlCatalog.Forms
             return false;
         }
 
-        private void txt_Folder_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        private void txt_category_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             txt_category.Text = TreeContainer.CategoryText;
         }
@@ -321,7 +321,7 @@ namespace AdUrlCatalog.Forms
             else txt_password.Properties.PasswordChar = '\0';
         }
 
-        private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        private void MainTabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             // The password mask is reapplied whenever the Advanced page is shown, so it always
             // matches the checkbox.

@@ -145,7 +145,7 @@ namespace AdUrlCatalog.Forms
             }
         }
 
-        private void frm_ren_category_Shown(object sender, EventArgs e)
+        private void frm_prop_category_Shown(object sender, EventArgs e)
         {
             // aplicando el lenguaje
             SetLanguage();
@@ -445,7 +445,7 @@ namespace AdUrlCatalog.Forms
             this.Name = "frm_prop_category";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Category Properties";
-            this.Shown += new System.EventHandler(this.frm_ren_category_Shown);
+            this.Shown += new System.EventHandler(this.frm_prop_category_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.MainTabControl)).EndInit();
             this.MainTabControl.ResumeLayout(false);
             this.GeneralPage.ResumeLayout(false);
