@@ -33,7 +33,7 @@ namespace AdUrlCatalog.Forms
             this.TabGeneral = new DevExpress.XtraTab.XtraTabPage();
             this.labelKeywords = new DevExpress.XtraEditors.LabelControl();
             this.txt_keywords = new DevExpress.XtraEditors.MemoEdit();
-            this.labeldDescription = new DevExpress.XtraEditors.LabelControl();
+            this.labelDescription = new DevExpress.XtraEditors.LabelControl();
             this.txt_description = new DevExpress.XtraEditors.MemoEdit();
             this.labelParentFolder = new DevExpress.XtraEditors.LabelControl();
             this.txt_category = new DevExpress.XtraEditors.PopupContainerEdit();
@@ -124,7 +124,7 @@ namespace AdUrlCatalog.Forms
             // 
             this.TabGeneral.Controls.Add(this.labelKeywords);
             this.TabGeneral.Controls.Add(this.txt_keywords);
-            this.TabGeneral.Controls.Add(this.labeldDescription);
+            this.TabGeneral.Controls.Add(this.labelDescription);
             this.TabGeneral.Controls.Add(this.txt_description);
             this.TabGeneral.Controls.Add(this.labelParentFolder);
             this.TabGeneral.Controls.Add(this.txt_category);
@@ -148,13 +148,13 @@ namespace AdUrlCatalog.Forms
             this.txt_keywords.Size = new System.Drawing.Size(400, 40);
             this.txt_keywords.TabIndex = 8;
             // 
-            // labeldDescription
+            // labelDescription
             // 
-            this.labeldDescription.Location = new System.Drawing.Point(10, 177);
-            this.labeldDescription.Name = "labeldDescription";
-            this.labeldDescription.Size = new System.Drawing.Size(57, 13);
-            this.labeldDescription.TabIndex = 21;
-            this.labeldDescription.Text = "Description:";
+            this.labelDescription.Location = new System.Drawing.Point(10, 177);
+            this.labelDescription.Name = "labelDescription";
+            this.labelDescription.Size = new System.Drawing.Size(57, 13);
+            this.labelDescription.TabIndex = 21;
+            this.labelDescription.Text = "Description:";
             // 
             // txt_description
             // 
@@ -622,7 +622,7 @@ namespace AdUrlCatalog.Forms
         private DevExpress.XtraEditors.TextEdit txt_timeout;
         private DevExpress.XtraEditors.LabelControl labelKeywords;
         private DevExpress.XtraEditors.MemoEdit txt_keywords;
-        private DevExpress.XtraEditors.LabelControl labeldDescription;
+        private DevExpress.XtraEditors.LabelControl labelDescription;
         private DevExpress.XtraEditors.MemoEdit txt_description;
         private DevExpress.XtraEditors.LabelControl labelParentFolder;
         private DevExpress.XtraEditors.PopupContainerEdit txt_category;

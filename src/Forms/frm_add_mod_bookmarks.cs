@@ -378,7 +378,7 @@ namespace AdUrlCatalog.Forms
             labelOpenWith.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelOpenWith + ":";
             labelRating.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelRating + ":";
             labelKeywords.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelKeywords + ":";
-            labeldDescription.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelDescription + ":";
+            labelDescription.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelDescription + ":";
             labelParentFolder.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelParentFolder + ":";
             btn_OK.Text = MySettings.Current.BaseLanguage.MainForm_btnOk;
             btnCancel.Text = MySettings.Current.BaseLanguage.MainForm_btnCancel;
