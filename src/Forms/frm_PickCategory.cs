@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 using log4net;
 using Microsoft.Win32;
 using System.Data;
@@ -165,24 +166,24 @@ namespace AdUrlCatalog.Forms {
 			// These image indexes follow the order of the keys added to CategoryTree_ImageList.
 			// Changing that list changes which icon each special ID gets.
 			switch (GetNodeDataId(e.Node)) {
-				case 2:
+				case (byte)DBInitialize.Categories.Recycle:
 					//ID trash
 					e.NodeImageIndex = 1;
 					break;
-				case 3:
-					//ID lost&found
+				case (byte)Tables.Categories.TopIDs.Favorites:
+					//ID hot sites
 					e.NodeImageIndex = 2;
 					break;
-				case 4:
-					//ID found
+				case (byte)Tables.Categories.TopIDs.MostVisited:
+					//ID top sites
 					e.NodeImageIndex = 3;
 					break;
 				case 5:
-					//ID duplicate
+					//ID search results
 					e.NodeImageIndex = 4;
 					break;
-				case 6:
-					//ID schedule
+				case (byte)Tables.Categories.TopIDs.Dead:
+					//ID invalid bookmarks
 					e.NodeImageIndex = 7;
 					break;
 				default:

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Controls;
 
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.DBUtils;
 
 namespace AdUrlCatalog.Forms {
 	/// <summary>
@@ -114,7 +115,7 @@ namespace AdUrlCatalog.Forms {
 						return;
 					}//if
 					// Skips deleted rows, rows with no category, and rows already in category 2.
-					if(tmprow.RowState != DataRowState.Deleted && !tmprow.IsID_CATEGORYNull() && tmprow.ID_CATEGORY != 2) {
+					if(tmprow.RowState != DataRowState.Deleted && !tmprow.IsID_CATEGORYNull() && tmprow.ID_CATEGORY != (byte)DBInitialize.Categories.Recycle) {
 						if(_RemoveDuplicates) {
 							//Check for duplicates
 							string url = ((tmprow.IsURLNull())? "" : clsDataUtils.CleanUrl(tmprow.URL));
@@ -134,7 +135,7 @@ namespace AdUrlCatalog.Forms {
 						}
 						else {
 							//else Check for status=2
-							if(!tmprow.IsSTATUSNull() && tmprow.STATUS == 2) {
+							if(!tmprow.IsSTATUSNull() && tmprow.STATUS == (byte)BookmarkStatus.Unavailable) {
 								_deleted ++;
 								_ForDeletion.Add(tmprow.ID, tmprow);
 							}

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AdUrlCatalog.Datasets;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 using JS.Grabbing;
 using log4net;
 
@@ -107,7 +108,7 @@ namespace AdUrlCatalog.Forms
 
                         // Rows in category 2 keep their category: the folder editor is hidden here
                         // and the save path skips reassignment.
-                        if (!_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2) //web search not visible
+                        if (!_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == (byte)DBInitialize.Categories.Recycle)
                         {
                             labelParentFolder.Visible = false;
                             txt_category.Visible = false;
@@ -184,7 +185,7 @@ namespace AdUrlCatalog.Forms
                 return false;
             else if (IdCategory >= 1 && IdCategory <= 5)
             {
-                if (_newrow != null && !Is_new && !_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2)//can update 
+                if (_newrow != null && !Is_new && !_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == (byte)DBInitialize.Categories.Recycle)//can update 
                     return true;
                 else
                 {
@@ -269,7 +270,7 @@ namespace AdUrlCatalog.Forms
                         // Keeps category 2 for an existing row, and no category for a row that has
                         // none while no folder is picked (-1). Otherwise the row moves to the
                         // picked folder.
-                        if (Is_new || (_newrow.IsID_CATEGORYNull() ? TreeContainer.IdParent != -1 : _newrow.ID_CATEGORY != 2)) _newrow.ID_CATEGORY = TreeContainer.IdParent;
+                        if (Is_new || (_newrow.IsID_CATEGORYNull() ? TreeContainer.IdParent != -1 : _newrow.ID_CATEGORY != (byte)DBInitialize.Categories.Recycle)) _newrow.ID_CATEGORY = TreeContainer.IdParent;
 
                         _newrow.RATING = Convert.ToByte(txt_rating.SelectedIndex + 1);
 
