@@ -46,7 +46,7 @@ namespace AdUrlCatalog.Forms {
 			InitializeComponent();
 			// Tick counter used by timer1_Tick. It must be a boxed int for the casts there to
 			// work.
-			this.Tag = (int)0;
+			this.Tag = 0;
 			// Starts minimized so quick scans finish without showing the dialog.
 			this.WindowState = FormWindowState.Minimized;
 			Cursor.Current = Cursors.WaitCursor;
