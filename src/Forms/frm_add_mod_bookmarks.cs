@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AdUrlCatalog.Datasets;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 using JS.Grabbing;
 using log4net;
 
@@ -85,7 +86,7 @@ namespace AdUrlCatalog.Forms
                     TreeContainer.IdParent = _newrow.IsID_CATEGORYNull() ? -1 : _newrow.ID_CATEGORY;
                     // Refreshes the folder text box from the tree's current selection, because no
                     // popup has closed yet.
-                    txt_Folder_Closed(null, null);
+                    txt_category_Closed(null, null);
 
                     #region ----- INIT PERIOD -----
 
@@ -107,7 +108,7 @@ namespace AdUrlCatalog.Forms
 
                         // Rows in category 2 keep their category: the folder editor is hidden here
                         // and the save path skips reassignment.
-                        if (!_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2) //web search not visible
+                        if (!_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == (byte)DBInitialize.Categories.Recycle)
                         {
                             labelParentFolder.Visible = false;
                             txt_category.Visible = false;
@@ -157,7 +158,7 @@ namespace AdUrlCatalog.Forms
             set
             {
                 TreeContainer.IdParent = value;
-                txt_Folder_Closed(null,null);
+                txt_category_Closed(null,null);
             }
         }
 
@@ -184,7 +185,7 @@ namespace AdUrlCatalog.Forms
                 return false;
             else if (IdCategory >= 1 && IdCategory <= 5)
             {
-                if (_newrow != null && !Is_new && !_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == 2)//can update 
+                if (_newrow != null && !Is_new && !_newrow.IsID_CATEGORYNull() && _newrow.ID_CATEGORY == (byte)DBInitialize.Categories.Recycle)//can update 
                     return true;
                 else
                 {
@@ -210,7 +211,7 @@ namespace AdUrlCatalog.Forms
             return false;
         }
 
-        private void txt_Folder_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        private void txt_category_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             txt_category.Text = TreeContainer.CategoryText;
         }
@@ -269,7 +270,7 @@ namespace AdUrlCatalog.Forms
                         // Keeps category 2 for an existing row, and no category for a row that has
                         // none while no folder is picked (-1). Otherwise the row moves to the
                         // picked folder.
-                        if (Is_new || (_newrow.IsID_CATEGORYNull() ? TreeContainer.IdParent != -1 : _newrow.ID_CATEGORY != 2)) _newrow.ID_CATEGORY = TreeContainer.IdParent;
+                        if (Is_new || (_newrow.IsID_CATEGORYNull() ? TreeContainer.IdParent != -1 : _newrow.ID_CATEGORY != (byte)DBInitialize.Categories.Recycle)) _newrow.ID_CATEGORY = TreeContainer.IdParent;
 
                         _newrow.RATING = Convert.ToByte(txt_rating.SelectedIndex + 1);
 
@@ -321,7 +322,7 @@ namespace AdUrlCatalog.Forms
             else txt_password.Properties.PasswordChar = '\0';
         }
 
-        private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        private void MainTabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             // The password mask is reapplied whenever the Advanced page is shown, so it always
             // matches the checkbox.
@@ -378,7 +379,7 @@ namespace AdUrlCatalog.Forms
             labelOpenWith.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelOpenWith + ":";
             labelRating.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelRating + ":";
             labelKeywords.Text = MySettings.Current.BaseLanguage.frm_add_mod_bookmarks_labelKeywords + ":";
-            labeldDescription.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelDescription + ":";
+            labelDescription.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelDescription + ":";
             labelParentFolder.Text = MySettings.Current.BaseLanguage.frm_GrabUrls_labelParentFolder + ":";
             btn_OK.Text = MySettings.Current.BaseLanguage.MainForm_btnOk;
             btnCancel.Text = MySettings.Current.BaseLanguage.MainForm_btnCancel;
