@@ -1,5 +1,5 @@
-// Program.cs and Database_Bookmarks.5.cs name these namespaces in using directives; nothing in
-// them is used.
+// Program.cs and Database_Bookmarks.BrowserAndGridEvents.cs name these namespaces in using
+// directives; nothing in them is used.
 namespace AdUrlCatalog.Classes.Sorting { }
 namespace AdUrlCatalog.Classes.Filtering { }
 namespace AdUrlCatalog.Enums { }
