@@ -58,7 +58,7 @@ namespace AdUrlCatalog.Forms
                             long idnode = GetNodeDataId(selnode);
                             // No need to remove base nodes
                             if (idnode >= 0)
-                                DeleteCategoryNode(selnode, ListNodes);
+                                CollectNodesToDelete(selnode, ListNodes);
                         }
 
                         // Now node rows
@@ -78,20 +78,20 @@ namespace AdUrlCatalog.Forms
 
                         try
                         {
-                            // Build list of guids to remove all bookmarks if they belongs to them
-                            List<int> ListGuids = new();
+                            // Build list of ids to remove all bookmarks if they belongs to them
+                            List<int> ListIds = new();
                             // delete category row
                             foreach (DS_LEG_BOOKMARKS.CategoriesRow categoryRow in ListRows)
                             {
                                 if (categoryRow.RowState != DataRowState.Deleted)
                                 {
-                                    ListGuids.Add(categoryRow.ID);
+                                    ListIds.Add(categoryRow.ID);
                                     categoryRow.Delete();
                                 }
                             }
 
-                            // We need to sort list first, then select in sorted manner first guid result to speed up process
-                            ListGuids.Sort();
+                            // We need to sort list first, then select in sorted manner first id result to speed up process
+                            ListIds.Sort();
 
                             // Now delete bookmarks permanently
                             for (int intCounter = dS_LEG_BOOKMARKS1.Bookmarks.Rows.Count - 1; intCounter >= 0; intCounter--)
@@ -104,7 +104,7 @@ namespace AdUrlCatalog.Forms
                                 {
                                     // Check ID_CATEGORY first
                                     if (!bRow.IsID_CATEGORYNull())
-                                        if (ListGuids.Contains(bRow.ID_CATEGORY))
+                                        if (ListIds.Contains(bRow.ID_CATEGORY))
                                         {
                                             // Remove favicon
                                             if (!bRow.IsID_FAVICONNull())
@@ -194,15 +194,15 @@ namespace AdUrlCatalog.Forms
         /// last. Leaves are added directly and branches through recursion. A null node or a null
         /// list does nothing.
         /// </summary>
-        private void DeleteCategoryNode(TreeListNode node, List<TreeListNode> delnodes)
+        private void CollectNodesToDelete(TreeListNode node, List<TreeListNode> delnodes)
         {
-            // Method to delete all nodes
+            // Method to collect all nodes to delete
             if (node != null && delnodes != null)
             {
                 foreach (TreeListNode childnode in node.Nodes)
                 {
                     if (childnode.HasChildren)
-                        DeleteCategoryNode(childnode, delnodes);
+                        CollectNodesToDelete(childnode, delnodes);
                     else
                         delnodes.Add(childnode);
                 }
@@ -855,7 +855,7 @@ namespace AdUrlCatalog.Forms
         }
 
         /// <summary>
-        /// Same traversal as DeleteCategoryNode: the whole subtree is collected with descendants
+        /// Same traversal as CollectNodesToDelete: the whole subtree is collected with descendants
         /// before their parent.
         /// </summary>
         private void GetAllChildNodes(TreeListNode node, List<TreeListNode> allnodes)

@@ -40,7 +40,7 @@ namespace AdUrlCatalog.Forms
 
                         // Fills NodesList with the focused node and the nodes beneath it, which
                         // are then mapped back to their category rows.
-                        DeleteCategoryNode(CategoryTree.FocusedNode, NodesList);
+                        CollectNodesToDelete(CategoryTree.FocusedNode, NodesList);
 
                         // get the category rows that will be deleted
 

@@ -878,7 +878,7 @@ namespace AdUrlCatalog.Forms
             this.pb_CollectThumbnails.Caption = "Refresh Icons && Images Thumbnails";
             this.pb_CollectThumbnails.Id = 54;
             this.pb_CollectThumbnails.Name = "pb_CollectThumbnails";
-            this.pb_CollectThumbnails.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.popBook_siteThumbnails_ItemClick);
+            this.pb_CollectThumbnails.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.pb_CollectThumbnails_ItemClick);
             // 
             // pc_CollectThumbnails
             // 

@@ -16,7 +16,7 @@ namespace AdUrlCatalog.Forms
 {
     public partial class Database_Bookmarks : XtraForm, IDataBookmarks
     {
-        private void popBook_siteThumbnails_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void pb_CollectThumbnails_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (CheckUrlClass == null)
                 CheckUrlClass = new clsCheckBookmarks(this, _mainForm.ProgressBarItem, _mainForm.ribbonStatusBar);
@@ -29,17 +29,17 @@ namespace AdUrlCatalog.Forms
             var selRows = BookmarksView.GetSelectedRows();
             foreach (int i in selRows)
             {
-                var classUrl = BookmarksView.GetDataRow(i) as DS_LEG_BOOKMARKS.BookmarksRow;
-                if (classUrl != null
-                    && classUrl.VERIFY
-                    && !CheckUrlClass.CheckUrlsData.Contains(classUrl))
+                var row = BookmarksView.GetDataRow(i) as DS_LEG_BOOKMARKS.BookmarksRow;
+                if (row != null
+                    && row.VERIFY
+                    && !CheckUrlClass.CheckUrlsData.Contains(row))
                 {
                     // Clearing the stored thumbnail id before queuing marks the row as having no
                     // thumbnail, so the grid and ReReadThumbnail show the placeholder until a new
                     // one is recorded.
-                    classUrl.SetID_THUMBNAILNull();
+                    row.SetID_THUMBNAILNull();
 
-                    CheckUrlClass.CheckUrlsData.Add(classUrl);
+                    CheckUrlClass.CheckUrlsData.Add(row);
                 }
             }
             // The selection is cleared once the rows are queued, whether or not anything

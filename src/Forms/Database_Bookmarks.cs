@@ -169,10 +169,10 @@ namespace AdUrlCatalog.Forms
 		protected override CreateParams CreateParams
 		{
 			get {
-				const int CS_NOCLOSE = 0x0200;
+				const int WS_EX_CLIENTEDGE = 0x0200;
 				CreateParams cp = base.CreateParams;				
-				if ((cp.ExStyle & CS_NOCLOSE) == CS_NOCLOSE)
-					cp.ExStyle -= CS_NOCLOSE;
+				if ((cp.ExStyle & WS_EX_CLIENTEDGE) == WS_EX_CLIENTEDGE)
+					cp.ExStyle -= WS_EX_CLIENTEDGE;
 				return cp;
 
 			}
