@@ -73,9 +73,9 @@ namespace AdUrlCatalog.Forms
                             // Titles longer than 30 characters are cut to 30 and followed by
                             // "...", so a 45-character title shows as 33 characters.
                             if ((sender as WebBrowser).DocumentTitle.Length > 30)
-                                tp.Text = (sender as WebBrowser).DocumentTitle.ToString().Substring(0, 30) + "...";
+                                tp.Text = (sender as WebBrowser).DocumentTitle.Substring(0, 30) + "...";
                             else
-                                tp.Text = (sender as WebBrowser).DocumentTitle.ToString();
+                                tp.Text = (sender as WebBrowser).DocumentTitle;
 
                             break;
                         }
@@ -104,7 +104,7 @@ namespace AdUrlCatalog.Forms
             // The tab caption is updated only when the navigation call did not throw. If it
             // failed, the previous caption stays.
             if (!error)
-                (BrowserControlGroup.SelectedTabPage as LayoutControlGroup).Text = urlEdit.Text;
+                BrowserControlGroup.SelectedTabPage.Text = urlEdit.Text;
         }
 
         private void LayoutBrowserControl_TabPageCloseButtonClick(object sender, DevExpress.XtraLayout.Utils.LayoutGroupEventArgs e)
@@ -245,7 +245,7 @@ namespace AdUrlCatalog.Forms
 
                 // A page with no items is the new-tab page, so it gets the new-tab caption and not
                 // a URL.
-                if ((tPage as LayoutGroup).Count == 0)
+                if (tPage.Count == 0)
                 {
                     BrowserToolTip.ShowHint("", MySettings.Current.BaseLanguage.MainForm_Dlg_NewTab, new Point(hitInfo1.HitPoint.X + 5, hitInfo1.HitPoint.Y + 80));
 
@@ -254,14 +254,14 @@ namespace AdUrlCatalog.Forms
                 }
                 else
                 {
-                    WebBrowser wct = (WebBrowser)((LayoutControlItem)((LayoutGroup)tPage)[0]).Control;
+                    WebBrowser wct = (WebBrowser)((LayoutControlItem)tPage[0]).Control;
 
                     if (wct != null)
                     {
                         // The hint shows the URL as its title, or is empty when there is no URL. A
                         // blank page shows the localized blank-page text instead of its document
                         // title.
-                        BrowserToolTip.ShowHint(wct.Url == null ? "" : wct.Url.AbsoluteUri.ToString(), ((wct.Url != null) && (wct.Url.AbsoluteUri == "about:blank")) ? MySettings.Current.BaseLanguage.MainForm_Dlg_BlankPage : wct.DocumentTitle, new Point(hitInfo1.HitPoint.X + 5, hitInfo1.HitPoint.Y + 80));
+                        BrowserToolTip.ShowHint(wct.Url == null ? "" : wct.Url.AbsoluteUri, ((wct.Url != null) && (wct.Url.AbsoluteUri == "about:blank")) ? MySettings.Current.BaseLanguage.MainForm_Dlg_BlankPage : wct.DocumentTitle, new Point(hitInfo1.HitPoint.X + 5, hitInfo1.HitPoint.Y + 80));
 
                         _BrowserToolTip_showed = true;
                         _PreviousToolTipPage = hitInfo1.TabPageIndex;

@@ -281,9 +281,9 @@ namespace AdUrlCatalog.Forms
                     urlEdit.Text = row.URL;
                     // A tab page titled "..." is the add-tab page. A real tab showing about:blank
                     // is reused; any other case opens a new tab.
-                    if (BrowserControlGroup.SelectedTabPage != null && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Text != "..." && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+                    if (BrowserControlGroup.SelectedTabPage != null && BrowserControlGroup.SelectedTabPage.Text != "..." && BrowserControlGroup.SelectedTabPage.Count > 0)
                     {
-                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
+                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
                             SetUrlInSelectedTabPage(row.URL);
                         else
                             CreateBrowserTab(row, row.URL);
@@ -294,7 +294,7 @@ namespace AdUrlCatalog.Forms
                     // Brings the browser tab forward so the page is visible.
                     BrowserTabControl.SelectedTabPage = BrowserTab;
                 }
-                row.LAST_VISITED = Convert.ToDateTime(DateTime.Now);
+                row.LAST_VISITED = DateTime.Now;
                 // A null count becomes 1, the first visit. Later visits add 1 to the stored value.
                 row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 1 : row.COUNT_VISIT + 1);
                 // Keeps the unsaved-changes flag in step with the dataset after the visit fields
@@ -316,9 +316,9 @@ namespace AdUrlCatalog.Forms
                 else
                 {
                     urlEdit.Text = row.URL;
-                    if (BrowserControlGroup.SelectedTabPage != null && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Text != "..." && ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+                    if (BrowserControlGroup.SelectedTabPage != null && BrowserControlGroup.SelectedTabPage.Text != "..." && BrowserControlGroup.SelectedTabPage.Count > 0)
                     {
-                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
+                        if (((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).Url?.AbsoluteUri == "about:blank")
                             SetUrlInSelectedTabPage(row.URL);
                         else
                             CreateBrowserTab(row, row.URL);
@@ -328,7 +328,7 @@ namespace AdUrlCatalog.Forms
 
                     BrowserTabControl.SelectedTabPage = BrowserTab;
                 }
-                row.LAST_VISITED = Convert.ToDateTime(DateTime.Now);
+                row.LAST_VISITED = DateTime.Now;
                 row.COUNT_VISIT = Convert.ToUInt16(row.IsCOUNT_VISITNull() ? 1 : row.COUNT_VISIT + 1);
                 _Ischanged = dS_LEG_BOOKMARKS1.HasChanges();
             }
@@ -485,21 +485,19 @@ namespace AdUrlCatalog.Forms
             if (needDecreaseSelectedPageIndex)
             {
                 needDecreaseSelectedPageIndex = false;
-                TabbedControlGroup ctrlGrp = BrowserControlGroup;
-                int index = ctrlGrp.SelectedTabPageIndex;
-                ctrlGrp.SelectedTabPageIndex = --index;
+                BrowserControlGroup.SelectedTabPageIndex--;
             }
             // After a tab switch, the back and forward buttons, the address box and focus follow
             // the browser in the newly selected tab.
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
             {
-                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control;
+                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control;
                 if (ab != null)
                 {
                     browserBack.Enabled = ab.CanGoBack;
                     browserForward.Enabled = ab.CanGoForward;
                     if (ab.Url != null)
-                        urlEdit.Text = ab.Url.AbsoluteUri.ToString();
+                        urlEdit.Text = ab.Url.AbsoluteUri;
                     ActiveControl = ab;
                     ab.Focus();
                 }
@@ -513,9 +511,9 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         private void BrowserControlGroup_SelectedPageChanging(object sender, LayoutTabPageChangingEventArgs e)
         {
-            if (e.Page == BrowserControlGroup.TabPages[((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).Count - 1])
+            if (e.Page == BrowserControlGroup.TabPages[BrowserControlGroup.TabPages.Count - 1])
             {
-                if (!((DevExpress.XtraLayout.LayoutGroup)BrowserControlGroup).IsUpdateLocked)
+                if (!BrowserControlGroup.IsUpdateLocked)
                 {
                     CreateBrowserTab(null, "about:blank");
                     e.Cancel = true;
@@ -531,7 +529,7 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         protected void AsyncSelectTab()
         {
-            ((TabbedGroup)BrowserControlGroup).SelectedTabPageIndex = ((Database_Bookmarks)(this)).tabIndexToSelect;
+            BrowserControlGroup.SelectedTabPageIndex = tabIndexToSelect;
 
             urlEdit.Focus();
             urlEdit.SelectAll();
@@ -543,9 +541,9 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         protected void CheckCloseButtonStatus()
         {
-            if (((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).Count == 2)
+            if (BrowserControlGroup.TabPages.Count == 2)
                 BrowserControlGroup.TabPages[0].ShowTabPageCloseButton = false;
-            if (((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).Count > 2)
+            if (BrowserControlGroup.TabPages.Count > 2)
                 BrowserControlGroup.TabPages[0].ShowTabPageCloseButton = true;
         }
 
@@ -562,8 +560,8 @@ namespace AdUrlCatalog.Forms
             group.Dispose();
             CheckCloseButtonStatus();
             BrowserControlGroup.EndUpdate();
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
-                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Focus();
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
+                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).Focus();
         }
 
         /// <summary>
@@ -573,13 +571,13 @@ namespace AdUrlCatalog.Forms
         protected void SetUrlInSelectedTabPage(string url)
         {
             if (url == "" || url == null)
-                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).GoHome();
+                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).GoHome();
             else
-                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Url = new System.Uri(url);
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).Url = new System.Uri(url);
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
             {
-                ActiveControl = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control;
-                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control).Focus();
+                ActiveControl = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control;
+                ((WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control).Focus();
             }
         }
 
@@ -595,18 +593,18 @@ namespace AdUrlCatalog.Forms
         protected void CreateBrowserTab(DS_LEG_BOOKMARKS.BookmarksRow row, string url, bool KeepSelectedTab)
         {
             LayoutBrowserControl.BeginUpdate();
-            LayoutGroup oldtabpage = ((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage;
+            LayoutGroup oldtabpage = BrowserControlGroup.SelectedTabPage;
             LayoutControlGroup grp = new DevExpress.XtraLayout.LayoutControlGroup();
-            ((DevExpress.XtraLayout.BaseLayoutItem)grp).Text = url.Length > 30 ? url.Substring(0, 30) + "..." : url;
-            ((TabbedGroup)BrowserControlGroup).InsertTabPage(((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).Count - 1, grp);
+            grp.Text = url.Length > 30 ? url.Substring(0, 30) + "..." : url;
+            BrowserControlGroup.InsertTabPage(BrowserControlGroup.TabPages.Count - 1, grp);
             
-            ((DevExpress.XtraLayout.LayoutGroup)grp).ShowTabPageCloseButton = true;
+            grp.ShowTabPageCloseButton = true;
             using (Bitmap icon = AdUrlCatalog.Properties.Resources.ProgramIcon.ToBitmap())
-                ((DevExpress.XtraLayout.LayoutGroup)grp).CaptionImage = new Bitmap(icon, 16, 16);
-            LayoutControlItem layoutControlItem1 = grp.AddItem();
-            ((BaseLayoutItem)layoutControlItem1).Padding = new DevExpress.XtraLayout.Utils.Padding(0);
-            ((BaseLayoutItem)layoutControlItem1).TextVisible = false;
-            ((ISupportInitialize)layoutControlItem1).BeginInit();
+                grp.CaptionImage = new Bitmap(icon, 16, 16);
+            LayoutControlItem browserItem = grp.AddItem();
+            browserItem.Padding = new DevExpress.XtraLayout.Utils.Padding(0);
+            browserItem.TextVisible = false;
+            ((ISupportInitialize)browserItem).BeginInit();
             // Script errors are suppressed so pages do not raise error dialogs. The GUID name
             // gives each browser a distinct control name.
             WebBrowser AUCBrowser = new System.Windows.Forms.WebBrowser() { ScriptErrorsSuppressed = true, Bounds= Rectangle.Empty, Name=Guid.NewGuid().ToString() };
@@ -618,9 +616,9 @@ namespace AdUrlCatalog.Forms
 
             AUCBrowser.CanGoBackChanged += new EventHandler(browser_CanGoBackChanged);
             AUCBrowser.CanGoForwardChanged += new EventHandler(browser_CanGoForwardChanged);
-            layoutControlItem1.Control = AUCBrowser;
+            browserItem.Control = AUCBrowser;
 
-            ((ISupportInitialize)layoutControlItem1).EndInit();
+            ((ISupportInitialize)browserItem).EndInit();
             // The layout lock is still held here and the new tab may not be the selected one yet,
             // so the URL goes to this tab's own browser.
             if (url == "" || url == null)
@@ -628,9 +626,9 @@ namespace AdUrlCatalog.Forms
             else
                 AUCBrowser.Url = new System.Uri(url);
 
-            ((DevExpress.XtraLayout.BaseLayoutItem)grp).Text = (url == "" || url == "about:blank") ? MySettings.Current.BaseLanguage.MainForm_Dlg_BlankPage : url.Length > 30 ? url.Substring(0, 30) + "..." : url;
+            grp.Text = (url == "" || url == "about:blank") ? MySettings.Current.BaseLanguage.MainForm_Dlg_BlankPage : url.Length > 30 ? url.Substring(0, 30) + "..." : url;
             CheckCloseButtonStatus();
-            ((Database_Bookmarks)this).tabIndexToSelect = ((DevExpress.XtraLayout.Utils.BaseItemCollection)BrowserControlGroup.TabPages).IndexOf(grp);
+            tabIndexToSelect = BrowserControlGroup.TabPages.IndexOf(grp);
             if (!KeepSelectedTab)
                 base.BeginInvoke(new MethodInvoker(AsyncSelectTab));
             if (KeepSelectedTab && oldtabpage != null)
@@ -648,9 +646,9 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         private void browser_CanGoForwardChanged(object sender, EventArgs e)
         {
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
             {
-                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control;
+                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control;
                 if (ab != null && ab.Equals(sender as WebBrowser))
                     browserForward.Enabled = (sender as WebBrowser).CanGoForward;
             }
@@ -663,9 +661,9 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         private void browser_CanGoBackChanged(object sender, EventArgs e)
         {
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
             {
-                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control;
+                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control;
                 if (ab != null && ab.Equals(sender as WebBrowser))
                     browserBack.Enabled = (sender as WebBrowser).CanGoBack;
 
@@ -680,15 +678,15 @@ namespace AdUrlCatalog.Forms
         /// </summary>
         private void AUCBrowser_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            if (((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage.Count > 0)
+            if (BrowserControlGroup.SelectedTabPage.Count > 0)
             {
-                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)((DevExpress.XtraLayout.TabbedGroup)BrowserControlGroup).SelectedTabPage[0]).Control;
+                WebBrowser ab = (WebBrowser)((DevExpress.XtraLayout.LayoutControlItem)BrowserControlGroup.SelectedTabPage[0]).Control;
                 if (ab != null && ab == sender as WebBrowser)
                 {
                     if ((sender as WebBrowser).Url != null)
                     {
                         ActiveControl = sender as WebBrowser;
-                        urlEdit.Text = (sender as WebBrowser).Url.AbsoluteUri.ToString();
+                        urlEdit.Text = (sender as WebBrowser).Url.AbsoluteUri;
                     }
                 }
             }
