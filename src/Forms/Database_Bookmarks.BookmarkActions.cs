@@ -1,5 +1,6 @@
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.DBUtils;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -49,7 +50,7 @@ namespace AdUrlCatalog.Forms
                     }
 
                     // First real Category Node below root node under header
-                    if (CategoryRealTopId_Parent == 2)
+                    if (CategoryRealTopId_Parent == (byte)DBInitialize.Categories.Recycle)
                     {
                         // Populate list with nodes 
                         List<TreeListNode> ListNodes = new();
@@ -174,7 +175,7 @@ namespace AdUrlCatalog.Forms
                                     // Setting ID_PARENT to 2 puts the category under the Recycle
                                     // Bin node. Nothing is removed here; a later delete while
                                     // inside the bin removes it for good.
-                                    crow.ID_PARENT = 2; // Move it into Recycle Bin
+                                    crow.ID_PARENT = (byte)DBInitialize.Categories.Recycle; // Move it into Recycle Bin
                                     crow.EndEdit();
                                 }
                             }
@@ -377,7 +378,7 @@ namespace AdUrlCatalog.Forms
                             {
                                 // Category 2 is the Recycle Bin. A second delete on a binned
                                 // bookmark is a permanent delete.
-                                if (row.ID_CATEGORY == 2 || CategoryRealTopId_Parent == 2)
+                                if (row.ID_CATEGORY == (byte)DBInitialize.Categories.Recycle || CategoryRealTopId_Parent == (byte)DBInitialize.Categories.Recycle)
                                 {
                                     // Remove favicon
                                     if (!row.IsID_FAVICONNull())
@@ -400,7 +401,7 @@ namespace AdUrlCatalog.Forms
                                 {
                                     // update it first and then remove if pressed one again
                                     row.BeginEdit();
-                                    row.ID_CATEGORY = 2; // Move it into Recycle Bin
+                                    row.ID_CATEGORY = (byte)DBInitialize.Categories.Recycle; // Move it into Recycle Bin
                                     row.EndEdit();
                                 }
                             }
@@ -601,13 +602,13 @@ namespace AdUrlCatalog.Forms
                 // one hides binned rows with ID_CATEGORY<>2, except search results.
                 switch (id_category)
                 {
-                    case 3: // Hot fave - this is system standard category, has fixed index 3
+                    case (byte)Tables.Categories.TopIDs.Favorites: // Hot fave - this is system standard category, has fixed index 3
                         {
                             dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("HOT_SITE = 1 AND ID_CATEGORY<>2");
                             break;
                         }
 
-                    case 4: // Top 10 visited sites - this is system standard category, has fixed index 4
+                    case (byte)Tables.Categories.TopIDs.MostVisited: // Top 10 visited sites - this is system standard category, has fixed index 4
                         {
                             // "Top 10" means visited more than 10 times, not the ten most visited.
                             // For example, a bookmark with COUNT_VISIT = 10 is not listed.
@@ -631,9 +632,9 @@ namespace AdUrlCatalog.Forms
                             break;
                         }
 
-                    case 6: // Broken Links - this is system standard category, has fixed index 6
+                    case (byte)Tables.Categories.TopIDs.Dead: // Broken Links - this is system standard category, has fixed index 6
                         {
-                            dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("STATUS = {0} AND ID_CATEGORY<>2", (byte)2);
+                            dS_LEG_BOOKMARKS1.Bookmarks.DefaultView.RowFilter = string.Format("STATUS = {0} AND ID_CATEGORY<>2", (byte)BookmarkStatus.Unavailable);
                             break;
                         }
 
@@ -748,7 +749,7 @@ namespace AdUrlCatalog.Forms
                                 if (row != null)
                                 {
                                     row.BeginEdit();
-                                    row.ID_CATEGORY = 2; // Move to thrash bin
+                                    row.ID_CATEGORY = (byte)DBInitialize.Categories.Recycle; // Move to thrash bin
                                     row.EndEdit();
                                 }
                             }
@@ -808,7 +809,7 @@ namespace AdUrlCatalog.Forms
                                     if (row != null)
                                     {
                                         row.BeginEdit();
-                                        row.ID_CATEGORY = 2; // Move to thrash bin
+                                        row.ID_CATEGORY = (byte)DBInitialize.Categories.Recycle; // Move to thrash bin
                                         row.EndEdit();
                                     }
                                 }

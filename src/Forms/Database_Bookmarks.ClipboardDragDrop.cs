@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.DBUtils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -32,7 +33,7 @@ namespace AdUrlCatalog.Forms
             {
                 // Only runs when the real top category of the current selection is ID 2; for any
                 // other selection, confirming the dialog does nothing.
-                if (CategoryRealTopId_Parent == 2)
+                if (CategoryRealTopId_Parent == (byte)DBInitialize.Categories.Recycle)
                 {
                     lock (dS_LEG_BOOKMARKS1)
                     {
@@ -80,7 +81,7 @@ namespace AdUrlCatalog.Forms
                                     // The ID 2 category is kept as a row, but its ID still goes
                                     // into CatList, so bookmarks directly under it are removed
                                     // while the category itself survives.
-                                    if (CatRow.ID != 2)
+                                    if (CatRow.ID != (byte)DBInitialize.Categories.Recycle)
                                         CatRow.Delete();
                                 }
                             }
@@ -456,7 +457,7 @@ namespace AdUrlCatalog.Forms
                     // one of 3 to 6.
                     if (CategoryId_Parent != fr.IdCategory && !(fr.IdCategory >= 1 && fr.IdCategory <= 5))
                     {
-                        if (CategoryRealTopId_Parent < 3 || CategoryRealTopId_Parent > 6)
+                        if (CategoryRealTopId_Parent < (byte)Tables.Categories.TopIDs.Favorites || CategoryRealTopId_Parent > (byte)Tables.Categories.TopIDs.Dead)
                         {
                             TreeListNode node = CategoryTree.FindNodeByKeyID(fr.IdCategory);
 
@@ -488,7 +489,7 @@ namespace AdUrlCatalog.Forms
                 {
                     // The top-level node with ID 2 gets its own popup menu; every other node uses
                     // the general category menu.
-                    if (hitNode.Level == 0 && GetNodeDataId(hitNode) == 2)
+                    if (hitNode.Level == 0 && GetNodeDataId(hitNode) == (byte)DBInitialize.Categories.Recycle)
                         PopCategoryRecycle.ShowPopup(Cursor.Position);
                     else
                         PopCategoryTree.ShowPopup(Cursor.Position);
@@ -540,7 +541,7 @@ namespace AdUrlCatalog.Forms
 
                         // Dropping on the ID 2 root is always allowed and overrides the rules
                         // above.
-                        if (hitInfo.Node.Level == 0 && CategoryTopNodeId(hitInfo.Node) == 2)
+                        if (hitInfo.Node.Level == 0 && CategoryTopNodeId(hitInfo.Node) == (byte)DBInitialize.Categories.Recycle)
                             e.Effect = DragDropEffects.Move; //Everything in Recycle category can now be Moved
                     }
                     else
@@ -566,7 +567,7 @@ namespace AdUrlCatalog.Forms
                         else
                             e.Effect = DragDropEffects.Move;
 
-                        if (hitInfo.Node.Level == 0 && CategoryTopNodeId(hitInfo.Node) == 2)
+                        if (hitInfo.Node.Level == 0 && CategoryTopNodeId(hitInfo.Node) == (byte)DBInitialize.Categories.Recycle)
                             e.Effect = DragDropEffects.Move; //Everything in Recycle category can now be Moved
                     }
                     else
@@ -599,14 +600,14 @@ namespace AdUrlCatalog.Forms
                         {
                             int IdParent;
 
-                            if (CategoryTopNodeId(node) == 2)
+                            if (CategoryTopNodeId(node) == (byte)DBInitialize.Categories.Recycle)
                             {
                                 bool FromRecycle = false;
 
                                 // Nodes dragged from inside the ID 2 tree are moved without
                                 // asking; nodes from anywhere else need the user to confirm before
                                 // going to ID 2.
-                                if (DragNodes != null && DragNodes[0] != null && CategoryTopNodeId(DragNodes[0]) == 2)
+                                if (DragNodes != null && DragNodes[0] != null && CategoryTopNodeId(DragNodes[0]) == (byte)DBInitialize.Categories.Recycle)
                                     FromRecycle = true;
 
                                 if (!FromRecycle)
@@ -682,7 +683,7 @@ namespace AdUrlCatalog.Forms
 
                             if (node != null)
                             {
-                                if (CategoryTopNodeId(node) == 2)
+                                if (CategoryTopNodeId(node) == (byte)DBInitialize.Categories.Recycle)
                                     if (XtraMessageBox.Show(MySettings.Current.BaseLanguage.MainForm_Dlg_RemBooks, "Advanced URL Catalog",
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                         return;

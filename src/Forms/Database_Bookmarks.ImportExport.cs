@@ -10,6 +10,7 @@ using DevExpress.XtraBars.Docking;
 using AdUrlCatalog.Import;
 using AdUrlCatalog.Export;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
@@ -781,12 +782,12 @@ namespace AdUrlCatalog.Forms
             // Set the node image index according to the category ID.
             switch (type)
             {
-                case 2: e.NodeImageIndex = 1; break;
-                case 3: e.NodeImageIndex = 2; break;
-                case 4: e.NodeImageIndex = 3; break;
+                case (byte)DBInitialize.Categories.Recycle: e.NodeImageIndex = 1; break;
+                case (byte)Tables.Categories.TopIDs.Favorites: e.NodeImageIndex = 2; break;
+                case (byte)Tables.Categories.TopIDs.MostVisited: e.NodeImageIndex = 3; break;
                 case 5: e.NodeImageIndex = 4; break;
                 // ID 6 uses image index 7, not 5, so the image list order does not follow the IDs.
-                case 6: e.NodeImageIndex = 7; break;
+                case (byte)Tables.Categories.TopIDs.Dead: e.NodeImageIndex = 7; break;
                 default: e.NodeImageIndex = 0; break;
             }
         }

@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.DBUtils;
 using System.Data;
 
 namespace AdUrlCatalog.Forms
@@ -64,16 +65,16 @@ namespace AdUrlCatalog.Forms
                 int iCat_id = CategoryRealTopId_Parent;
                 // Top-level ids 3 to 6 are special views with no bookmark rows of their own, so
                 // their rows are found with a filter instead of by walking the category tree.
-                if (iCat_id >= 3 && iCat_id <= 6)
+                if (iCat_id >= (byte)Tables.Categories.TopIDs.Favorites && iCat_id <= (byte)Tables.Categories.TopIDs.Dead)
                 {
                     string sFilter = "";
-                    if (iCat_id == 3)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.Favorites)
                         sFilter = String.Format("HOT_SITE = 1 AND ID_CATEGORY<>2 AND VERIFY=TRUE");
-                    if (iCat_id == 4)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.MostVisited)
                         sFilter = String.Format("COUNT_VISIT > 10 AND VERIFY=TRUE");
                     if (iCat_id == 5)
                         sFilter = "";
-                    if (iCat_id == 6)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.Dead)
                         sFilter = String.Format("STATUS = {0} AND ID_CATEGORY<>2 AND VERIFY=TRUE", (byte)clsCheckBookmarks.BOOKMARK_STATUS.CLIENT_NOT_CHECK);
 
                     CheckUrlClass.CheckUrlsData.Clear();
