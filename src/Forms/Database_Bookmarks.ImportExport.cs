@@ -153,7 +153,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFirefoxNetscape(bool IsNetscape)
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(IsNetscape ? ImportType.Netscape : ImportType.Firefox);
 
@@ -222,7 +221,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromDelicious()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Delicious);
 
@@ -280,7 +278,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import();
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {
@@ -333,7 +330,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromOpera()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Opera);
 
@@ -391,8 +387,6 @@ namespace AdUrlCatalog.Forms
         {
             _StopImporting = false;
 
-            int ParentId = CategoryId_Parent;
-
             ctrl_Import fctrl = new ctrl_Import(ImportType.Chrome);
 
             fctrl.ParentForm = this;
@@ -448,7 +442,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromEdge()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Edge);
 
@@ -509,7 +502,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromAUC()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_ImportAuc fctrl = new ctrl_ImportAuc();
 
@@ -572,7 +564,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import(ImportType.HTML);
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {
@@ -629,7 +620,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import(ImportType.TXT);
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {

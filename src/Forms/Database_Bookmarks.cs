@@ -283,7 +283,7 @@ namespace AdUrlCatalog.Forms
 			List<int> Favids = dS_LEG_BOOKMARKS1.Bookmarks
 						.Where(c => (c.RowState != DataRowState.Deleted) && (!c.IsID_FAVICONNull())
 									)
-						.Select(c => new { c.ID_FAVICON }.ID_FAVICON)
+						.Select(c => c.ID_FAVICON)
 						.Distinct()
 						.ToList();
 			// The id lists are built first, and the rows to delete are copied with ToList, so
@@ -298,7 +298,7 @@ namespace AdUrlCatalog.Forms
 			List<int> Screenids = dS_LEG_BOOKMARKS1.Bookmarks
 						.Where(c => (c.RowState != DataRowState.Deleted) && (!c.IsID_THUMBNAILNull())
 									)
-						.Select(c => new { c.ID_THUMBNAIL }.ID_THUMBNAIL)
+						.Select(c => c.ID_THUMBNAIL)
 						.Distinct()
 						.ToList();
 			List<DS_LEG_BOOKMARKS.ScreenShotsRow> ScreensToDelete = dS_LEG_BOOKMARKS1.ScreenShots.Where
