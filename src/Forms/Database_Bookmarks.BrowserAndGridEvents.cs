@@ -460,12 +460,6 @@ namespace AdUrlCatalog.Forms
             pb_CopyUrlAddress.Caption =                                                 MySettings.Current.BaseLanguage.Database_Bookmarks_pb_CopyUrlAddress; 
             pb_SelectAll.Caption =                                                      MySettings.Current.BaseLanguage.Database_Bookmarks_pb_SelectAll; 
             btn_System_Default_Browser.Caption =                                       MySettings.Current.BaseLanguage.Database_Bookmarks_btn_System_Default_Browser; 
-            // These repeated lines set the same caption as above and change nothing.
-            pcr_empty.Caption =                                                         MySettings.Current.BaseLanguage.Database_Bookmarks_pcr_empty; 
-            pcr_empty.Caption =                                                         MySettings.Current.BaseLanguage.Database_Bookmarks_pcr_empty; 
-            pcr_empty.Caption =                                                         MySettings.Current.BaseLanguage.Database_Bookmarks_pcr_empty; 
-            pcr_empty.Caption =                                                         MySettings.Current.BaseLanguage.Database_Bookmarks_pcr_empty; 
-            pcr_empty.Caption =                                                         MySettings.Current.BaseLanguage.Database_Bookmarks_pcr_empty; 
             pb_Modify.Caption =                                                         MySettings.Current.BaseLanguage.MainForm_rbb_Modify;
             pb_Cut.Caption =                                                            MySettings.Current.BaseLanguage.MainForm_rbe_Cut; 
             pb_Copy.Caption =                                                           MySettings.Current.BaseLanguage.MainForm_rbe_Copy; 

@@ -409,7 +409,7 @@ namespace AdUrlCatalog.Forms
                 if (CheckUrlClass == null)
                     CheckUrlClass = new clsCheckBookmarks(this, _mainForm.ProgressBarItem, _mainForm.ribbonStatusBar);
 
-                // Issue# 134: If URL checking is on, add the row to check queue
+                // If URL checking is on, add the row to check queue
                 if (pfrm.Row != null && pfrm.Row.VERIFY && !CheckUrlClass.CheckUrlsData.Contains(pfrm.Row))
                     CheckUrlClass.CheckUrlsData.Add(pfrm.Row);
 
