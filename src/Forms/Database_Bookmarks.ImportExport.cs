@@ -10,6 +10,7 @@ using DevExpress.XtraBars.Docking;
 using AdUrlCatalog.Import;
 using AdUrlCatalog.Export;
 using AdUrlCatalog.Classes;
+using AdUrlCatalog.DBUtils;
 
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
@@ -152,7 +153,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFirefoxNetscape(bool IsNetscape)
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(IsNetscape ? ImportType.Netscape : ImportType.Firefox);
 
@@ -221,7 +221,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromDelicious()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Delicious);
 
@@ -279,7 +278,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import();
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {
@@ -332,7 +330,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromOpera()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Opera);
 
@@ -390,8 +387,6 @@ namespace AdUrlCatalog.Forms
         {
             _StopImporting = false;
 
-            int ParentId = CategoryId_Parent;
-
             ctrl_Import fctrl = new ctrl_Import(ImportType.Chrome);
 
             fctrl.ParentForm = this;
@@ -447,7 +442,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromEdge()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_Import fctrl = new ctrl_Import(ImportType.Edge);
 
@@ -508,7 +502,6 @@ namespace AdUrlCatalog.Forms
         public void ImportFromAUC()
         {
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
 
             ctrl_ImportAuc fctrl = new ctrl_ImportAuc();
 
@@ -571,7 +564,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import(ImportType.HTML);
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {
@@ -628,7 +620,6 @@ namespace AdUrlCatalog.Forms
         {
             ctrl_Import fctrl = new ctrl_Import(ImportType.TXT);
             _StopImporting = false;
-            int ParentId = CategoryId_Parent;
             fctrl.ParentForm = this;
             if (fctrl.ShowDialog() == DialogResult.OK)
             {
@@ -781,12 +772,12 @@ namespace AdUrlCatalog.Forms
             // Set the node image index according to the category ID.
             switch (type)
             {
-                case 2: e.NodeImageIndex = 1; break;
-                case 3: e.NodeImageIndex = 2; break;
-                case 4: e.NodeImageIndex = 3; break;
+                case (byte)DBInitialize.Categories.Recycle: e.NodeImageIndex = 1; break;
+                case (byte)Tables.Categories.TopIDs.Favorites: e.NodeImageIndex = 2; break;
+                case (byte)Tables.Categories.TopIDs.MostVisited: e.NodeImageIndex = 3; break;
                 case 5: e.NodeImageIndex = 4; break;
                 // ID 6 uses image index 7, not 5, so the image list order does not follow the IDs.
-                case 6: e.NodeImageIndex = 7; break;
+                case (byte)Tables.Categories.TopIDs.Dead: e.NodeImageIndex = 7; break;
                 default: e.NodeImageIndex = 0; break;
             }
         }

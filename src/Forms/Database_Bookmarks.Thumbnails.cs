@@ -10,13 +10,14 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using AdUrlCatalog.Classes;
 using AdUrlCatalog.Datasets;
+using AdUrlCatalog.DBUtils;
 using System.Data;
 
 namespace AdUrlCatalog.Forms
 {
     public partial class Database_Bookmarks : XtraForm, IDataBookmarks
     {
-        private void popBook_siteThumbnails_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void pb_CollectThumbnails_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (CheckUrlClass == null)
                 CheckUrlClass = new clsCheckBookmarks(this, _mainForm.ProgressBarItem, _mainForm.ribbonStatusBar);
@@ -29,17 +30,17 @@ namespace AdUrlCatalog.Forms
             var selRows = BookmarksView.GetSelectedRows();
             foreach (int i in selRows)
             {
-                var classUrl = BookmarksView.GetDataRow(i) as DS_LEG_BOOKMARKS.BookmarksRow;
-                if (classUrl != null
-                    && classUrl.VERIFY
-                    && !CheckUrlClass.CheckUrlsData.Contains(classUrl))
+                var row = BookmarksView.GetDataRow(i) as DS_LEG_BOOKMARKS.BookmarksRow;
+                if (row != null
+                    && row.VERIFY
+                    && !CheckUrlClass.CheckUrlsData.Contains(row))
                 {
                     // Clearing the stored thumbnail id before queuing marks the row as having no
                     // thumbnail, so the grid and ReReadThumbnail show the placeholder until a new
                     // one is recorded.
-                    classUrl.SetID_THUMBNAILNull();
+                    row.SetID_THUMBNAILNull();
 
-                    CheckUrlClass.CheckUrlsData.Add(classUrl);
+                    CheckUrlClass.CheckUrlsData.Add(row);
                 }
             }
             // The selection is cleared once the rows are queued, whether or not anything
@@ -64,16 +65,16 @@ namespace AdUrlCatalog.Forms
                 int iCat_id = CategoryRealTopId_Parent;
                 // Top-level ids 3 to 6 are special views with no bookmark rows of their own, so
                 // their rows are found with a filter instead of by walking the category tree.
-                if (iCat_id >= 3 && iCat_id <= 6)
+                if (iCat_id >= (byte)Tables.Categories.TopIDs.Favorites && iCat_id <= (byte)Tables.Categories.TopIDs.Dead)
                 {
                     string sFilter = "";
-                    if (iCat_id == 3)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.Favorites)
                         sFilter = String.Format("HOT_SITE = 1 AND ID_CATEGORY<>2 AND VERIFY=TRUE");
-                    if (iCat_id == 4)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.MostVisited)
                         sFilter = String.Format("COUNT_VISIT > 10 AND VERIFY=TRUE");
                     if (iCat_id == 5)
                         sFilter = "";
-                    if (iCat_id == 6)
+                    if (iCat_id == (byte)Tables.Categories.TopIDs.Dead)
                         sFilter = String.Format("STATUS = {0} AND ID_CATEGORY<>2 AND VERIFY=TRUE", (byte)clsCheckBookmarks.BOOKMARK_STATUS.CLIENT_NOT_CHECK);
 
                     CheckUrlClass.CheckUrlsData.Clear();
