@@ -199,6 +199,7 @@ namespace AdUrlCatalog.Forms
             btnBuy.Text = MySettings.Current.BaseLanguage.MainForm_btnBuyNow;
             btnTry.Text = MySettings.Current.BaseLanguage.MainForm_btnTry;
             TextRemaining.Text = MySettings.Current.BaseLanguage.ctrl_Rec_TextRemaining;
+            TextRemaining.Text = MySettings.Current.BaseLanguage.ctrl_Rec_TextRemaining;
             labelOrganize.Text = MySettings.Current.BaseLanguage.ctrl_Rec_labelOrganize;
             labelCompBr.Text = MySettings.Current.BaseLanguage.ctrl_Rec_labelCompBr;
             labelIntDel.Text = MySettings.Current.BaseLanguage.ctrl_Rec_labelIntDel;
